@@ -1,0 +1,1044 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Resources;
+using System.Security.Principal;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace LorvoVex
+{
+	public partial class Mainform : Form
+	{
+		/// <summary>
+		/// Starts a full scan: shows the scanning panel, clears the previous scan's result files,
+		/// then starts every category worker.
+		/// </summary>
+		public void autoscann()
+		{
+			this.panel_Scanning.Visible = true;
+			this.panel_noproblem.Visible = false;
+			this.panel_Problemfound.Visible = false;
+			this.tabControl1.SelectedIndex = 1;
+			this.status = false;
+			
+			this.progressBar1.Visible = true;
+			this.label38.Visible = true;
+			this.pic_Re_Scan.Image = Properties.Resources.btn_medium_red;
+
+			this.pic_Re_Scan.Text = "Cancel";
+			this.timer_scan_status.Enabled = true;
+			// Removes the previous scan's result files before any worker starts, so the workers
+			// write into empty files.
+			bool flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_DLLs.txt");
+			if (flag)
+			{
+				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_DLLs.txt");
+			}
+			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_AppPaths.txt");
+			if (flag)
+			{
+				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_AppPaths.txt");
+			}
+			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_FileExt.txt");
+			if (flag)
+			{
+				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_FileExt.txt");
+			}
+			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Installer.txt");
+			if (flag)
+			{
+				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Installer.txt");
+			}
+			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_MRU.txt");
+			if (flag)
+			{
+				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_MRU.txt");
+			}
+			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Startups.txt");
+			if (flag)
+			{
+				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Startups.txt");
+			}
+			this.myWorker_DLLs.WorkerReportsProgress = true;
+			this.myWorker_DLLs.WorkerSupportsCancellation = true;
+			 // RunWorkerAsync throws InvalidOperationException on a busy worker, so each start is
+			 // guarded by IsBusy.
+			 flag = this.myWorker_DLLs.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_DLLs.RunWorkerAsync();
+			}
+			this.myWorker_AppPath.WorkerReportsProgress = true;
+			this.myWorker_AppPath.WorkerSupportsCancellation = true;
+			 flag = this.myWorker_AppPath.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_AppPath.RunWorkerAsync();
+			}
+			this.myWorker_FileXt.WorkerReportsProgress = true;
+			this.myWorker_FileXt.WorkerSupportsCancellation = true;
+			 flag = this.myWorker_FileXt.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_FileXt.RunWorkerAsync();
+			}
+			this.myWorker_Installers.WorkerReportsProgress = true;
+			this.myWorker_Installers.WorkerSupportsCancellation = true;
+			 flag = this.myWorker_Installers.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_Installers.RunWorkerAsync();
+			}
+			this.myWorker_ActiveX.WorkerReportsProgress = true;
+			this.myWorker_ActiveX.WorkerSupportsCancellation = true;
+			 flag = this.myWorker_ActiveX.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_ActiveX.RunWorkerAsync();
+			}
+			this.myWorker_MRUs.WorkerReportsProgress = true;
+			this.myWorker_MRUs.WorkerSupportsCancellation = true;
+			 flag = this.myWorker_MRUs.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_MRUs.RunWorkerAsync();
+			}
+			this.myWorker_Startup.WorkerReportsProgress = true;
+			this.myWorker_Startup.WorkerSupportsCancellation = true;
+			 flag = this.myWorker_Startup.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_Startup.RunWorkerAsync();
+			}
+			// ActiveX was already started above, so IsBusy is normally true here and this start is
+			// skipped.
+			this.myWorker_ActiveX.WorkerReportsProgress = true;
+			this.myWorker_ActiveX.WorkerSupportsCancellation = true;
+			flag = this.myWorker_ActiveX.IsBusy;
+			if (!flag)
+			{
+				this.myWorker_ActiveX.RunWorkerAsync();
+			}
+			Properties.Settings.Default.Scantime = DateTime.Now;
+			Properties.Settings.Default.Save();
+			this.label25.Text = DateTime.Now.ToString();
+		}
+		/// <summary>
+		/// Runs "regedit /e file key" to write the given registry branch to a .reg file. It blocks
+		/// the calling thread until regedit exits.
+		/// </summary>
+		private static void Export(string exportPath, string registryPath)
+		{
+			string arguments = "\"" + exportPath + "\"";
+			string arguments2 = "\"" + registryPath + "\"";
+			Process process = new Process();
+			try
+			{
+				process.StartInfo.FileName = "regedit.exe";
+				process.StartInfo.UseShellExecute = false;
+				process = Process.Start("regedit.exe", "/e " + arguments + " " + arguments2);
+				process.WaitForExit();
+			}
+			catch (Exception)
+			{
+				process.Dispose();
+			}
+		}
+		/// <summary>
+		/// Runs "regedit /s file", which imports the .reg file without a confirmation prompt. It
+		/// blocks until regedit exits.
+		/// </summary>
+		private static void Import(string exportPath)
+		{
+			string arguments = "\"" + exportPath + "\"";
+			Process process = new Process();
+			try
+			{
+				process.StartInfo.FileName = "regedit.exe";
+				process.StartInfo.UseShellExecute = false;
+				process = Process.Start("regedit.exe", "/s " + arguments);
+				process.WaitForExit();
+			}
+			catch (Exception)
+			{
+				process.Dispose();
+			}
+		}
+		/// <summary>
+		/// The completion handlers add fixed steps to progressBar1, and this tick acts only at
+		/// exactly 100. The steps shown are 10 (DLLs), 10 (services), 20 (file types) and 20
+		/// (ActiveX), so the handlers not shown here must make up the other 40. A cancelled worker
+		/// resets the bar to 0, so the scan never reports as finished.
+		/// </summary>
+		private void timer_scan_status_Tick(object sender, EventArgs e)
+		{
+			bool flag = this.progressBar1.Value == 100;
+			if (flag)
+			{
+				// The bar goes back to 0 so this block runs only once per scan, even though the
+				// timer keeps ticking.
+				this.progressBar1.Value = 0;
+				this.button_view_problems.Enabled = true;
+				// Adds the seven per-category count labels. int.Parse throws if any label holds
+				// text that is not a number.
+				int num = int.Parse(this.label27.Text) + int.Parse(this.label53.Text) + int.Parse(this.label50.Text) + int.Parse(this.label46.Text) + int.Parse(this.label30.Text) + int.Parse(this.label48.Text) + int.Parse(this.label49.Text);
+				 flag = (num == 0);
+				if (flag)
+				{
+					this.panel_Scanning.Visible = true;
+					this.panel_Problemfound.Visible = true;
+					this.panel_noproblem.Visible = true;
+					return;
+				}
+				this.panel_Scanning.Visible = true;
+				this.panel_Problemfound.Visible = true;
+				this.panel_noproblem.Visible = false;
+				this.label44.Text = num.ToString();
+			}
+		}
+		
+		/// <summary>
+		/// Scans ActiveX/COM entries. A non-extension HKCR name whose CLSID subkey has a default
+		/// value is counted when that CLSID is not a key under HKCR\CLSID. It is also counted when
+		/// the CLSID's InprocServer32 file is missing.
+		/// </summary>
+		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		{
+			this.COM = 0;
+			Properties.Settings.Default.ActiveX = 0;
+			Properties.Settings.Default.Save();
+			DateTime d2 = Properties.Settings.Default.datee;
+			DateTime now = DateTime.Now;
+			 // The completion handler sets datee to now plus 7 days. So this scan runs at most
+			 // once a week, and otherwise ends with a count of 0.
+			 bool flag = now > d2;
+			if (flag)
+			{
+				string[] subKeyNames = Registry.ClassesRoot.GetSubKeyNames();
+				string[] array = subKeyNames;
+				foreach (string text in array)
+				{
+					flag = this.myWorker_ActiveX.CancellationPending;
+					if (flag)
+					{
+						e.Cancel = true;
+						Properties.Settings.Default.ActiveX = 0;
+						Properties.Settings.Default.Save();
+						break;
+					}
+					// Names beginning with "." are file extensions, which myWorker_FileXt handles.
+					flag = (text.Substring(0, 1) != ".");
+					if (flag)
+					{
+						try
+						{
+							string name = text + "\\CLSID";
+							// A name with no CLSID subkey makes OpenSubKey return null, so
+							// GetValue throws. The empty catch then skips that name.
+							RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(name);
+							object value = registryKey.GetValue(null);
+							flag = (value != null);
+							if (flag)
+							{
+								bool flag2 = false;
+								RegistryKey registryKey2 = Registry.ClassesRoot.OpenSubKey("CLSID");
+								string[] subKeyNames2 = registryKey2.GetSubKeyNames();
+								string[] array2 = subKeyNames2;
+								foreach (string text2 in array2)
+								{
+									// This is an exact, case-sensitive string match against every
+									// CLSID key name. A CLSID written in a different case counts
+									// as missing.
+									flag = (text2.ToString() == value.ToString());
+									if (flag)
+									{
+										flag2 = true;
+										break;
+									}
+									flag2 = false;
+								}
+								flag = !flag2;
+								if (flag)
+								{
+									this.COM++;
+									Properties.Settings.Default.ActiveX = this.COM;
+									Properties.Settings.Default.Save();
+									Thread.Sleep(10);
+									// ProgressPercentage carries the running issue count, not a
+									// percentage.
+									this.myWorker_ActiveX.ReportProgress(this.COM);
+									ActiveX.WriteErrorLog(text);
+								}
+								else
+								{
+									string name2 = "CLSID\\" + value.ToString() + "\\InprocServer32";
+									RegistryKey registryKey3 = Registry.ClassesRoot.OpenSubKey(name2);
+									object value2 = registryKey3.GetValue(null);
+									flag = (value2 != null);
+									if (flag)
+									{
+										flag = !File.Exists(value2.ToString());
+										if (flag)
+										{
+											// Only paths containing "C:" are counted. Missing
+											// files on other drives, or paths written with
+											// environment variables, are not reported.
+											flag = value2.ToString().Contains("C:");
+											if (flag)
+											{
+												this.COM++;
+												Properties.Settings.Default.ActiveX = this.COM;
+												Properties.Settings.Default.Save();
+												Thread.Sleep(10);
+												this.myWorker_ActiveX.ReportProgress(this.COM);
+												ActiveX.WriteErrorLog("CLSID\\" + value.ToString());
+											}
+										}
+									}
+								}
+							}
+						}
+						catch (Exception)
+						{
+						}
+						continue;
+					}
+					// This is reached only for names beginning with ".". The loop carries on, but
+					// with e.Cancel set the completion handler takes its cancelled branch.
+					e.Cancel = true;
+					Properties.Settings.Default.ActiveX = 0;
+					Properties.Settings.Default.Save();
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Maps the running count to a severity image: 0 none, 1-9 low, 10-20 medium, 21-30 high,
+		/// over 30 critical. For example, 15 shows medium.
+		/// </summary>
+		private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			int percentage = e.ProgressPercentage;
+			bool flag = percentage == 0;
+			if (flag)
+			{
+				this.pictureBox_ActiveX.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (percentage < 10);
+				if (flag)
+				{
+					this.label48.ForeColor = Color.Red;
+					this.pictureBox_ActiveX.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (percentage <= 20);
+					if (flag)
+					{
+						this.label48.ForeColor = Color.Red;
+						this.pictureBox_ActiveX.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (percentage <= 30);
+						if (flag)
+						{
+							this.label48.ForeColor = Color.Red;
+							this.pictureBox_ActiveX.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label48.ForeColor = Color.Red;
+							this.pictureBox_ActiveX.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label48.Text = percentage.ToString();
+		}
+		
+		/// <summary>
+		/// Reads the final count from settings, which the worker saved after every hit.
+		/// </summary>
+		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			bool cancelled = e.Cancelled;
+			if (cancelled)
+			{
+				this.progressBar1.Value = 0;
+				this.label48.ForeColor = Color.Green;
+			}
+			else
+			{
+				this.progressBar1.Value += 20;
+			}
+			this.activex = true;
+			// The next ActiveX scan is pushed back 7 days, even when this run was cancelled or
+			// skipped.
+			Properties.Settings.Default.datee = DateTime.Now.AddDays(7.0);
+			Properties.Settings.Default.Save();
+			int activeX = Properties.Settings.Default.ActiveX;
+			bool flag = activeX == 0;
+			if (flag)
+			{
+				this.label48.ForeColor = Color.Green;
+				this.pictureBox_ActiveX.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (activeX < 10);
+				if (flag)
+				{
+					this.label48.ForeColor = Color.Red;
+					this.pictureBox_ActiveX.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (activeX <= 20);
+					if (flag)
+					{
+						this.label48.ForeColor = Color.Red;
+						this.pictureBox_ActiveX.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (activeX <= 30);
+						if (flag)
+						{
+							this.label48.ForeColor = Color.Red;
+							this.pictureBox_ActiveX.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label48.ForeColor = Color.Red;
+							this.pictureBox_ActiveX.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label48.Text = activeX.ToString();
+		}
+		
+		/// <summary>
+		/// Each value name under SharedDLLs is a file path. It is counted when the file is missing
+		/// and the path contains "C:\".
+		/// </summary>
+		private void myWorker_DLLs_DoWork(object sender, DoWorkEventArgs e)
+		{
+			this.shareddlls = 0;
+			Properties.Settings.Default.Sharedlls = 0;
+			Properties.Settings.Default.Save();
+			string keyName = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\SharedDLLs";
+			// If the key is absent, registryKey is null and GetValueNames throws. Nothing here
+			// catches it, so it reaches RunWorkerCompleted as e.Error.
+			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName);
+			string[] valueNames = registryKey.GetValueNames();
+			string[] array = valueNames;
+			foreach (string text in array)
+			{
+				bool flag = this.myWorker_DLLs.CancellationPending;
+				if (flag)
+				{
+					e.Cancel = true;
+					Properties.Settings.Default.Sharedlls = 0;
+					Properties.Settings.Default.Save();
+					break;
+				}
+				flag = File.Exists(text);
+				if (!flag)
+				{
+                    flag = text.Contains("C:\\");
+					if (flag)
+					{
+						this.shareddlls++;
+						// The count is saved to settings on every hit because the completion
+						// handler reads it from there.
+						Properties.Settings.Default.Sharedlls = this.shareddlls;
+						Properties.Settings.Default.Save();
+						Thread.Sleep(10);
+						this.myWorker_DLLs.ReportProgress(this.shareddlls);
+						DLLs.WriteErrorLog(text);
+					}
+				}
+			}
+		}
+		
+		private void myWorker_DLLs_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			int percentage = e.ProgressPercentage;
+			bool flag = percentage == 0;
+			if (flag)
+			{
+				this.pictureBox_DLLS.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (percentage < 10);
+				if (flag)
+				{
+					this.label27.ForeColor = Color.Red;
+					this.pictureBox_DLLS.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (percentage <= 20);
+					if (flag)
+					{
+						this.label27.ForeColor = Color.Red;
+						this.pictureBox_DLLS.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (percentage <= 30);
+						if (flag)
+						{
+							this.label27.ForeColor = Color.Red;
+							this.pictureBox_DLLS.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label27.ForeColor = Color.Red;
+							this.pictureBox_DLLS.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label27.Text = percentage.ToString();
+		}
+		
+		private void myWorker_DLLs_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			bool cancelled = e.Cancelled;
+			if (cancelled)
+			{
+				this.progressBar1.Value = 0;
+				this.label27.ForeColor = Color.Green;
+			}
+			else
+			{
+				this.progressBar1.Value += 10;
+			}
+			int num = Properties.Settings.Default.Sharedlls;
+			bool flag = num == 0;
+			if (flag)
+			{
+				this.label27.ForeColor = Color.Green;
+				this.pictureBox_DLLS.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (num < 10);
+				if (flag)
+				{
+					this.label27.ForeColor = Color.Red;
+					this.pictureBox_DLLS.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (num <= 20);
+					if (flag)
+					{
+						this.label27.ForeColor = Color.Red;
+						this.pictureBox_DLLS.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (num <= 30);
+						if (flag)
+						{
+							this.label27.ForeColor = Color.Red;
+							this.pictureBox_DLLS.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label27.ForeColor = Color.Red;
+							this.pictureBox_DLLS.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label27.Text = num.ToString();
+		}
+		
+		/// <summary>
+		/// Checks service ImagePath values. Any exception outside the inner try ends the whole walk
+		/// with no message.
+		/// </summary>
+		private void myWorker_AppPath_DoWork(object sender, DoWorkEventArgs e)
+		{
+			try
+			{
+				// Only the settings value is reset here. The DVC field keeps its value from any
+				// earlier run.
+				Properties.Settings.Default.DVC = 0;
+				Properties.Settings.Default.Save();
+				string keyName = "SYSTEM\\CurrentControlSet\\services";
+				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName);
+				string[] subKeyNames = registryKey.GetSubKeyNames();
+				string[] array = subKeyNames;
+				foreach (string text in array)
+				{
+					bool flag = this.myWorker_AppPath.CancellationPending;
+					if (flag)
+					{
+						e.Cancel = true;
+						Properties.Settings.Default.DVC = 0;
+						Properties.Settings.Default.Save();
+						break;
+					}
+					string name = "SYSTEM\\CurrentControlSet\\services\\" + text.ToString();
+					RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey(name);
+					object value = registryKey2.GetValue("ImagePath");
+					flag = (value != null);
+					if (flag)
+					{
+						// This takes the first quoted substring. For example, "\"C:\Svc\a.exe\" -k
+						// x" gives C:\Svc\a.exe.
+						Regex re = new Regex("\".*?\"");
+						try
+						{
+							MatchCollection matchCollection = re.Matches(value.ToString());
+							// An unquoted ImagePath yields no match, so indexing [0] throws
+							// ArgumentOutOfRangeException. The catch skips that service, so only
+							// quoted paths are ever checked.
+							Match match = matchCollection[0];
+							string text2 = match.ToString().Replace("\"", string.Empty);
+							flag = !File.Exists(text2);
+							if (flag)
+							{
+								this.DVC++;
+								AppPaths.WriteErrorLog(name);
+								Properties.Settings.Default.DVC = this.DVC;
+								Properties.Settings.Default.Save();
+								Thread.Sleep(10);
+								this.myWorker_AppPath.ReportProgress(this.DVC);
+							}
+						}
+						catch (Exception)
+						{
+						}
+					}
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+	
+		private void myWorker_AppPath_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			int percentage = e.ProgressPercentage;
+			bool flag = percentage == 0;
+			if (flag)
+			{
+				this.pictureBox_App.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (percentage < 10);
+				if (flag)
+				{
+					this.label50.ForeColor = Color.Red;
+					this.pictureBox_App.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (percentage <= 20);
+					if (flag)
+					{
+						this.label50.ForeColor = Color.Red;
+						this.pictureBox_App.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (percentage <= 30);
+						if (flag)
+						{
+							this.label50.ForeColor = Color.Red;
+							this.pictureBox_App.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label50.ForeColor = Color.Red;
+							this.pictureBox_App.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label50.Text = percentage.ToString();
+		}
+		
+		private void myWorker_AppPath_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			bool cancelled = e.Cancelled;
+			if (cancelled)
+			{
+				this.label50.ForeColor = Color.Green;
+				this.progressBar1.Value = 0;
+			}
+			else
+			{
+				this.progressBar1.Value += 10;
+			}
+			int num = Properties.Settings.Default.DVC;
+			bool flag = num == 0;
+			if (flag)
+			{
+				this.label50.ForeColor = Color.Green;
+				this.pictureBox_App.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (num < 10);
+				if (flag)
+				{
+					this.label50.ForeColor = Color.Red;
+					this.pictureBox_App.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (num <= 20);
+					if (flag)
+					{
+						this.label50.ForeColor = Color.Red;
+						this.pictureBox_App.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (num <=30);
+						if (flag)
+						{
+							this.label50.ForeColor = Color.Red;
+							this.pictureBox_App.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label50.ForeColor = Color.Red;
+							this.pictureBox_App.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label50.Text = num.ToString();
+		}
+		
+		/// <summary>
+		/// For each extension, this follows the default value to a class name, then to that class's
+		/// shell\open\command. It counts the extension when the quoted program there is missing and
+		/// the path contains "C:".
+		/// </summary>
+		private void myWorker_FileXt_DoWork(object sender, DoWorkEventArgs e)
+		{
+			this.extentionfiles = 0;
+			Properties.Settings.Default.FileExt = 0;
+			Properties.Settings.Default.Save();
+			string[] subKeyNames = Registry.ClassesRoot.GetSubKeyNames();
+			string[] array = subKeyNames;
+			foreach (string text in array)
+			{
+				bool flag = this.myWorker_FileXt.CancellationPending;
+				if (flag)
+				{
+					e.Cancel = true;
+					Properties.Settings.Default.FileExt = 0;
+					Properties.Settings.Default.Save();
+					break;
+				}
+				flag = (text.Substring(0, 1) == ".");
+				if (flag)
+				{
+					string classesRootKeyDefaultValue = GetClassesRootKeyDefaultValue(text);
+					flag = (classesRootKeyDefaultValue != null);
+					if (flag)
+					{
+						// Path.Combine joins with backslashes, which matches registry path syntax.
+						// For example, "txtfile" becomes "txtfile\shell\open\command".
+						string classesRootKeyDefaultValue2 = GetClassesRootKeyDefaultValue(Path.Combine(new string[]
+						{
+							classesRootKeyDefaultValue,
+							"shell",
+							"open",
+							"command"
+						}));
+						flag = (classesRootKeyDefaultValue2 != null);
+						if (flag)
+						{
+							string input = classesRootKeyDefaultValue2;
+							Regex re = new Regex("\".*?\"");
+							try
+							{
+								MatchCollection matchCollection = re.Matches(input);
+								Match match = matchCollection[0];
+								string text2 = match.ToString().Replace("\"", string.Empty);
+								flag = !File.Exists(text2);
+								if (flag)
+								{
+									flag = text2.Contains("C:");
+									if (flag)
+									{
+										this.extentionfiles++;
+										Properties.Settings.Default.FileExt = this.extentionfiles;
+										Properties.Settings.Default.Save();
+										Thread.Sleep(10);
+										this.myWorker_FileXt.ReportProgress(this.extentionfiles);
+										// The key is opened writable, which throws when access is
+										// denied. The count has already been incremented by then,
+										// so the catch can leave a counted entry without a log
+										// line.
+										RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(text ?? "", true);
+										try
+										{
+											flag = (registryKey != null);
+											if (flag)
+											{
+												FileExt.WriteErrorLog(text);
+											}
+										}
+										finally
+										{
+											flag = (registryKey == null);
+											if (!flag)
+											{
+												((IDisposable)registryKey).Dispose();
+											}
+										}
+										// The class key is logged as well as the extension, so one
+										// hit writes up to two log lines.
+										registryKey = Registry.ClassesRoot.OpenSubKey(classesRootKeyDefaultValue ?? "", true);
+										try
+										{
+											flag = (registryKey != null);
+											if (flag)
+											{
+												FileExt.WriteErrorLog(classesRootKeyDefaultValue);
+											}
+										}
+										finally
+										{
+											flag = (registryKey == null);
+											if (!flag)
+											{
+												((IDisposable)registryKey).Dispose();
+											}
+										}
+									}
+								}
+							}
+							catch (Exception)
+							{
+							}
+						}
+					}
+				}
+			}
+		}
+		
+		private void myWorker_FileXt_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			int percentage = e.ProgressPercentage;
+			bool flag = percentage == 0;
+			if (flag)
+			{
+				this.pictureBox_FileExt.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (percentage < 10);
+				if (flag)
+				{
+					this.label46.ForeColor = Color.Red;
+					this.pictureBox_FileExt.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (percentage <= 20);
+					if (flag)
+					{
+						this.label46.ForeColor = Color.Red;
+						this.pictureBox_FileExt.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (percentage <= 30);
+						if (flag)
+						{
+							this.label46.ForeColor = Color.Red;
+							this.pictureBox_FileExt.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label46.ForeColor = Color.Red;
+							this.pictureBox_FileExt.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label46.Text = percentage.ToString();
+		}
+		
+		private void myWorker_FileXt_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+            bool cancelled = e.Cancelled;
+            if (cancelled)
+            {
+                this.label46.ForeColor = Color.Green;
+                this.progressBar1.Value = 0;
+            }
+            else
+            {
+                this.progressBar1.Value += 20;
+            }
+			int num = Properties.Settings.Default.FileExt;
+			bool flag = num == 0;
+			if (flag)
+			{
+				this.pictureBox_FileExt.Image = Properties.Resources.level_no_issues;
+				this.label46.ForeColor = Color.Green;
+			}
+			else
+			{
+				flag = (num < 10);
+				if (flag)
+				{
+					this.label46.ForeColor = Color.Red;
+					this.pictureBox_FileExt.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (num <= 20);
+					if (flag)
+					{
+						this.label46.ForeColor = Color.Red;
+						this.pictureBox_FileExt.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (num <= 30);
+						if (flag)
+						{
+							this.label46.ForeColor = Color.Red;
+							this.pictureBox_FileExt.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label46.ForeColor = Color.Red;
+							this.pictureBox_FileExt.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label46.Text = num.ToString();
+		}
+		
+		/// <summary>
+		/// Checks each Uninstall subkey's UninstallString. It counts the entry when the first
+		/// quoted path in it does not exist.
+		/// </summary>
+		private void myWorker_Installers_DoWork(object sender, DoWorkEventArgs e)
+		{
+			// The ApplicationsPath field is not reset here, only the settings value.
+			Properties.Settings.Default.Installer = 0;
+			Properties.Settings.Default.Save();
+			RegistryKey localMachine = Registry.LocalMachine;
+			string text = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
+			RegistryKey registryKey = localMachine.OpenSubKey(text);
+			string[] subKeyNames = registryKey.GetSubKeyNames();
+			string[] array = subKeyNames;
+			foreach (string text2 in array)
+			{
+				bool flag = this.myWorker_Installers.CancellationPending;
+				if (flag)
+				{
+					e.Cancel = true;
+					Properties.Settings.Default.Installer = 0;
+					Properties.Settings.Default.Save();
+					break;
+				}
+				RegistryKey registryKey2 = registryKey.OpenSubKey(text2);
+				// A missing UninstallString gives null, and Regex.Matches(null) throws
+				// ArgumentNullException. The catch below skips that entry, as it does for unquoted
+				// strings.
+				string text3 = (string)registryKey2.GetValue("UninstallString");
+				string input = text3;
+				Regex re = new Regex("\".*?\"");
+				try
+				{
+					string text4 = "";
+					MatchCollection matchCollection = re.Matches(input);
+					Match match = matchCollection[0];
+					text4 = match.ToString().Replace("\"", string.Empty);
+					flag = !File.Exists(text4);
+					if (flag)
+					{
+						this.ApplicationsPath++;
+						Properties.Settings.Default.Installer = this.ApplicationsPath;
+						Properties.Settings.Default.Save();
+						Thread.Sleep(10);
+						this.myWorker_Installers.ReportProgress(this.ApplicationsPath);
+						Installer.WriteErrorLog(text2);
+					}
+				}
+				catch (Exception)
+				{
+				}
+			}
+		}
+		
+		/// <summary>
+		/// This uses the same severity bands as the other categories: 0 none, 1-9 low, 10-20
+		/// medium, 21-30 high, over 30 critical.
+		/// </summary>
+		private void myWorker_Installers_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			int percentage = e.ProgressPercentage;
+			bool flag = percentage == 0;
+			if (flag)
+			{
+				this.pictureBox_Installer.Image = Properties.Resources.level_no_issues;
+			}
+			else
+			{
+				flag = (percentage < 10);
+				if (flag)
+				{
+					this.label30.ForeColor = Color.Red;
+					this.pictureBox_Installer.Image = Properties.Resources.level_low;
+				}
+				else
+				{
+					flag = (percentage <= 20);
+					if (flag)
+					{
+						this.label30.ForeColor = Color.Red;
+						this.pictureBox_Installer.Image = Properties.Resources.level_medium;
+					}
+					else
+					{
+						flag = (percentage <= 30);
+						if (flag)
+						{
+							this.label30.ForeColor = Color.Red;
+							this.pictureBox_Installer.Image = Properties.Resources.level_high;
+						}
+						else
+						{
+							this.label30.ForeColor = Color.Red;
+							this.pictureBox_Installer.Image = Properties.Resources.level_critical;
+						}
+					}
+				}
+			}
+			this.label30.Text = percentage.ToString();
+		}
+		
+	}
+}
