@@ -153,7 +153,7 @@ namespace LorvoVex
 				this.pictureBox_notfound.Visible = false;
 				this.pictureBox_found.Visible = true;
 			}
-			if (this.isFirewallEnabled())
+			if (Mainform.isFirewallEnabled())
 			{
 				this.label128.Text = "Firewall found:";
 				this.label129.Text = "Windows Firewall";

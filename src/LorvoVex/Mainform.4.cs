@@ -15,10 +15,8 @@ using LorvoVex;
 
 namespace LorvoVex
 {
-	public class Mainform : Form
+	public partial class Mainform : Form
 	{
-		private DataGridView dataGridView2;
-
 		/// <summary>
 		/// Rebuilds the startup grid from three Run lists: HKCU, HKLM and the HKLM Wow6432Node
 		/// view. Each value name becomes at most one row. The main path reads the command line, and

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using LorvoVex.Classes;
 using LorvoVex.Properties;
 using System.Management;
 using Microsoft.Win32;

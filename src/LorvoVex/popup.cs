@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Diagnostics;
 using System.Management;
 using System.Security.Cryptography;
-using ComputerKit;
 using System.IO;
 using System.Drawing.Text;
 using RotatePictureBox;

@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LorvoVex.Tests
+{
+    /// <summary>
+    /// Test helpers: a scratch registry and home for the whole run, reflection on the form's
+    /// private controls and handlers, a message pump, and an answerer for message boxes.
+    /// </summary>
+    public static class Ui
+    {
+        public static readonly string Scratch = Path.Combine(Path.GetTempPath(), "lorvovex-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string Bin = Path.GetDirectoryName(typeof(Mainform).Assembly.Location);
+        public const string AppData = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\";
+
+        static Ui()
+        {
+            Directory.CreateDirectory(Scratch);
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Scratch, "registry"));
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(Scratch, "home"));
+            string stubs = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "bin"));
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("LORVOVEX_TOOLS_LOG", Path.Combine(Scratch, "tools.log"));
+            Directory.SetCurrentDirectory(Bin);
+            foreach (RegistryKey root in new[] { Registry.LocalMachine, Registry.CurrentUser })
+            {
+                root.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall").Close();
+                root.CreateSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall").Close();
+                root.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run").Close();
+            }
+        }
+
+        public static ApplicationSettingsBase Settings
+        {
+            get { return (ApplicationSettingsBase)typeof(Mainform).Assembly.GetType("LorvoVex.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
+        /// <summary>A new main window, shown, with the settings back at their defaults first.</summary>
+        public static Mainform Start(Action<ApplicationSettingsBase> setup = null)
+        {
+            Settings.Reset();
+            if (setup != null)
+            {
+                setup(Settings);
+            }
+            Settings.Save();
+            Mainform form = new Mainform();
+            form.Show();
+            Pump(() => false, 1);
+            return form;
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+        }
+
+        /// <summary>Raises Click the way a mouse click on the control does.</summary>
+        public static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        public static bool Pump(Func<bool> until, double seconds = 30)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (until())
+                {
+                    return true;
+                }
+                Thread.Sleep(20);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Runs act and answers every message box it opens with the given result; returns the
+        /// texts the boxes showed.
+        /// </summary>
+        public static List<string> Answer(DialogResult result, Action act)
+        {
+            List<string> seen = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        f.DialogResult = result;
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+    }
+}
