@@ -604,6 +604,7 @@ namespace LorvoVex
             // pictureBox41
             // 
             this.pictureBox41.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.pictureBox41.BackColor = System.Drawing.Color.Gray;
             this.pictureBox41.Location = new System.Drawing.Point(840, 8);
             this.pictureBox41.Name = "pictureBox41";
             this.pictureBox41.Size = new System.Drawing.Size(24, 24);
@@ -614,6 +615,7 @@ namespace LorvoVex
             // btn_minimize
             // 
             this.btn_minimize.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.btn_minimize.BackColor = System.Drawing.Color.Gray;
             this.btn_minimize.Image = global::LorvoVex.Properties.Resources.btn_mimimize_normal;
             this.btn_minimize.Location = new System.Drawing.Point(880, 8);
             this.btn_minimize.Name = "btn_minimize";
@@ -627,6 +629,7 @@ namespace LorvoVex
             // btn_maxmize
             // 
             this.btn_maxmize.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.btn_maxmize.BackColor = System.Drawing.Color.Gray;
             this.btn_maxmize.Image = global::LorvoVex.Properties.Resources.button_maximize_normal;
             this.btn_maxmize.Location = new System.Drawing.Point(912, 8);
             this.btn_maxmize.Name = "btn_maxmize";
@@ -640,6 +643,7 @@ namespace LorvoVex
             // Btn_Close
             // 
             this.Btn_Close.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
+            this.Btn_Close.BackColor = System.Drawing.Color.IndianRed;
             this.Btn_Close.Image = global::LorvoVex.Properties.Resources.button_close_normal;
             this.Btn_Close.Location = new System.Drawing.Point(944, 8);
             this.Btn_Close.Name = "Btn_Close";
@@ -2289,6 +2293,7 @@ namespace LorvoVex
             // 
             // picture_viewissues
             // 
+            this.picture_viewissues.BackColor = System.Drawing.Color.LightGray;
             this.picture_viewissues.BackgroundImage = global::LorvoVex.Properties.Resources.button_view_issues_normal;
             this.picture_viewissues.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picture_viewissues.Location = new System.Drawing.Point(160, 40);
@@ -2994,6 +2999,7 @@ namespace LorvoVex
             // 
             // picture_google
             // 
+            this.picture_google.BackColor = System.Drawing.Color.LightGray;
             this.picture_google.BackgroundImage = global::LorvoVex.Properties.Resources.button_google_it;
             this.picture_google.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picture_google.Location = new System.Drawing.Point(600, 450);
@@ -3045,6 +3051,7 @@ namespace LorvoVex
             // 
             // pictureBox_Performance
             // 
+            this.pictureBox_Performance.BackColor = System.Drawing.Color.LightGray;
             this.pictureBox_Performance.Location = new System.Drawing.Point(80, 64);
             this.pictureBox_Performance.Name = "pictureBox_Performance";
             this.pictureBox_Performance.Size = new System.Drawing.Size(16, 16);
@@ -3441,6 +3448,7 @@ namespace LorvoVex
             // 
             // picture_security
             // 
+            this.picture_security.BackColor = System.Drawing.Color.LightGray;
             this.picture_security.BackgroundImage = global::LorvoVex.Properties.Resources.btn_medium_green;
             this.picture_security.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.picture_security.Location = new System.Drawing.Point(8, 140);

@@ -70,6 +70,12 @@ namespace LorvoVex.Tests
             return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
+        /// <summary>The control's own Visible flag, whatever its page shows.</summary>
+        public static bool Shown(Control c)
+        {
+            return (bool)typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c);
+        }
+
         /// <summary>Raises Click the way a mouse click on the control does.</summary>
         public static void Click(Control c)
         {
