@@ -175,7 +175,7 @@ namespace LorvoVex
 		/// The completion handlers add fixed steps to progressBar1, and this tick acts only at
 		/// exactly 100. The steps shown are 10 (DLLs), 10 (services), 20 (file types) and 20
 		/// (ActiveX), so the handlers not shown here must make up the other 40. A cancelled worker
-		/// resets the bar to 0, so the scan never reports as finished.
+		/// resets the bar to 0, so a cancelled scan never reports as finished.
 		/// </summary>
 		private void timer_scan_status_Tick(object sender, EventArgs e)
 		{
@@ -310,11 +310,6 @@ namespace LorvoVex
 						}
 						continue;
 					}
-					// This is reached only for names beginning with ".". The loop carries on, but
-					// with e.Cancel set the completion handler takes its cancelled branch.
-					e.Cancel = true;
-					Properties.Settings.Default.ActiveX = 0;
-					Properties.Settings.Default.Save();
 				}
 			}
 		}
@@ -577,8 +572,7 @@ namespace LorvoVex
 		{
 			try
 			{
-				// Only the settings value is reset here. The DVC field keeps its value from any
-				// earlier run.
+				this.DVC = 0;
 				Properties.Settings.Default.DVC = 0;
 				Properties.Settings.Default.Save();
 				string keyName = "SYSTEM\\CurrentControlSet\\services";
@@ -945,7 +939,7 @@ namespace LorvoVex
 		/// </summary>
 		private void myWorker_Installers_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// The ApplicationsPath field is not reset here, only the settings value.
+			this.ApplicationsPath = 0;
 			Properties.Settings.Default.Installer = 0;
 			Properties.Settings.Default.Save();
 			RegistryKey localMachine = Registry.LocalMachine;

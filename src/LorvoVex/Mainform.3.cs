@@ -458,7 +458,7 @@ namespace LorvoVex
                     var aStringVariable1 = line.ToString() ?? "";
 
                     var key11 = Registry.LocalMachine.OpenSubKey(aStringVariable1, true);
-                    key11.DeleteSubKeyTree(aStringVariable1);
+                    Registry.LocalMachine.DeleteSubKeyTree(aStringVariable1);
 
                 }
             }
@@ -508,10 +508,9 @@ namespace LorvoVex
                     RegistryKey rkLocalMachine = Registry.LocalMachine;
                     string subKeyName = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
 
-                    RegistryKey rkSubKey = rkLocalMachine.OpenSubKey(subKeyName);
+                    RegistryKey rkSubKey = rkLocalMachine.OpenSubKey(subKeyName, true);
 
-                    var key41 = rkSubKey.OpenSubKey(line, true);
-                    key41.DeleteSubKeyTree(line);
+                    rkSubKey.DeleteSubKeyTree(line);
 
                 }
             }
@@ -608,7 +607,7 @@ namespace LorvoVex
                     {
                         string[] nsplit = line.Split('-');
 
-                        string t = nsplit[0].Trim();
+                        string t = line.StartsWith("currentuser") ? line.Substring(12) : line;
                         RegistryKey rkCurrentUserClasses = Registry.CurrentUser;
 
 

@@ -4985,7 +4985,7 @@ namespace LorvoVex
             {
 
 
-                string[] linesf = System.IO.File.ReadAllLines(@"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Reg_MRU.txt");
+                string[] linesf = System.IO.File.ReadAllLines(@"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Reg_Startups.txt");
                 foreach (string line in linesf)
                 {
                     string probf = line;

@@ -19,15 +19,20 @@ namespace LorvoVex.Tests
     /// </summary>
     public static class Ui
     {
-        public static readonly string Scratch = Path.Combine(Path.GetTempPath(), "lorvovex-tests-" + Process.GetCurrentProcess().Id);
+        /// <summary>The run's home and registry (test.runsettings), emptied at the start.</summary>
+        public static readonly string Scratch = Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
         public static readonly string Bin = Path.GetDirectoryName(typeof(Mainform).Assembly.Location);
-        public const string AppData = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\";
+        public static readonly string AppData = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\";
 
         static Ui()
         {
-            Directory.CreateDirectory(Scratch);
-            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Scratch, "registry"));
-            Environment.SetEnvironmentVariable("HOME", Path.Combine(Scratch, "home"));
+            foreach (string dir in new[] { Path.Combine(Scratch, "registry"), Path.Combine(Scratch, "home", ".mono"), Path.Combine(Scratch, "home", ".local") })
+            {
+                if (Directory.Exists(dir))
+                {
+                    Directory.Delete(dir, true);
+                }
+            }
             string stubs = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "bin"));
             Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
             Environment.SetEnvironmentVariable("LORVOVEX_TOOLS_LOG", Path.Combine(Scratch, "tools.log"));
@@ -98,8 +103,8 @@ namespace LorvoVex.Tests
         }
 
         /// <summary>
-        /// Runs act and answers every message box it opens with the given result; returns the
-        /// texts the boxes showed.
+        /// Runs act and answers every modal dialog it opens with the given result; returns the
+        /// texts of the message boxes and the type names of the other dialogs.
         /// </summary>
         public static List<string> Answer(DialogResult result, Action act)
         {
@@ -110,10 +115,10 @@ namespace LorvoVex.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    if (f.Modal && f.Visible)
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        seen.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        seen.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
                         f.DialogResult = result;
                         break;
                     }

@@ -12,6 +12,14 @@ namespace LorvoVex.Properties {
             this.SettingsSaving += this.SettingsSavingEventHandler;
         }
         
+        // The scan's workers save from their own threads at once; two writers at a time leave
+        // user.config broken (Mono reports a sharing violation, then "Root element is missing").
+        public override void Save() {
+            lock (this) {
+                base.Save();
+            }
+        }
+        
         private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
             foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) {
                 if (value.UsingDefaultValue) {
