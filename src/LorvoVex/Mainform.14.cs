@@ -277,7 +277,7 @@ namespace LorvoVex
         /// </summary>
         private void buttonRemove_Click(object sender, EventArgs e)
         {
-            if (ProgNme == "")
+            if (ProgNme == "" || dataGridView2.SelectedCells.Count == 0)
             {
                 return;
             }
