@@ -312,6 +312,19 @@ namespace LorvoVex
             startupsprograms();
         }
 
+        /// <summary>
+        /// An entry whose program file is missing has no icon, and Mono's image cell cannot format
+        /// the DBNull that stands in the table for it: it is shown as no image.
+        /// </summary>
+        private void dataGridView2_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value == DBNull.Value)
+            {
+                e.Value = null;
+                e.FormattingApplied = true;
+            }
+        }
+
         private void label3_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 2;

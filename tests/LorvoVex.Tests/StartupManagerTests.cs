@@ -53,6 +53,8 @@ namespace LorvoVex.Tests
                 Assert.Equal("Disabled", Row(form, "OffApp")[0]);
                 Assert.Equal(@"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Run", Row(form, "OffApp")[1]);
                 Assert.Equal(3, Ui.Get<DataGridView>(form, "dataGridView2").Rows.Count);
+                Ui.Click(Ui.Get<Label>(form, "label4"));
+                Ui.Pump(() => false, 1);
                 Assert.Equal(new[] { "Google it ?" }, Ui.Answer(DialogResult.No, () => Ui.Call(form, "dataGridView2_CellContentClick", null, new DataGridViewCellEventArgs(6, 0))));
 
                 RegistryCleanerTests.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayName", "QuotedApp Suite");
