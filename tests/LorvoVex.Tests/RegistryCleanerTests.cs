@@ -127,6 +127,7 @@ namespace LorvoVex.Tests
             try
             {
                 Button scan = Ui.Get<Button>(form, "pic_Re_Scan");
+                Ui.Get<Button>(form, "button_view_problems").Enabled = false;
                 Ui.Click(scan);
                 Assert.Equal("Cancel", scan.Text);
                 Assert.True(Ui.Pump(() => Finished(form)));
