@@ -470,7 +470,7 @@ namespace LorvoVex
 							string text13 = text12.Replace("2", "V");
 							string text14 = text13.Replace("3", "N");
 							string text15 = text14.Replace("4", "U");
-							text15.Replace("5", "4");
+							Settings.Default.Productkey = text15.Replace("5", "4");
 						}
 					}
 				}

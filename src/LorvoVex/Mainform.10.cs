@@ -258,8 +258,12 @@ namespace LorvoVex
                 int l2 = int.Parse(vers1[3]);
                 if ((l1 > l2))
                 {
-                    Update up = new Update();
-                    up.Show();
+                    // The download completes on a pool thread, so the window is made on this form's thread.
+                    BeginInvoke(new MethodInvoker(delegate
+                    {
+                        Update up = new Update();
+                        up.Show();
+                    }));
                 }
             }
             catch (Exception)

@@ -1,0 +1,115 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LorvoVex.Tests
+{
+    public class UpdateRegistrationTests
+    {
+        private static Mainform CheckUpdates(Func<Mainform, bool> until)
+        {
+            Mainform form = Ui.Start(s => s["Checkupdates"] = true);
+            Ui.Pump(() => until(form), 10);
+            Ui.Pump(() => false, 1);
+            return form;
+        }
+
+        [Fact]
+        public void UpdateWindowOpensOnlyForANewerBuildOnTheServer()
+        {
+            string dir = Path.Combine(Ui.Scratch, "updates");
+            Directory.CreateDirectory(dir);
+            string server = Path.GetFullPath(Path.Combine(Ui.Bin, "..", "..", "..", "..", "..", "stubs", "updates", "server.py"));
+            Process p = Process.Start(new ProcessStartInfo("python3", "\"" + server + "\" 0 \"" + dir + "\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            Environment.SetEnvironmentVariable("http_proxy", "http://" + p.StandardOutput.ReadLine().Split(' ').Last());
+            Mainform form = null;
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "version.xml"), "<ProgramVersion><program><vers>1.0.0.6</vers></program></ProgramVersion>");
+                form = CheckUpdates(f => File.Exists(Ui.AppData + "version.xml") && File.ReadAllText(Ui.AppData + "version.xml").Contains("1.0.0.6"));
+                Assert.Contains("1.0.0.6", File.ReadAllText(Ui.AppData + "version.xml"));
+                Assert.Empty(Application.OpenForms.OfType<Update>());
+                form.Dispose();
+
+                File.WriteAllText(Path.Combine(dir, "version.xml"), "<ProgramVersion><program><vers>1.0.0.7</vers></program></ProgramVersion>");
+                form = CheckUpdates(f => Application.OpenForms.OfType<Update>().Any());
+                Update up = Application.OpenForms.OfType<Update>().Single();
+                Assert.False(up.InvokeRequired, "the Update window must belong to the window thread, which pumps its messages");
+                up.Dispose();
+                form.Dispose();
+
+                p.Kill();
+                p.WaitForExit();
+                form = CheckUpdates(f => false);
+                Assert.Empty(Application.OpenForms.OfType<Update>());
+            }
+            finally
+            {
+                if (!p.HasExited)
+                {
+                    p.Kill();
+                }
+                Environment.SetEnvironmentVariable("http_proxy", null);
+                if (form != null)
+                {
+                    form.Dispose();
+                }
+            }
+        }
+
+        [Fact]
+        public void RegisterFormShowsTheProblemsAndRefusesAWrongOrEmptyKey()
+        {
+            Mainform form = Ui.Start(s => { s["Sharedlls"] = 3; s["MRUs"] = 9; });
+            RegisterForm reg = null;
+            try
+            {
+                foreach (string button in new[] { "btn_Fullversion", "btn_Fullvers", "button5" })
+                {
+                    Assert.Equal(new[] { "RegisterForm" }, Ui.Answer(DialogResult.Cancel, () => Ui.Click(Ui.Get<Control>(form, button))));
+                }
+                reg = new RegisterForm();
+                reg.Show();
+                Assert.Equal("12 Problems Found", Ui.Get<Label>(reg, "label60").Text);
+                Assert.NotNull(Ui.Get<PictureBox>(reg, "Scangauge_pointer").BackgroundImage);
+                Assert.True(Ui.Pump(() => Ui.Get<PictureBox>(reg, "picture_CPU_pointer").Image != null && Ui.Get<PictureBox>(reg, "picture_RAM_pointer").Image != null, 3));
+
+                TextBox pass = Ui.Get<TextBox>(reg, "textPass");
+                pass.Text = "not-a-key";
+                Assert.Equal(new[] { "Password is incorrect" }, Ui.Answer(DialogResult.OK, () => Ui.Click(Ui.Get<Button>(reg, "btn_reg"))));
+                Ui.Click(pass);
+                Assert.Equal("", pass.Text);
+                Assert.Equal(new[] { "Password is incorrect" }, Ui.Answer(DialogResult.OK, () => Ui.Click(Ui.Get<Button>(reg, "btn_reg"))));
+                Assert.False((bool)Ui.Settings["Registered"]);
+                Assert.True(Ui.Shown(Ui.Get<Button>(form, "btn_Fullversion")));
+            }
+            finally
+            {
+                if (reg != null)
+                {
+                    reg.Dispose();
+                }
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PopupShowsItsMessageWithTheGaugesAndClosesFromEitherButton()
+        {
+            foreach (string button in new[] { "button2", "btn_close" })
+            {
+                popup pop = new popup("Backup successful");
+                pop.Show();
+                Assert.Equal("Backup successful", Ui.Get<Label>(pop, "label1").Text);
+                Assert.NotNull(Ui.Get<PictureBox>(pop, "Scangauge_pointer").BackgroundImage);
+                Assert.True(Ui.Pump(() => Ui.Get<PictureBox>(pop, "picture_CPU_pointer").Image != null && Ui.Get<PictureBox>(pop, "picture_RAM_pointer").Image != null, 3));
+                Ui.Click(Ui.Get<Control>(pop, button));
+                Assert.True(pop.IsDisposed);
+                Assert.Empty(Application.OpenForms.OfType<popup>());
+            }
+        }
+    }
+}
