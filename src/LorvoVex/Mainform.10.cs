@@ -195,7 +195,7 @@ namespace LorvoVex
                 }
                 else
                 {
-                    reg.DeleteValue("LorvoVex");
+                    reg.DeleteValue("LorvoVex", false);
                     Properties.Settings.Default.Autostart = false;
                     Properties.Settings.Default.Save();
                 }
