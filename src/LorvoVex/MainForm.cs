@@ -335,15 +335,7 @@ namespace LorvoVex
 			startInfo.CreateNoWindow = true;
 			startInfo.RedirectStandardOutput = true;
 			Process process = Process.Start(startInfo);
-			// A defrag that has already exited (one that refuses the drive at once) throws
-			// InvalidOperationException here; it has no priority left to lower.
-			try
-			{
-				process.PriorityClass = ProcessPriorityClass.BelowNormal;
-			}
-			catch (InvalidOperationException)
-			{
-			}
+			process.PriorityClass = ProcessPriorityClass.BelowNormal;
 			// Polls once a second. Once a dfrgntfs process shows up, the first one found is
 			// dropped to Idle priority and the loop then waits for defrag to exit instead of
 			// polling again.
