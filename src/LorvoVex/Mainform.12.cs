@@ -177,8 +177,11 @@ namespace LorvoVex
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
             Load_unistall.Visible = false;
-            lvwBooks.Items[0].Selected = true;
-            lvwBooks.Items[0].Focused = true;
+            if (lvwBooks.Items.Count > 0)
+            {
+                lvwBooks.Items[0].Selected = true;
+                lvwBooks.Items[0].Focused = true;
+            }
         }
 
         private void radioButton_Large_CheckedChanged(object sender, EventArgs e)
@@ -196,8 +199,11 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            lvwBooks.Items[0].Selected = true;
-            lvwBooks.Items[0].Focused = true;
+            if (lvwBooks.Items.Count > 0)
+            {
+                lvwBooks.Items[0].Selected = true;
+                lvwBooks.Items[0].Focused = true;
+            }
             Load_unistall.Visible = false;
         }
 
@@ -216,8 +222,11 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            lvwBooks.Items[0].Selected = true;
-            lvwBooks.Items[0].Focused = true;
+            if (lvwBooks.Items.Count > 0)
+            {
+                lvwBooks.Items[0].Selected = true;
+                lvwBooks.Items[0].Focused = true;
+            }
             Load_unistall.Visible = false;
         }
 
@@ -236,8 +245,11 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            lvwBooks.Items[0].Selected = true;
-            lvwBooks.Items[0].Focused = true;
+            if (lvwBooks.Items.Count > 0)
+            {
+                lvwBooks.Items[0].Selected = true;
+                lvwBooks.Items[0].Focused = true;
+            }
             Load_unistall.Visible = false;
         }
 

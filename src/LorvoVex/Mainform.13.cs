@@ -756,9 +756,11 @@ namespace LorvoVex
             }
             else
             {
-                // From the eleventh tick on, the timer stops and the remembered folder name is
-                // reset to "None" and saved.
+                // From the eleventh tick on, the timer stops, the remembered folder name is reset
+                // to "None" and saved, and the counters start again for the next forced uninstall.
                 timer3.Enabled = false;
+                jj = 0;
+                stt = false;
                 Properties.Settings.Default.refresh_Uni = "None";
                 Properties.Settings.Default.Save();
             }

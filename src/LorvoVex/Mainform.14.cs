@@ -111,20 +111,18 @@ namespace LorvoVex
             {
                 try
                 {
-                    using (RegistryKey uninstall = root.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall"))
+                    // The keys are left open: under Mono, closing a key closes every open key of
+                    // the same path, the caller's Uninstall key and entry among them.
+                    RegistryKey uninstall = root.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Uninstall");
+                    foreach (string name in uninstall.GetSubKeyNames())
                     {
-                        foreach (string name in uninstall.GetSubKeyNames())
+                        RegistryKey entry = uninstall.OpenSubKey(name);
+                        string location = entry.GetValue("InstallLocation") as string;
+                        if (displayName == entry.GetValue("DisplayName") as string && !string.IsNullOrEmpty(location) && Directory.Exists(location))
                         {
-                            using (RegistryKey entry = uninstall.OpenSubKey(name))
+                            foreach (string exe in Directory.GetFiles(location, "*.exe"))
                             {
-                                string location = entry.GetValue("InstallLocation") as string;
-                                if (displayName == entry.GetValue("DisplayName") as string && !string.IsNullOrEmpty(location) && Directory.Exists(location))
-                                {
-                                    foreach (string exe in Directory.GetFiles(location, "*.exe"))
-                                    {
-                                        return Icon.ExtractAssociatedIcon(exe);
-                                    }
-                                }
+                                return Icon.ExtractAssociatedIcon(exe);
                             }
                         }
                     }

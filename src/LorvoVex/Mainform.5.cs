@@ -49,8 +49,8 @@ namespace LorvoVex
                                       "Version", 230, HorizontalAlignment.Left,
                                       "Publisher", 50, HorizontalAlignment.Right);
             
-            // Declared once and shared by all four sources; each entry overwrites them as its
-            // values are read.
+            // Declared once and shared by all four sources; each entry resets them before its
+            // values are read, so the fallback below never shows a value of an earlier entry.
             string Application_Name = "";
             string Application_size = "";
             string Application_Date = "";
@@ -60,8 +60,7 @@ namespace LorvoVex
             string Application_Version = "";
             Double Application_Sizex = 0;
             
-            // Rows show this start-of-run time as their install date until an InstallDate value
-            // parses.
+            // A row whose InstallDate does not parse shows the time its entry was read.
             DateTime Application_Datex = System.DateTime.Now;
             Image img_T = null;
 
@@ -79,6 +78,9 @@ namespace LorvoVex
                 {
                 try
                 {
+                    Application_Name = Application_Publisher = Application_Location = Application_Version = "";
+                    Application_Sizex = 0;
+                    Application_Datex = System.DateTime.Now;
                     // RegistryKey.GetValue returns null for a value that is not present, so these
                     // ToString calls throw when any of the values read here is missing:
                     // DisplayName, EstimatedSize, InstallDate, Publisher, UninstallString,
@@ -326,6 +328,9 @@ namespace LorvoVex
                     {
                     try
                     {
+                        Application_Name = Application_Publisher = Application_Location = Application_Version = "";
+                        Application_Sizex = 0;
+                        Application_Datex = System.DateTime.Now;
                         // A missing value sends the entry to the fallback catch, exactly as in the
                         // first source.
                         Application_Name = subkey.GetValue("DisplayName").ToString();
@@ -565,6 +570,9 @@ namespace LorvoVex
                     {
                     try
                     {
+                        Application_Name = Application_Publisher = Application_Location = Application_Version = "";
+                        Application_Sizex = 0;
+                        Application_Datex = System.DateTime.Now;
                         // Missing values send the entry to the fallback catch, as in the other
                         // sources.
                         Application_Name = subkey.GetValue("DisplayName").ToString();
@@ -798,6 +806,9 @@ namespace LorvoVex
                     {
                     try
                     {
+                        Application_Name = Application_Publisher = Application_Location = Application_Version = "";
+                        Application_Sizex = 0;
+                        Application_Datex = System.DateTime.Now;
                         // Missing values send the entry to the fallback catch, as in the other
                         // sources.
                         Application_Name = subkey.GetValue("DisplayName").ToString();

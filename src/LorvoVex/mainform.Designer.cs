@@ -5300,8 +5300,11 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            lvwBooks.Items[0].Selected = true;
-            lvwBooks.Items[0].Focused = true;
+            if (lvwBooks.Items.Count > 0)
+            {
+                lvwBooks.Items[0].Selected = true;
+                lvwBooks.Items[0].Focused = true;
+            }
 
           
         }
