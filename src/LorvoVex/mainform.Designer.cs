@@ -270,13 +270,13 @@ namespace LorvoVex
             this.pictureBox14 = new System.Windows.Forms.PictureBox();
             this.label65 = new System.Windows.Forms.Label();
             this.label66 = new System.Windows.Forms.Label();
+            this.label70 = new System.Windows.Forms.Label();
             this.label68 = new System.Windows.Forms.Label();
             this.label69 = new System.Windows.Forms.Label();
-            this.label70 = new System.Windows.Forms.Label();
-            this.label136 = new System.Windows.Forms.Label();
             this.label137 = new System.Windows.Forms.Label();
-            this.label138 = new System.Windows.Forms.Label();
+            this.label136 = new System.Windows.Forms.Label();
             this.label139 = new System.Windows.Forms.Label();
+            this.label138 = new System.Windows.Forms.Label();
             this.picture_google = new System.Windows.Forms.PictureBox();
             this.panel24 = new System.Windows.Forms.Panel();
             this.pictureBox_turbo = new System.Windows.Forms.PictureBox();
@@ -1314,13 +1314,13 @@ namespace LorvoVex
             // panel_Uninstaller
             // 
             this.panel_Uninstaller.Controls.Add(this.picture_google);
-            this.panel_Uninstaller.Controls.Add(this.label139);
             this.panel_Uninstaller.Controls.Add(this.label138);
-            this.panel_Uninstaller.Controls.Add(this.label137);
+            this.panel_Uninstaller.Controls.Add(this.label139);
             this.panel_Uninstaller.Controls.Add(this.label136);
-            this.panel_Uninstaller.Controls.Add(this.label70);
+            this.panel_Uninstaller.Controls.Add(this.label137);
             this.panel_Uninstaller.Controls.Add(this.label69);
             this.panel_Uninstaller.Controls.Add(this.label68);
+            this.panel_Uninstaller.Controls.Add(this.label70);
             this.panel_Uninstaller.Controls.Add(this.label66);
             this.panel_Uninstaller.Controls.Add(this.label65);
             this.panel_Uninstaller.Controls.Add(this.pictureBox14);
@@ -2929,74 +2929,74 @@ namespace LorvoVex
             // label66
             // 
             this.label66.AutoSize = true;
-            this.label66.Location = new System.Drawing.Point(300, 450);
+            this.label66.Location = new System.Drawing.Point(70, 472);
             this.label66.Name = "label66";
-            this.label66.Size = new System.Drawing.Size(20, 15);
+            this.label66.Size = new System.Drawing.Size(39, 15);
             this.label66.TabIndex = 226;
-            this.label66.Text = "-";
-            // 
-            // label68
-            // 
-            this.label68.AutoSize = true;
-            this.label68.Location = new System.Drawing.Point(530, 450);
-            this.label68.Name = "label68";
-            this.label68.Size = new System.Drawing.Size(20, 15);
-            this.label68.TabIndex = 227;
-            this.label68.Text = "-";
-            // 
-            // label69
-            // 
-            this.label69.AutoSize = true;
-            this.label69.Location = new System.Drawing.Point(70, 472);
-            this.label69.Name = "label69";
-            this.label69.Size = new System.Drawing.Size(20, 15);
-            this.label69.TabIndex = 228;
-            this.label69.Text = "-";
+            this.label66.Text = "Size:";
             // 
             // label70
             // 
             this.label70.AutoSize = true;
-            this.label70.Location = new System.Drawing.Point(300, 472);
+            this.label70.Location = new System.Drawing.Point(150, 472);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(20, 15);
-            this.label70.TabIndex = 229;
+            this.label70.TabIndex = 227;
             this.label70.Text = "-";
             // 
-            // label136
+            // label68
             // 
-            this.label136.AutoSize = true;
-            this.label136.Location = new System.Drawing.Point(70, 500);
-            this.label136.Name = "label136";
-            this.label136.Size = new System.Drawing.Size(20, 15);
-            this.label136.TabIndex = 230;
-            this.label136.Text = "-";
+            this.label68.AutoSize = true;
+            this.label68.Location = new System.Drawing.Point(300, 472);
+            this.label68.Name = "label68";
+            this.label68.Size = new System.Drawing.Size(60, 15);
+            this.label68.TabIndex = 228;
+            this.label68.Text = "Version:";
+            // 
+            // label69
+            // 
+            this.label69.AutoSize = true;
+            this.label69.Location = new System.Drawing.Point(380, 472);
+            this.label69.Name = "label69";
+            this.label69.Size = new System.Drawing.Size(20, 15);
+            this.label69.TabIndex = 229;
+            this.label69.Text = "-";
             // 
             // label137
             // 
             this.label137.AutoSize = true;
-            this.label137.Location = new System.Drawing.Point(300, 500);
+            this.label137.Location = new System.Drawing.Point(70, 494);
             this.label137.Name = "label137";
-            this.label137.Size = new System.Drawing.Size(20, 15);
-            this.label137.TabIndex = 231;
-            this.label137.Text = "-";
+            this.label137.Size = new System.Drawing.Size(74, 15);
+            this.label137.TabIndex = 230;
+            this.label137.Text = "Installed:";
             // 
-            // label138
+            // label136
             // 
-            this.label138.AutoSize = true;
-            this.label138.Location = new System.Drawing.Point(70, 522);
-            this.label138.Name = "label138";
-            this.label138.Size = new System.Drawing.Size(20, 15);
-            this.label138.TabIndex = 232;
-            this.label138.Text = "-";
+            this.label136.AutoSize = true;
+            this.label136.Location = new System.Drawing.Point(150, 494);
+            this.label136.Name = "label136";
+            this.label136.Size = new System.Drawing.Size(20, 15);
+            this.label136.TabIndex = 231;
+            this.label136.Text = "-";
             // 
             // label139
             // 
             this.label139.AutoSize = true;
-            this.label139.Location = new System.Drawing.Point(300, 522);
+            this.label139.Location = new System.Drawing.Point(300, 494);
             this.label139.Name = "label139";
-            this.label139.Size = new System.Drawing.Size(20, 15);
-            this.label139.TabIndex = 233;
-            this.label139.Text = "-";
+            this.label139.Size = new System.Drawing.Size(74, 15);
+            this.label139.TabIndex = 232;
+            this.label139.Text = "Publisher:";
+            // 
+            // label138
+            // 
+            this.label138.AutoSize = true;
+            this.label138.Location = new System.Drawing.Point(380, 494);
+            this.label138.Name = "label138";
+            this.label138.Size = new System.Drawing.Size(20, 15);
+            this.label138.TabIndex = 233;
+            this.label138.Text = "-";
             // 
             // picture_google
             // 
@@ -4280,13 +4280,13 @@ namespace LorvoVex
         private System.Windows.Forms.PictureBox pictureBox14;
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Label label66;
+        private System.Windows.Forms.Label label70;
         private System.Windows.Forms.Label label68;
         private System.Windows.Forms.Label label69;
-        private System.Windows.Forms.Label label70;
-        private System.Windows.Forms.Label label136;
         private System.Windows.Forms.Label label137;
-        private System.Windows.Forms.Label label138;
+        private System.Windows.Forms.Label label136;
         private System.Windows.Forms.Label label139;
+        private System.Windows.Forms.Label label138;
         private System.Windows.Forms.PictureBox picture_google;
         private System.Windows.Forms.Panel panel24;
         private System.Windows.Forms.PictureBox pictureBox_turbo;
