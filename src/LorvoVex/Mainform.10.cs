@@ -775,6 +775,7 @@ namespace LorvoVex
         private void startButton_Click(object sender, EventArgs e)
         {
              resultsList.Items.Clear();
+             k = 0;
 
     string[] sarr = fileNameTextBox.Text.Split(';');
     List<string> masks = new List<string>();
