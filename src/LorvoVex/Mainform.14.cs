@@ -33,6 +33,11 @@ namespace LorvoVex
         /// </summary>
         public const string REG_PATH = @"HKEY_CURRENT_USER\Software\LorvoVex\Defrag";
 
+        /// <summary>
+        /// What the PC cleaner's last pass logged through Itemsclean.
+        /// </summary>
+        private const string ItemscleanLog = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Itemsclean.txt";
+
         [StructLayout(LayoutKind.Sequential)]
         public struct PerformanceInformation
         {
@@ -248,9 +253,9 @@ namespace LorvoVex
         public void countclean()
         {
             cleanitems = 0;
-            if (File.Exists(@"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Itemsclean.txt"))
+            if (File.Exists(ItemscleanLog))
             {
-                File.Delete(@"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Itemsclean.txt");
+                File.Delete(ItemscleanLog);
             }
             Settings.Default.Cleanbtn = false;
             cleanpasses();
@@ -263,9 +268,9 @@ namespace LorvoVex
         public void view()
         {
             listBox_items.Items.Clear();
-            if (File.Exists(@"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Itemsclean.txt"))
+            if (File.Exists(ItemscleanLog))
             {
-                listBox_items.Items.AddRange(File.ReadAllLines(@"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Itemsclean.txt"));
+                listBox_items.Items.AddRange(File.ReadAllLines(ItemscleanLog));
             }
         }
 

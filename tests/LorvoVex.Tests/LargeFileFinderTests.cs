@@ -38,17 +38,6 @@ namespace LorvoVex.Tests
             }
         }
 
-        /// <summary>A main window as a fresh process has it: earlier test windows, disposed, leave
-        /// their handlers on the searcher's static events.</summary>
-        private static Mainform Start()
-        {
-            foreach (string name in new[] { "FoundInfo", "ThreadEnded" })
-            {
-                typeof(FileSearcher.Searcher).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            }
-            return Ui.Start();
-        }
-
         /// <summary>Fills the page as a user does, clicks Search (no dialog may open) and waits for
         /// the buttons to come back; returns the listed paths below root, sorted.</summary>
         private string[] Search(Mainform form, string dir, string masks, string box, bool subDirs, Action whileRunning = null)
@@ -121,7 +110,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void SearchListsTheFilesMatchingTheMasksOverTheCheckedSize()
         {
-            Mainform form = Start();
+            Mainform form = Ui.Start();
             try
             {
                 Assert.Equal(new[] { "big.iso", "mid.iso", "small.log", "sub/deep/deep200.iso", "sub/sub12.iso", "sub/sub120.log", "sub/sub55.iso" }, Search(form, root, "", "checkBox_10mb", true));
@@ -149,7 +138,7 @@ namespace LorvoVex.Tests
             {
                 Sparse(Path.Combine(root, "many", "f" + i + ".iso"), 11);
             }
-            Mainform form = Start();
+            Mainform form = Ui.Start();
             try
             {
                 TextBox shown = Ui.Get<TextBox>(form, "textBox1");
@@ -169,7 +158,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void MissingFolderShowsTheErrorAndListsNothing()
         {
-            Mainform form = Start();
+            Mainform form = Ui.Start();
             try
             {
                 Assert.Equal(3, Search(form, root, "", "checkBox_100mb", true).Length);
@@ -191,7 +180,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void SaveWritesTheHeaderAndOneLinePerRowJoinedByTheDelimiter()
         {
-            Mainform form = Start();
+            Mainform form = Ui.Start();
             try
             {
                 Search(form, root, "*.log", "checkBox_10mb", true);
@@ -218,7 +207,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void SettingsSavedOnCloseComeBackAtTheNextStart()
         {
-            Mainform form = Start();
+            Mainform form = Ui.Start();
             try
             {
                 Search(form, Path.Combine(root, "sub"), "*.iso;*.log", "checkBox_500mb", false);
@@ -229,7 +218,7 @@ namespace LorvoVex.Tests
             {
                 form.Dispose();
             }
-            form = Start();
+            form = Ui.Start();
             try
             {
                 Assert.Equal(new object[] { Path.Combine(root, "sub"), "*.iso;*.log", ",", false, false, false, false, true, false }, new object[]

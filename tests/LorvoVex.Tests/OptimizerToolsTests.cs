@@ -14,9 +14,7 @@ namespace LorvoVex.Tests
         private const string Fx = @"Software\Microsoft\Windows\CurrentVersion\Explorer\VisualEffects";
         private const string Run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
         private const string Defrag = @"Software\LorvoVex\Defrag";
-        private static readonly string Log = Path.Combine(Ui.Scratch, "tools.log");
         private static readonly string Bin = Path.Combine(Ui.Scratch, "bin");
-        private static readonly string Stubs = Path.GetFullPath(Path.Combine(Ui.Bin, "..", "..", "..", "..", "..", "stubs", "bin"));
         private readonly string path = Environment.GetEnvironmentVariable("PATH");
 
         /// <summary>
@@ -25,9 +23,9 @@ namespace LorvoVex.Tests
         /// </summary>
         public OptimizerToolsTests()
         {
-            File.Delete(Log);
+            File.Delete(Ui.ToolsLog);
             Directory.CreateDirectory(Bin);
-            File.WriteAllText(Path.Combine(Bin, "regedit.exe"), "#!/bin/sh\nf=\"$2\"\nexec " + Stubs + "/regedit.exe \"$1\" \"" + Ui.Bin + "/${f##*\\\\}\"\n");
+            File.WriteAllText(Path.Combine(Bin, "regedit.exe"), "#!/bin/sh\nf=\"$2\"\nexec " + Ui.Stubs + "/regedit.exe \"$1\" \"" + Ui.Bin + "/${f##*\\\\}\"\n");
             Exec("chmod", "+x " + Path.Combine(Bin, "regedit.exe"));
             Environment.SetEnvironmentVariable("PATH", Bin + Path.PathSeparator + path);
         }
@@ -39,17 +37,17 @@ namespace LorvoVex.Tests
             {
                 p.Dispose();
             }
-            RegistryCleanerTests.Delete(Registry.CurrentUser, Fx);
-            RegistryCleanerTests.Delete(Registry.CurrentUser, Defrag);
-            RegistryCleanerTests.Delete(Registry.LocalMachine, @"Software\Microsoft\Shared Tools");
-            RegistryCleanerTests.Delete(Registry.LocalMachine, @"Software\Microsoft\Shared Tools Location");
-            RegistryCleanerTests.Delete(Registry.CurrentUser, Run);
+            Ui.Delete(Registry.CurrentUser, Fx);
+            Ui.Delete(Registry.CurrentUser, Defrag);
+            Ui.Delete(Registry.LocalMachine, @"Software\Microsoft\Shared Tools");
+            Ui.Delete(Registry.LocalMachine, @"Software\Microsoft\Shared Tools Location");
+            Ui.Delete(Registry.CurrentUser, Run);
             Registry.CurrentUser.CreateSubKey(Run).Close();
         }
 
         private static string[] Tools()
         {
-            return File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
+            return File.Exists(Ui.ToolsLog) ? File.ReadAllLines(Ui.ToolsLog) : new string[0];
         }
 
         private static object Value(string key, string name)
@@ -75,7 +73,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void TurboAndOriginalImportTheirSettingsAndTheTickShowsWhichIsSelected()
         {
-            RegistryCleanerTests.Set(Registry.CurrentUser, Fx, "visualFXSetting", 0);
+            Ui.Set(Registry.CurrentUser, Fx, "visualFXSetting", 0);
             Mainform form = Ui.Start();
             try
             {
@@ -119,7 +117,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void LiveOptimizationTurnsOnAndOffAndRestores()
         {
-            RegistryCleanerTests.Set(Registry.CurrentUser, Defrag, "LastRunDate", DateTime.Now.ToString("dd-MM-yyyy"));
+            Ui.Set(Registry.CurrentUser, Defrag, "LastRunDate", DateTime.Now.ToString("dd-MM-yyyy"));
             Mainform form = Ui.Start(s => s["liveoptimize"] = true);
             try
             {
@@ -147,9 +145,9 @@ namespace LorvoVex.Tests
             string results = Path.Combine(Ui.Scratch, "defrag.txt");
             string[] drives = { "c:", "d:", "e:", "f:" };
             File.Delete(results);
-            RegistryCleanerTests.Set(Registry.CurrentUser, Defrag, "MaxWaitMinutes", "0");
-            RegistryCleanerTests.Set(Registry.CurrentUser, Defrag, "DefragDrives", string.Join(" ", drives));
-            RegistryCleanerTests.Set(Registry.CurrentUser, Defrag, "ResultsPath", results);
+            Ui.Set(Registry.CurrentUser, Defrag, "MaxWaitMinutes", "0");
+            Ui.Set(Registry.CurrentUser, Defrag, "DefragDrives", string.Join(" ", drives));
+            Ui.Set(Registry.CurrentUser, Defrag, "ResultsPath", results);
             Mainform form = Ui.Start(s => s["liveoptimize"] = true);
             try
             {
@@ -199,7 +197,7 @@ namespace LorvoVex.Tests
         [Fact]
         public void WindowsToolsAndLinksStartTheirPrograms()
         {
-            Exec("ln", "-sf " + Stubs + "/tool " + Bin + "/Regedit.exe");
+            Exec("ln", "-sf " + Ui.Stubs + "/tool " + Bin + "/Regedit.exe");
             Mainform form = Ui.Start();
             try
             {
@@ -217,16 +215,16 @@ namespace LorvoVex.Tests
                 Ui.Pump(() => false, 1);
                 Assert.Equal(expected.OrderBy(s => s), Tools().OrderBy(s => s));
 
-                File.Delete(Log);
+                File.Delete(Ui.ToolsLog);
                 string msinfo = Path.Combine(Ui.Scratch, "msinfo", "MSInfo32.exe");
                 File.Delete(msinfo);
-                RegistryCleanerTests.Set(Registry.LocalMachine, @"Software\Microsoft\Shared Tools\MSInfo", "Path", msinfo);
+                Ui.Set(Registry.LocalMachine, @"Software\Microsoft\Shared Tools\MSInfo", "Path", msinfo);
                 Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(Ui.Get<Label>(form, "SystemInfo"))));
                 Directory.CreateDirectory(Path.GetDirectoryName(msinfo));
-                Exec("ln", "-sf " + Stubs + "/tool \"" + msinfo + "\"");
+                Exec("ln", "-sf " + Ui.Stubs + "/tool \"" + msinfo + "\"");
                 Ui.Click(Ui.Get<Label>(form, "SystemInfo"));
-                RegistryCleanerTests.Delete(Registry.LocalMachine, @"Software\Microsoft\Shared Tools");
-                RegistryCleanerTests.Set(Registry.LocalMachine, @"Software\Microsoft\Shared Tools Location", "MSInfo", Path.GetDirectoryName(msinfo));
+                Ui.Delete(Registry.LocalMachine, @"Software\Microsoft\Shared Tools");
+                Ui.Set(Registry.LocalMachine, @"Software\Microsoft\Shared Tools Location", "MSInfo", Path.GetDirectoryName(msinfo));
                 Ui.Click(Ui.Get<Label>(form, "SystemInfo"));
                 Assert.True(Ui.Pump(() => Tools().Length >= 2, 10));
                 Assert.Equal(new[] { "MSInfo32.exe", "MSInfo32.exe" }, Tools());

@@ -21,66 +21,49 @@ namespace LorvoVex.Tests
         public RegistryCleanerTests()
         {
             File.Delete(Ui.AppData + "Reg_ActiveX.txt");
-            Set(Registry.LocalMachine, Shared, @"C:\Missing\a.dll", 1);
-            Set(Registry.LocalMachine, Shared, @"C:\Missing\b.dll", 1);
-            Set(Registry.LocalMachine, Shared, Ui.Bin + "/LorvoVex.exe", 1);
-            Set(Registry.LocalMachine, Services + @"\svcA", "ImagePath", "\"C:\\Missing\\svcA.exe\" -k netsvcs");
-            Set(Registry.LocalMachine, Services + @"\svcB", "ImagePath", "\"C:\\Missing\\svcB.exe\"");
-            Set(Registry.LocalMachine, Services + @"\svcOk", "ImagePath", "\"" + Ui.Bin + "/LorvoVex.exe\"");
+            Ui.Set(Registry.LocalMachine, Shared, @"C:\Missing\a.dll", 1);
+            Ui.Set(Registry.LocalMachine, Shared, @"C:\Missing\b.dll", 1);
+            Ui.Set(Registry.LocalMachine, Shared, Ui.Bin + "/LorvoVex.exe", 1);
+            Ui.Set(Registry.LocalMachine, Services + @"\svcA", "ImagePath", "\"C:\\Missing\\svcA.exe\" -k netsvcs");
+            Ui.Set(Registry.LocalMachine, Services + @"\svcB", "ImagePath", "\"C:\\Missing\\svcB.exe\"");
+            Ui.Set(Registry.LocalMachine, Services + @"\svcOk", "ImagePath", "\"" + Ui.Bin + "/LorvoVex.exe\"");
             foreach (string x in new[] { "zzq", "zzr" })
             {
-                Set(Registry.ClassesRoot, "." + x, "", x + "file");
-                Set(Registry.ClassesRoot, x + @"file\shell\open\command", "", "\"C:\\Missing\\" + x + ".exe\" \"%1\"");
-                Set(Registry.LocalMachine, Uninstall + @"\App" + x, "UninstallString", "\"C:\\Missing\\" + x + "\\uninst.exe\" /S");
+                Ui.Set(Registry.ClassesRoot, "." + x, "", x + "file");
+                Ui.Set(Registry.ClassesRoot, x + @"file\shell\open\command", "", "\"C:\\Missing\\" + x + ".exe\" \"%1\"");
+                Ui.Set(Registry.LocalMachine, Uninstall + @"\App" + x, "UninstallString", "\"C:\\Missing\\" + x + "\\uninst.exe\" /S");
             }
             foreach (string classes in new[] { "", @"SOFTWARE\Classes\" })
             {
                 RegistryKey root = classes == "" ? Registry.ClassesRoot : Registry.LocalMachine;
-                Set(root, classes + @"Gone.Control\CLSID", "", "{00000000-0000-0000-0000-000000000001}");
-                Set(root, classes + @"Lost.Control\CLSID", "", "{00000000-0000-0000-0000-000000000002}");
-                Set(root, classes + @"CLSID\{00000000-0000-0000-0000-000000000002}\InprocServer32", "", @"C:\Missing\lost.dll");
+                Ui.Set(root, classes + @"Gone.Control\CLSID", "", "{00000000-0000-0000-0000-000000000001}");
+                Ui.Set(root, classes + @"Lost.Control\CLSID", "", "{00000000-0000-0000-0000-000000000002}");
+                Ui.Set(root, classes + @"CLSID\{00000000-0000-0000-0000-000000000002}\InprocServer32", "", @"C:\Missing\lost.dll");
             }
             Registry.CurrentUser.CreateSubKey(Recent + @"\.txt").Close();
             Registry.CurrentUser.CreateSubKey(Recent + @"\.doc").Close();
-            Set(Registry.CurrentUser, Run, "GhostA", "\"/missing/a.exe\" -tray");
-            Set(Registry.CurrentUser, Run, "GhostB", "/missing/b.exe");
-            Set(Registry.LocalMachine, Run, "GhostC", "\"/missing/c.exe\"");
-            Set(Registry.LocalMachine, Run, "GhostD", "/missing/d.exe");
-        }
-
-        public static void Set(RegistryKey root, string key, string name, object value)
-        {
-            using (RegistryKey k = root.CreateSubKey(key))
-            {
-                k.SetValue(name, value);
-            }
+            Ui.Set(Registry.CurrentUser, Run, "GhostA", "\"/missing/a.exe\" -tray");
+            Ui.Set(Registry.CurrentUser, Run, "GhostB", "/missing/b.exe");
+            Ui.Set(Registry.LocalMachine, Run, "GhostC", "\"/missing/c.exe\"");
+            Ui.Set(Registry.LocalMachine, Run, "GhostD", "/missing/d.exe");
         }
 
         public void Dispose()
         {
-            Delete(Registry.LocalMachine, Shared);
-            Delete(Registry.LocalMachine, Services);
-            Delete(Registry.LocalMachine, @"SOFTWARE\Classes");
+            Ui.Delete(Registry.LocalMachine, Shared);
+            Ui.Delete(Registry.LocalMachine, Services);
+            Ui.Delete(Registry.LocalMachine, @"SOFTWARE\Classes");
             foreach (string key in Registry.ClassesRoot.GetSubKeyNames())
             {
                 Registry.ClassesRoot.DeleteSubKeyTree(key);
             }
-            Delete(Registry.CurrentUser, Recent);
+            Ui.Delete(Registry.CurrentUser, Recent);
             foreach (RegistryKey root in new[] { Registry.LocalMachine, Registry.CurrentUser })
             {
-                Delete(root, Run);
+                Ui.Delete(root, Run);
                 root.CreateSubKey(Run).Close();
-                Delete(root, Uninstall);
+                Ui.Delete(root, Uninstall);
                 root.CreateSubKey(Uninstall).Close();
-            }
-        }
-
-        /// <summary>Mono's DeleteSubKeyTree throws for a missing key even when told not to.</summary>
-        public static void Delete(RegistryKey root, string key)
-        {
-            if (root.OpenSubKey(key) != null)
-            {
-                root.DeleteSubKeyTree(key);
             }
         }
 

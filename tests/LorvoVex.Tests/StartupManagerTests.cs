@@ -15,17 +15,17 @@ namespace LorvoVex.Tests
         public StartupManagerTests()
         {
             File.Delete(Ui.AppData + "Restore.xml");
-            RegistryCleanerTests.Set(Registry.CurrentUser, Run, "QuotedApp", "\"" + exe + "\" -tray");
-            RegistryCleanerTests.Set(Registry.CurrentUser, Run, "PlainApp", exe);
-            RegistryCleanerTests.Set(Registry.LocalMachine, Run, "OffApp", "\"" + Ui.Bin + "/LorvoVex.exe_\"");
+            Ui.Set(Registry.CurrentUser, Run, "QuotedApp", "\"" + exe + "\" -tray");
+            Ui.Set(Registry.CurrentUser, Run, "PlainApp", exe);
+            Ui.Set(Registry.LocalMachine, Run, "OffApp", "\"" + Ui.Bin + "/LorvoVex.exe_\"");
         }
 
         public void Dispose()
         {
-            RegistryCleanerTests.Delete(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted");
+            Ui.Delete(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted");
             foreach (RegistryKey root in new[] { Registry.LocalMachine, Registry.CurrentUser })
             {
-                RegistryCleanerTests.Delete(root, Run);
+                Ui.Delete(root, Run);
                 root.CreateSubKey(Run).Close();
             }
         }
@@ -57,9 +57,9 @@ namespace LorvoVex.Tests
                 Ui.Pump(() => false, 1);
                 Assert.Equal(new[] { "Google it ?" }, Ui.Answer(DialogResult.No, () => Ui.Call(form, "dataGridView2_CellContentClick", null, new DataGridViewCellEventArgs(6, 0))));
 
-                RegistryCleanerTests.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayName", "QuotedApp Suite");
-                RegistryCleanerTests.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "Publisher", "Quoted Ltd");
-                RegistryCleanerTests.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayIcon", exe);
+                Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayName", "QuotedApp Suite");
+                Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "Publisher", "Quoted Ltd");
+                Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayIcon", exe);
                 Ui.Call(form, "startupss");
                 Assert.Equal("HKCU:Run", Row(form, "PlainApp")[1]);
                 Assert.Equal("Enabled", Row(form, "QuotedApp")[0]);

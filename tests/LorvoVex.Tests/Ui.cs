@@ -23,6 +23,8 @@ namespace LorvoVex.Tests
         public static readonly string Scratch = Path.GetDirectoryName(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH"));
         public static readonly string Bin = Path.GetDirectoryName(typeof(Mainform).Assembly.Location);
         public static readonly string AppData = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\";
+        public static readonly string Stubs = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "bin"));
+        public static readonly string ToolsLog = Path.Combine(Scratch, "tools.log");
 
         static Ui()
         {
@@ -33,9 +35,8 @@ namespace LorvoVex.Tests
                     Directory.Delete(dir, true);
                 }
             }
-            string stubs = Path.GetFullPath(Path.Combine(Bin, "..", "..", "..", "..", "..", "stubs", "bin"));
-            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
-            Environment.SetEnvironmentVariable("LORVOVEX_TOOLS_LOG", Path.Combine(Scratch, "tools.log"));
+            Environment.SetEnvironmentVariable("PATH", Stubs + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            Environment.SetEnvironmentVariable("LORVOVEX_TOOLS_LOG", ToolsLog);
             Directory.SetCurrentDirectory(Bin);
             foreach (RegistryKey root in new[] { Registry.LocalMachine, Registry.CurrentUser })
             {
@@ -50,9 +51,16 @@ namespace LorvoVex.Tests
             get { return (ApplicationSettingsBase)typeof(Mainform).Assembly.GetType("LorvoVex.Properties.Settings").GetProperty("Default").GetValue(null); }
         }
 
-        /// <summary>A new main window, shown, with the settings back at their defaults first.</summary>
+        /// <summary>
+        /// A new main window, shown, as a fresh process has it: the settings back at their
+        /// defaults, and the searcher's static events without the handlers of earlier windows.
+        /// </summary>
         public static Mainform Start(Action<ApplicationSettingsBase> setup = null)
         {
+            foreach (string name in new[] { "FoundInfo", "ThreadEnded" })
+            {
+                typeof(FileSearcher.Searcher).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            }
             Settings.Reset();
             if (setup != null)
             {
@@ -63,6 +71,24 @@ namespace LorvoVex.Tests
             form.Show();
             Pump(() => false, 1);
             return form;
+        }
+
+        /// <summary>Writes one registry value and closes the key.</summary>
+        public static void Set(RegistryKey root, string key, string name, object value)
+        {
+            using (RegistryKey k = root.CreateSubKey(key))
+            {
+                k.SetValue(name, value);
+            }
+        }
+
+        /// <summary>Mono's DeleteSubKeyTree throws for a missing key even when told not to.</summary>
+        public static void Delete(RegistryKey root, string key)
+        {
+            if (root.OpenSubKey(key) != null)
+            {
+                root.DeleteSubKeyTree(key);
+            }
         }
 
         public static T Get<T>(object o, string name)

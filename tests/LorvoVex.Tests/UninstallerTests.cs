@@ -42,22 +42,22 @@ namespace LorvoVex.Tests
             File.WriteAllText(Icon, "");
             Entry(Registry.LocalMachine, Native + "AlphaBig", "Alpha Big", 2500000, 200, Icon, Path.Combine(Dir, "alpha"), "\"" + Quoted + "\" /S --name Alpha");
             Entry(Registry.LocalMachine, Native + "Beta", "Beta", 50000, 10, null, null, Plain + " --quiet beta");
-            RegistryCleanerTests.Set(Registry.LocalMachine, Native + "KB1", "UninstallString", Plain + " kb");
+            Ui.Set(Registry.LocalMachine, Native + "KB1", "UninstallString", Plain + " kb");
             Entry(Registry.CurrentUser, Native + "Gamma", "Gamma", 150000, 30, null, Path.Combine(Dir, "gamma"), Plain + " gamma");
             Entry(Registry.LocalMachine, Wow + "Delta", "Delta", 800, 100, Ui.Bin + "/LorvoVex.exe", "/missing/delta", Exe + " /x {D1}");
             Entry(Registry.CurrentUser, Wow + "Epsilon", "Epsilon", 300000, 3, Ui.Bin + "/LorvoVex.exe", Path.Combine(Dir, "gamma"), Plain + " epsilon");
-            RegistryCleanerTests.Set(Registry.LocalMachine, Extensions + @"\Extensions\{E1}", "ButtonText", "Research");
-            RegistryCleanerTests.Set(Registry.LocalMachine, Extensions + @"\Extensions\{E1}", "DisplayIcon", Ui.Bin + "/LorvoVex.exe");
+            Ui.Set(Registry.LocalMachine, Extensions + @"\Extensions\{E1}", "ButtonText", "Research");
+            Ui.Set(Registry.LocalMachine, Extensions + @"\Extensions\{E1}", "DisplayIcon", Ui.Bin + "/LorvoVex.exe");
         }
 
         public void Dispose()
         {
             foreach (string key in new[] { Native + "AlphaBig", Native + "Beta", Native + "KB1", Wow + "Delta", Extensions })
             {
-                RegistryCleanerTests.Delete(Registry.LocalMachine, key);
+                Ui.Delete(Registry.LocalMachine, key);
             }
-            RegistryCleanerTests.Delete(Registry.CurrentUser, Native + "Gamma");
-            RegistryCleanerTests.Delete(Registry.CurrentUser, Wow + "Epsilon");
+            Ui.Delete(Registry.CurrentUser, Native + "Gamma");
+            Ui.Delete(Registry.CurrentUser, Wow + "Epsilon");
             File.Delete(Icon);
             foreach (string name in new[] { "Epsilon", "Gamma" })
             {
@@ -70,19 +70,19 @@ namespace LorvoVex.Tests
 
         private static void Entry(RegistryKey root, string key, string name, int size, int days, string icon, string location, string uninstall)
         {
-            RegistryCleanerTests.Set(root, key, "DisplayName", name);
-            RegistryCleanerTests.Set(root, key, "EstimatedSize", size);
-            RegistryCleanerTests.Set(root, key, "InstallDate", DateTime.Today.AddDays(-days).ToString("yyyyMMdd"));
-            RegistryCleanerTests.Set(root, key, "Publisher", name + " Ltd");
-            RegistryCleanerTests.Set(root, key, "DisplayVersion", "1." + days);
-            RegistryCleanerTests.Set(root, key, "UninstallString", uninstall);
+            Ui.Set(root, key, "DisplayName", name);
+            Ui.Set(root, key, "EstimatedSize", size);
+            Ui.Set(root, key, "InstallDate", DateTime.Today.AddDays(-days).ToString("yyyyMMdd"));
+            Ui.Set(root, key, "Publisher", name + " Ltd");
+            Ui.Set(root, key, "DisplayVersion", "1." + days);
+            Ui.Set(root, key, "UninstallString", uninstall);
             if (icon != null)
             {
-                RegistryCleanerTests.Set(root, key, "DisplayIcon", icon);
+                Ui.Set(root, key, "DisplayIcon", icon);
             }
             if (location != null)
             {
-                RegistryCleanerTests.Set(root, key, "InstallLocation", location);
+                Ui.Set(root, key, "InstallLocation", location);
             }
         }
 
@@ -159,8 +159,8 @@ namespace LorvoVex.Tests
         [Fact]
         public void AFilterThatFindsNothingShowsAnEmptyList()
         {
-            RegistryCleanerTests.Delete(Registry.LocalMachine, Extensions);
-            RegistryCleanerTests.Delete(Registry.LocalMachine, Wow + "Delta");
+            Ui.Delete(Registry.LocalMachine, Extensions);
+            Ui.Delete(Registry.LocalMachine, Wow + "Delta");
             Mainform form = Start();
             try
             {
@@ -247,7 +247,7 @@ namespace LorvoVex.Tests
                     {
                         Ui.Click(Ui.Get<Button>(form, "btn_forceUnistall"));
                         Assert.Equal(name, Ui.Settings["refresh_Uni"]);
-                        RegistryCleanerTests.Delete(Registry.CurrentUser, (name == "Gamma" ? Native : Wow) + name);
+                        Ui.Delete(Registry.CurrentUser, (name == "Gamma" ? Native : Wow) + name);
                         Assert.True(Ui.Pump(() => !timer.Enabled, 10));
                     }));
                     Assert.Equal(11, ticks);
