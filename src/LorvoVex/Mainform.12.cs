@@ -508,6 +508,7 @@ namespace LorvoVex
         private void label_rescan_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 1;
+            status = false;
             label38.Visible = true;
             panel_Scanning.Visible = true;
             panel_noproblem.Visible = false;

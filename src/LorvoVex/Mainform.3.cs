@@ -690,6 +690,7 @@ namespace LorvoVex
         private void btn_scan_Click(object sender, EventArgs e)
         {
             tabControl1.SelectedIndex = 1;
+            status = false;
             label38.Visible = true;
             panel_noproblem.Visible = false;
             panel_Problemfound.Visible = false;

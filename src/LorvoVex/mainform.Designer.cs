@@ -1214,6 +1214,30 @@ namespace LorvoVex
             // 
             // P_Registrycleaner
             // 
+            this.P_Registrycleaner.Controls.Add(this.Issuebyone);
+            this.P_Registrycleaner.Controls.Add(this.panel_Problemfound);
+            this.P_Registrycleaner.Controls.Add(this.label53);
+            this.P_Registrycleaner.Controls.Add(this.label_Startup);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_Startup);
+            this.P_Registrycleaner.Controls.Add(this.label49);
+            this.P_Registrycleaner.Controls.Add(this.label_MRU);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_MRU);
+            this.P_Registrycleaner.Controls.Add(this.label48);
+            this.P_Registrycleaner.Controls.Add(this.label_ActiveX);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_ActiveX);
+            this.P_Registrycleaner.Controls.Add(this.label30);
+            this.P_Registrycleaner.Controls.Add(this.label_Installer);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_Installer);
+            this.P_Registrycleaner.Controls.Add(this.label46);
+            this.P_Registrycleaner.Controls.Add(this.label_FileExt);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_FileExt);
+            this.P_Registrycleaner.Controls.Add(this.label50);
+            this.P_Registrycleaner.Controls.Add(this.label_App);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_App);
+            this.P_Registrycleaner.Controls.Add(this.label27);
+            this.P_Registrycleaner.Controls.Add(this.label_DLLS);
+            this.P_Registrycleaner.Controls.Add(this.pictureBox_DLLS);
+            this.P_Registrycleaner.Controls.Add(this.label_rescan);
             this.P_Registrycleaner.Controls.Add(this.panel_Scanning);
             this.P_Registrycleaner.Dock = System.Windows.Forms.DockStyle.Fill;
             this.P_Registrycleaner.Name = "P_Registrycleaner";
@@ -1989,32 +2013,8 @@ namespace LorvoVex
             // 
             // panel_Scanning
             // 
-            this.panel_Scanning.Controls.Add(this.Issuebyone);
-            this.panel_Scanning.Controls.Add(this.panel_Problemfound);
-            this.panel_Scanning.Controls.Add(this.label53);
-            this.panel_Scanning.Controls.Add(this.label_Startup);
-            this.panel_Scanning.Controls.Add(this.pictureBox_Startup);
-            this.panel_Scanning.Controls.Add(this.label49);
-            this.panel_Scanning.Controls.Add(this.label_MRU);
-            this.panel_Scanning.Controls.Add(this.pictureBox_MRU);
-            this.panel_Scanning.Controls.Add(this.label48);
-            this.panel_Scanning.Controls.Add(this.label_ActiveX);
-            this.panel_Scanning.Controls.Add(this.pictureBox_ActiveX);
-            this.panel_Scanning.Controls.Add(this.label30);
-            this.panel_Scanning.Controls.Add(this.label_Installer);
-            this.panel_Scanning.Controls.Add(this.pictureBox_Installer);
-            this.panel_Scanning.Controls.Add(this.label46);
-            this.panel_Scanning.Controls.Add(this.label_FileExt);
-            this.panel_Scanning.Controls.Add(this.pictureBox_FileExt);
-            this.panel_Scanning.Controls.Add(this.label50);
-            this.panel_Scanning.Controls.Add(this.label_App);
-            this.panel_Scanning.Controls.Add(this.pictureBox_App);
-            this.panel_Scanning.Controls.Add(this.label27);
-            this.panel_Scanning.Controls.Add(this.label_DLLS);
-            this.panel_Scanning.Controls.Add(this.pictureBox_DLLS);
             this.panel_Scanning.Controls.Add(this.label38);
             this.panel_Scanning.Controls.Add(this.progressBar1);
-            this.panel_Scanning.Controls.Add(this.label_rescan);
             this.panel_Scanning.Controls.Add(this.pic_Re_Scan);
             this.panel_Scanning.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel_Scanning.Name = "panel_Scanning";
@@ -3973,6 +3973,7 @@ namespace LorvoVex
             this.P_Overview.PerformLayout();
             this.tabPage2.ResumeLayout(false);
             this.P_Registrycleaner.ResumeLayout(false);
+            this.P_Registrycleaner.PerformLayout();
             this.tabPage3.ResumeLayout(false);
             this.panel_PCcleaner.ResumeLayout(false);
             this.panel_PCcleaner.PerformLayout();

@@ -130,12 +130,42 @@ namespace LorvoVex.Tests
         }
 
         [Fact]
-        public void ViewListsEveryLoggedFindingWithItsCategory()
+        public void ScanNowAndRescanAreCancelledByTheNextClick()
+        {
+            Mainform form = Ui.Start();
+            try
+            {
+                Button scan = Ui.Get<Button>(form, "pic_Re_Scan");
+                string[] workers = { "myWorker_DLLs", "myWorker_AppPath", "myWorker_FileXt", "myWorker_Installers", "myWorker_ActiveX", "myWorker_MRUs", "myWorker_Startup" };
+                foreach (string start in new[] { "btn_scan", "label_rescan" })
+                {
+                    Ui.Click(Ui.Get<Control>(form, start));
+                    Assert.Equal("Cancel", scan.Text);
+                    Ui.Click(scan);
+                    Assert.Equal("RE-SCAN NOW", scan.Text);
+                    Assert.True(Ui.Pump(() => workers.All(w => !Ui.Get<System.ComponentModel.BackgroundWorker>(form, w).IsBusy)));
+                    Assert.False(Ui.Shown(Ui.Get<ProgressBar>(form, "progressBar1")));
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ViewProblemsShowsTheCountsAndViewListsEveryLoggedFinding()
         {
             Mainform form = Ui.Start(s => s["Autoscan"] = true);
             try
             {
                 Assert.True(Ui.Pump(() => Finished(form)));
+                Ui.Click(Ui.Get<Button>(form, "button_view_problems"));
+                Assert.False(Ui.Get<Panel>(form, "panel_Scanning").Visible);
+                Assert.True(Ui.Get<Label>(form, "label44").Visible);
+                Assert.Equal("16", Ui.Get<Label>(form, "label44").Text);
+                Assert.All(Counts, n => Assert.True(Ui.Get<Label>(form, n).Visible));
+                Assert.True(Ui.Get<Label>(form, "label_rescan").Visible);
                 Ui.Click(Ui.Get<PictureBox>(form, "picture_viewissues"));
                 DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView3");
                 List<string> rows = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value + ": " + r.Cells[2].Value).ToList();
@@ -143,7 +173,7 @@ namespace LorvoVex.Tests
                 Assert.Contains(rows, r => r.StartsWith("invalid Startups: currentuser-GhostA"));
                 Assert.Contains(rows, r => r.StartsWith("MRU issue: .txt"));
                 Assert.Equal(4, rows.Count(r => r.StartsWith("invalid Startups")));
-                Assert.True(Ui.Shown(Ui.Get<Panel>(form, "Issuebyone")));
+                Assert.True(Ui.Get<Panel>(form, "Issuebyone").Visible);
             }
             finally
             {
