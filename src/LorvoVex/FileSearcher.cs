@@ -139,11 +139,6 @@ namespace FileSearcher
         /// </summary>
         public static bool Start(SearcherParams pars)
         {
-            if (pars == null)
-            {
-                throw new ArgumentNullException("pars");
-            }
-
             lock (m_lock)
             {
                 if (m_thread != null && m_thread.IsAlive)

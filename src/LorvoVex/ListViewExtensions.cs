@@ -15,15 +15,6 @@ namespace LorvoVex
         /// </summary>
         public static void MakeColumnHeaders(this ListView listView, params object[] headers)
         {
-            if (listView == null)
-            {
-                throw new ArgumentNullException("listView");
-            }
-            if (headers == null || headers.Length % 3 != 0)
-            {
-                throw new ArgumentException("Column headers come in triples of caption, width and alignment.", "headers");
-            }
-
             listView.BeginUpdate();
             try
             {
@@ -50,18 +41,10 @@ namespace LorvoVex
         /// </summary>
         public static void AddRow(this ListView listView, int image, string text, params string[] subItems)
         {
-            if (listView == null)
-            {
-                throw new ArgumentNullException("listView");
-            }
-
             ListViewItem item = new ListViewItem(text, image);
-            if (subItems != null)
+            foreach (string subItem in subItems)
             {
-                foreach (string subItem in subItems)
-                {
-                    item.SubItems.Add(subItem);
-                }
+                item.SubItems.Add(subItem);
             }
             listView.Items.Add(item);
         }

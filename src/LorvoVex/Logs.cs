@@ -105,8 +105,8 @@ namespace LorvoVex
     }
 
     /// <summary>
-    /// Log of the PC cleaner: one line per item a pass counts (and, with Cleanbtn, deletes).
-    /// No reader exists yet; view() is meant to show this file.
+    /// Log of the PC cleaner: one line per item a pass counts (and, with Cleanbtn, deletes);
+    /// view() shows it.
     /// </summary>
     public static class Itemsclean
     {

@@ -457,7 +457,6 @@ namespace LorvoVex
                 {
                     var aStringVariable1 = line.ToString() ?? "";
 
-                    var key11 = Registry.LocalMachine.OpenSubKey(aStringVariable1, true);
                     Registry.LocalMachine.DeleteSubKeyTree(aStringVariable1);
 
                 }
@@ -605,8 +604,6 @@ namespace LorvoVex
 
                     try
                     {
-                        string[] nsplit = line.Split('-');
-
                         string t = line.StartsWith("currentuser") ? line.Substring(12) : line;
                         RegistryKey rkCurrentUserClasses = Registry.CurrentUser;
 

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
@@ -17,11 +16,6 @@ namespace RotatePictureBox
         /// </summary>
         public static Bitmap RotateImage(Image image, float angle)
         {
-            if (image == null)
-            {
-                throw new ArgumentNullException("image");
-            }
-
             Bitmap rotatedBmp = new Bitmap(image.Width, image.Height);
             // Keeps the rotated bitmap drawn at the same physical size as the source. Under
             // Mono's libgdiplus a bitmap made in memory reports 0 dpi, which SetResolution
