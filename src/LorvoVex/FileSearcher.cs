@@ -194,6 +194,12 @@ namespace FileSearcher
                 errorMsg = ex.Message;
             }
 
+            // The search's work is done: from here on Start may begin the next one.
+            lock (m_lock)
+            {
+                m_thread = null;
+            }
+
             try
             {
                 ThreadEndedEventHandler handler = ThreadEnded;
