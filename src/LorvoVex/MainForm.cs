@@ -49,6 +49,7 @@ namespace LorvoVex
 		private bool maxmize = false;
 		private int jj = 0;
 		private bool stt = false;
+		private SynchronizationContext updateContext = null;
 		private IContainer components = null;
 
 		public Mainform()
@@ -221,6 +222,9 @@ namespace LorvoVex
 			{
 				this.backgroundWorker_update.WorkerReportsProgress = true;
 				this.backgroundWorker_update.WorkerSupportsCancellation = true;
+				// The answer may come before the window has a handle: the Update window is
+				// posted to this thread's context, which does not need one.
+				this.updateContext = SynchronizationContext.Current;
 				// RunWorkerAsync throws if the worker is already running, so it is started only
 				// when idle.
 				if (!this.backgroundWorker_update.IsBusy)

@@ -259,11 +259,11 @@ namespace LorvoVex
                 if ((l1 > l2))
                 {
                     // The download completes on a pool thread, so the window is made on this form's thread.
-                    BeginInvoke(new MethodInvoker(delegate
+                    updateContext.Post(delegate
                     {
                         Update up = new Update();
                         up.Show();
-                    }));
+                    }, null);
                 }
             }
             catch (Exception)

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,6 +18,20 @@ namespace LorvoVex.Tests
             return form;
         }
 
+        /// <summary>True once version.xml holds vers and the download has closed it.</summary>
+        private static bool Downloaded(string vers)
+        {
+            try
+            {
+                return File.ReadAllText(Ui.AppData + "version.xml").Contains(vers);
+            }
+            catch (IOException)
+            {
+                // Not there yet, or still being written (Mono refuses the read then).
+                return false;
+            }
+        }
+
         [Fact]
         public void UpdateWindowOpensOnlyForANewerBuildOnTheServer()
         {
@@ -29,13 +44,23 @@ namespace LorvoVex.Tests
             try
             {
                 File.WriteAllText(Path.Combine(dir, "version.xml"), "<ProgramVersion><program><vers>1.0.0.6</vers></program></ProgramVersion>");
-                form = CheckUpdates(f => File.Exists(Ui.AppData + "version.xml") && File.ReadAllText(Ui.AppData + "version.xml").Contains("1.0.0.6"));
+                form = CheckUpdates(f => Downloaded("1.0.0.6"));
                 Assert.Contains("1.0.0.6", File.ReadAllText(Ui.AppData + "version.xml"));
                 Assert.Empty(Application.OpenForms.OfType<Update>());
                 form.Dispose();
 
+                // The server answers before the window is shown: the constructor starts the
+                // check, and nothing pumps until the answer has been handled.
                 File.WriteAllText(Path.Combine(dir, "version.xml"), "<ProgramVersion><program><vers>1.0.0.7</vers></program></ProgramVersion>");
-                form = CheckUpdates(f => Application.OpenForms.OfType<Update>().Any());
+                File.Delete(Ui.AppData + "version.xml");
+                Ui.Settings.Reset();
+                Ui.Settings["Checkupdates"] = true;
+                Ui.Settings.Save();
+                form = new Mainform();
+                Assert.True(SpinWait.SpinUntil(() => Downloaded("1.0.0.7"), 10000));
+                Thread.Sleep(1000);
+                form.Show();
+                Ui.Pump(() => Application.OpenForms.OfType<Update>().Any(), 10);
                 Update up = Application.OpenForms.OfType<Update>().Single();
                 Assert.False(up.InvokeRequired, "the Update window must belong to the window thread, which pumps its messages");
                 up.Dispose();
