@@ -52,10 +52,11 @@ namespace LorvoVex.Tests
         }
 
         /// <summary>
-        /// A new main window, shown, as a fresh process has it: the settings back at their
-        /// defaults, and the searcher's static events without the handlers of earlier windows.
+        /// A new main window, shown unless show is false, as a fresh process has it: the settings
+        /// back at their defaults, and the searcher's static events without the handlers of
+        /// earlier windows.
         /// </summary>
-        public static Mainform Start(Action<ApplicationSettingsBase> setup = null)
+        public static Mainform Start(Action<ApplicationSettingsBase> setup = null, bool show = true)
         {
             foreach (string name in new[] { "FoundInfo", "ThreadEnded" })
             {
@@ -68,8 +69,11 @@ namespace LorvoVex.Tests
             }
             Settings.Save();
             Mainform form = new Mainform();
-            form.Show();
-            Pump(() => false, 1);
+            if (show)
+            {
+                form.Show();
+                Pump(() => false, 1);
+            }
             return form;
         }
 

@@ -53,10 +53,7 @@ namespace LorvoVex.Tests
                 // check, and nothing pumps until the answer has been handled.
                 File.WriteAllText(Path.Combine(dir, "version.xml"), "<ProgramVersion><program><vers>1.0.0.7</vers></program></ProgramVersion>");
                 File.Delete(Ui.AppData + "version.xml");
-                Ui.Settings.Reset();
-                Ui.Settings["Checkupdates"] = true;
-                Ui.Settings.Save();
-                form = new Mainform();
+                form = Ui.Start(s => s["Checkupdates"] = true, false);
                 Assert.True(SpinWait.SpinUntil(() => Downloaded("1.0.0.7"), 10000));
                 Thread.Sleep(1000);
                 form.Show();
