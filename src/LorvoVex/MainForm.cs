@@ -421,9 +421,9 @@ namespace LorvoVex
 		/// </summary>
 		public void delet()
 		{
-			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Restore.xml"))
+			if (File.Exists(RestoreFile))
 			{
-				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Restore.xml");
+				File.Delete(RestoreFile);
 			}
 		}
 

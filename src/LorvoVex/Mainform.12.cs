@@ -307,13 +307,14 @@ namespace LorvoVex
 
         private void buttonRestore_Click(object sender, EventArgs e)
         {
+            var failed = false;
             try
             {
                 var key = "";
                 var val = "";
                 var nam = "";
 
-                var fileLoc = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\" + "Restore.xml";
+                var fileLoc = RestoreFile;
                 var doc = new XmlDocument();
                 doc.Load(fileLoc);
                 var node = doc.SelectNodes("//Restore");
@@ -351,6 +352,7 @@ namespace LorvoVex
                     }
                     catch (Exception)
                     {
+                        failed = true;
                     }
                 }
             }
@@ -358,7 +360,10 @@ namespace LorvoVex
             {
             }
             startupsprograms();
-            delet();
+            if (!failed)
+            {
+                delet();
+            }
         }
 
         private void label1_MouseHover(object sender, EventArgs e)

@@ -38,6 +38,12 @@ namespace LorvoVex
         /// </summary>
         private const string ItemscleanLog = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Itemsclean.txt";
 
+        /// <summary>
+        /// The startup entries Remove took out, for Restore to put back: kept in the user's own
+        /// application data, where no other account can add an entry to it.
+        /// </summary>
+        private static readonly string RestoreFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorvoVex", "Restore.xml");
+
         [StructLayout(LayoutKind.Sequential)]
         public struct PerformanceInformation
         {
@@ -284,7 +290,7 @@ namespace LorvoVex
             {
                 return;
             }
-            string fileLoc = @"C:\Users\Public\Public App\AppData\Roaming\LorvoVex\Restore.xml";
+            string fileLoc = RestoreFile;
             XmlDocument doc = new XmlDocument();
             if (File.Exists(fileLoc))
             {
@@ -299,6 +305,7 @@ namespace LorvoVex
             restore.AppendChild(doc.CreateElement("key")).InnerText = progky;
             restore.AppendChild(doc.CreateElement("path")).InnerText = progpth;
             doc.DocumentElement.AppendChild(restore);
+            Directory.CreateDirectory(Path.GetDirectoryName(fileLoc));
             doc.Save(fileLoc);
             RegistryKey root = progky.Contains("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
             string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";

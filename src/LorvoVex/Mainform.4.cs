@@ -112,8 +112,8 @@ namespace LorvoVex
 			RegistryKey rkstartup = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
 			// Shown in the Key column for every row from this list.
 			string registeryKey = "HKCU:Run";
-			// Declared outside the loop, so it keeps the last quoted path found, even one from an
-			// earlier value. The fallback uses it for the process lookup and the Path column.
+			// Set for each value to its program path, quoted or not. The fallback uses it for the
+			// process lookup and the Path column.
 			string correctpath ="";
 			
 			// OpenSubKey returns null when the key is absent. This loop is outside any try, so the
@@ -143,26 +143,26 @@ namespace LorvoVex
 					}
 					// Example: "\"C:\\App\\app.exe_\" /min" becomes "\"C:\\App\\app.exe\" /min".
 					string pathofexe = filename.Replace(".exe_",".exe");
-					// The lazy match takes the first quoted run, quotes included. For example,
-					// "\"C:\\App\\app.exe\" /min" gives "\"C:\\App\\app.exe\"". With no quotes,
+					// The lazy match takes the first quoted run, without its quotes. For example,
+					// "\"C:\\App\\app.exe\" /min" gives "C:\\App\\app.exe". With no quotes,
 					// matches[0] throws, and the whole command line, arguments included, stays in
 					// pathofexe.
 					Regex regex = new Regex("\".*?\"");
 					try {
 						MatchCollection matches = regex.Matches(pathofexe);
-						pathofexe = matches[0].ToString();
-						correctpath = pathofexe;
+						pathofexe = matches[0].ToString().Trim('"');
 					}
 					catch (Exception) {}
+					correctpath = pathofexe;
 					string pusher = "";
 					try {
 						// An empty separator array splits on whitespace, so "My Tool" gives "My".
 						string[] stringAr = itemname.Split(new char[0]);
 						string name = stringAr[0].ToString();
 						String KeyPath = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
-						// Publisher is read from each HKLM Uninstall subkey. A subkey without one
-						// makes ToString throw, and that subkey is skipped. Each opened subkey is
-						// disposed in finally.
+						// Publisher is read from the HKLM Uninstall subkey whose DisplayName contains
+						// that first word. A subkey without either makes ToString throw, and that
+						// subkey is skipped. Each opened subkey is disposed in finally.
 						using (RegistryKey key = Registry.LocalMachine.OpenSubKey(KeyPath)) {
 						
 						foreach (String keyName in key.GetSubKeyNames()){
@@ -170,7 +170,9 @@ namespace LorvoVex
 							RegistryKey subkey = key.OpenSubKey(keyName);
 								try {
 									Object val1 = subkey.GetValue("Publisher");
-									pusher = val1.ToString();
+									if (subkey.GetValue("DisplayName").ToString().Contains(name)) {
+										pusher = val1.ToString();
+									}
 								}
 								catch{}
 								finally {
@@ -258,8 +260,7 @@ namespace LorvoVex
 				catch (Exception) {
 					// Fallback: the icon comes from the DisplayIcon of an Uninstall entry whose
 					// DisplayName contains the first word of the value name. If no entry matches,
-					// newicon stays null, ToBitmap throws, the outer catch swallows it, and the
-					// value gets no row.
+					// newicon stays null and the row has no icon.
 					try {
 						bool flage;
 						string pusher = "";
@@ -275,9 +276,9 @@ namespace LorvoVex
 								try {
 									Object val1 = subkey.GetValue("Publisher");
 									Object val2 = subkey.GetValue("DisplayName");
-									pusher = val1.ToString();
 									flage = val2.ToString().Contains(name);
 									if (flage) {
+										pusher = val1.ToString();
 										newicon = System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
 									}
 									
@@ -353,8 +354,10 @@ namespace LorvoVex
 
 						}
 						Image _sico =null;
-						_sico = newicon.ToBitmap();
-						_sico = new Bitmap(newicon.ToBitmap(),20,20);						
+						if (newicon != null) {
+							_sico = newicon.ToBitmap();
+							_sico = new Bitmap(newicon.ToBitmap(),20,20);						
+						}
 					
 						Image _sico3=LorvoVex.Properties.Resources.button_google_it;
 						object[] myDataRow ={_sico, itemname, pusher, col307, en, iimpact,_sico3,registeryKey, correctpath};
@@ -395,10 +398,10 @@ namespace LorvoVex
 					Regex regex = new Regex("\".*?\"");
 					try {
 						MatchCollection matches = regex.Matches(pathofexe2);
-						pathofexe2 = matches[0].ToString();
-						correctpath2 = pathofexe2;
+						pathofexe2 = matches[0].ToString().Trim('"');
 					}
 					catch (Exception) {}
+					correctpath2 = pathofexe2;
 					string pusher = "";
 					try {
 						string[] stringAr = itemname2.Split(new char[0]);
@@ -411,7 +414,9 @@ namespace LorvoVex
 							RegistryKey subkey = key.OpenSubKey(keyName);
 								try {
 									Object val1 = subkey.GetValue("Publisher");
-									pusher = val1.ToString();
+									if (subkey.GetValue("DisplayName").ToString().Contains(name)) {
+										pusher = val1.ToString();
+									}
 								}
 								catch{}
 								finally {
@@ -493,9 +498,9 @@ namespace LorvoVex
 								try {
 									Object val1 = subkey.GetValue("Publisher");
 									Object val2 = subkey.GetValue("DisplayName");
-									pusher = val1.ToString();
 									flage = val2.ToString().Contains(name);
 									if (flage) {
+										pusher = val1.ToString();
 										newicon = System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
 									}
 									
@@ -525,14 +530,12 @@ namespace LorvoVex
 									iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 								}
 							else {
-								// In this block the bounds are strict, so exactly 300 or 1000 ms
-								// falls through to the unknown image.
-								flage = vv > 300 && vv < 1000;
+								flage = vv > 300 && vv <= 1000;
 								if (flage) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 								}
 								else {
-									flage = vv < 300;
+									flage = vv <= 300;
 									if (flage) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 									}
@@ -572,8 +575,10 @@ namespace LorvoVex
 
 						}
 						Image _sico =null;
-						_sico = newicon.ToBitmap();
-						_sico = new Bitmap(newicon.ToBitmap(),20,20);		
+						if (newicon != null) {
+							_sico = newicon.ToBitmap();
+							_sico = new Bitmap(newicon.ToBitmap(),20,20);		
+						}
 						Image _sico3=LorvoVex.Properties.Resources.button_google_it;
 						
 						object[] myDataRow ={ _sico, itemname2, pusher, col307, en, iimpact,_sico3,registeryKey2, correctpath2 };
@@ -597,8 +602,7 @@ namespace LorvoVex
 			// GetValueNames throws, and the 32-bit list is skipped without affecting the rows
 			// already added.
 			RegistryKey rkstartup3 =Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Run");
-			// Same label as the 64-bit HKLM list, so the Key column does not tell the two apart.
-			string registeryKey3="HKLM:Run";
+			string registeryKey3="HKLM:Wow6432Node\\Run";
 			string correctpath3 ="";
 			
 			foreach (string itemname3 in rkstartup3.GetValueNames()){
@@ -622,10 +626,10 @@ namespace LorvoVex
 					Regex regex = new Regex("\".*?\"");
 					try {
 						MatchCollection matches = regex.Matches(pathofexe3);
-						pathofexe3 = matches[0].ToString();
-						correctpath3 = pathofexe3;
+						pathofexe3 = matches[0].ToString().Trim('"');
 					}
 					catch (Exception) {}
+					correctpath3 = pathofexe3;
 					string pusher = "";
 					try {
 						string[] stringAr = itemname3.Split(new char[0]);
@@ -638,7 +642,9 @@ namespace LorvoVex
 							RegistryKey subkey = key.OpenSubKey(keyName);
 								try {
 									Object val1 = subkey.GetValue("Publisher");
-									pusher = val1.ToString();
+									if (subkey.GetValue("DisplayName").ToString().Contains(name)) {
+										pusher = val1.ToString();
+									}
 								}
 								catch{}
 								finally {
@@ -719,9 +725,9 @@ namespace LorvoVex
 								try {
 									Object val1 = subkey.GetValue("Publisher");
 									Object val2 = subkey.GetValue("DisplayName");
-									pusher = val1.ToString();
 									flage = val2.ToString().Contains(name);
 									if (flage) {
+										pusher = val1.ToString();
 										newicon = System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
 									}
 									
@@ -751,14 +757,12 @@ namespace LorvoVex
 									iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 								}
 							else {
-								// Strict bounds again: exactly 300 or 1000 ms gives the unknown
-								// image.
-								flage = vv > 300 && vv < 1000;
+								flage = vv > 300 && vv <= 1000;
 								if (flage) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 								}
 								else {
-									flage = vv <300;
+									flage = vv <= 300;
 									if (flage) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 									}
@@ -798,8 +802,10 @@ namespace LorvoVex
 
 						}
 						Image _sico =null;
-						_sico = newicon.ToBitmap();
-						_sico = new Bitmap(newicon.ToBitmap(),20,20);						
+						if (newicon != null) {
+							_sico = newicon.ToBitmap();
+							_sico = new Bitmap(newicon.ToBitmap(),20,20);						
+						}
 						Image _sico3=LorvoVex.Properties.Resources.button_google_it;
 						
 						

@@ -4637,8 +4637,8 @@ namespace LorvoVex
 
                 }
                 string command = cmd;
-                command = command.Split('/')[0].Trim();
-                command = command.Split('-')[0].Trim();
+                command = command.Split(new[] { " /" }, StringSplitOptions.None)[0].Trim();
+                command = command.Split(new[] { " -" }, StringSplitOptions.None)[0].Trim();
                 string comm = "";
                 comm = command.TrimEnd('/', '\\');
                 command = comm.TrimStart('/', '\\');
@@ -4667,9 +4667,11 @@ namespace LorvoVex
                 try
                 {
 
-                    Icon ico = Icon.ExtractAssociatedIcon(command);
-                    image = ico.ToBitmap();
-                    image = new Bitmap(ico.ToBitmap(), 20, 20);
+                    using (Icon ico = Icon.ExtractAssociatedIcon(command))
+                    using (Bitmap icon = ico.ToBitmap())
+                    {
+                        image = new Bitmap(icon, 20, 20);
+                    }
                 }
                 catch (Exception exc)
                 {
@@ -4679,9 +4681,11 @@ namespace LorvoVex
 
                         command = intp.ToString();
 
-                        Icon ico = Icon.ExtractAssociatedIcon(intp.ToString());
-                        image = ico.ToBitmap();
-                        image = new Bitmap(ico.ToBitmap(), 20, 20);
+                        using (Icon ico = Icon.ExtractAssociatedIcon(intp.ToString()))
+                        using (Bitmap icon = ico.ToBitmap())
+                        {
+                            image = new Bitmap(icon, 20, 20);
+                        }
                     }
                     catch (Exception exp)
                     {

@@ -11,10 +11,12 @@ namespace LorvoVex.Tests
     {
         private const string Run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
         private readonly string exe = Ui.Bin + "/LorvoVex.exe";
+        private static readonly string RestoreXml = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LorvoVex", "Restore.xml");
 
         public StartupManagerTests()
         {
             File.Delete(Ui.AppData + "Restore.xml");
+            File.Delete(RestoreXml);
             Ui.Set(Registry.CurrentUser, Run, "QuotedApp", "\"" + exe + "\" -tray");
             Ui.Set(Registry.CurrentUser, Run, "PlainApp", exe);
             Ui.Set(Registry.LocalMachine, Run, "OffApp", "\"" + Ui.Bin + "/LorvoVex.exe_\"");
@@ -23,6 +25,7 @@ namespace LorvoVex.Tests
         public void Dispose()
         {
             Ui.Delete(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted");
+            Ui.Delete(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Other");
             foreach (RegistryKey root in new[] { Registry.LocalMachine, Registry.CurrentUser })
             {
                 Ui.Delete(root, Run);
@@ -60,9 +63,15 @@ namespace LorvoVex.Tests
                 Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayName", "QuotedApp Suite");
                 Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "Publisher", "Quoted Ltd");
                 Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Quoted", "DisplayIcon", exe);
+                Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Other", "DisplayName", "Other Tool");
+                Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Other", "Publisher", "Other Inc");
+                Ui.Set(Registry.CurrentUser, Run, "ArgsApp", exe + " -tray");
                 Ui.Call(form, "startupss");
                 Assert.Equal("HKCU:Run", Row(form, "PlainApp")[1]);
-                Assert.Equal("Enabled", Row(form, "QuotedApp")[0]);
+                Assert.Equal(new[] { "Enabled", "HKCU:Run", exe }, Row(form, "QuotedApp"));
+                Assert.Equal(new[] { "Enabled", "HKCU:Run", exe + " -tray" }, Row(form, "ArgsApp"));
+                DataGridViewRow[] rows = Ui.Get<DataGridView>(form, "dataGridView2").Rows.Cast<DataGridViewRow>().ToArray();
+                Assert.Equal(new[] { "Quoted Ltd", "", "" }, new[] { "QuotedApp", "PlainApp", "ArgsApp" }.Select(n => (string)rows.First(r => (string)r.Cells[1].Value == n).Cells[2].Value));
             }
             finally
             {
@@ -83,13 +92,14 @@ namespace LorvoVex.Tests
                 Select(form, "QuotedApp");
                 Ui.Click(Ui.Get<Button>(form, "buttonRemove"));
                 Assert.Null(Registry.CurrentUser.OpenSubKey(Run).GetValue("QuotedApp"));
-                Assert.Contains("<program>QuotedApp</program>", File.ReadAllText(Ui.AppData + "Restore.xml"));
+                Assert.Contains("<program>QuotedApp</program>", File.ReadAllText(RestoreXml));
+                Assert.False(File.Exists(Ui.AppData + "Restore.xml"));
 
                 Ui.Click(Ui.Get<Button>(form, "buttonRestore"));
                 Assert.Equal("\"" + exe + "\" -tray", Registry.CurrentUser.OpenSubKey(Run).GetValue("QuotedApp"));
                 Assert.Equal("\"" + Ui.Bin + "/LorvoVex.exe_\"", Registry.LocalMachine.OpenSubKey(Run).GetValue("OffApp"));
                 Assert.Equal("Disabled", Row(form, "OffApp")[0]);
-                Assert.False(File.Exists(Ui.AppData + "Restore.xml"));
+                Assert.False(File.Exists(RestoreXml));
 
                 Ui.Get<DataGridView>(form, "dataGridView2").ClearSelection();
                 Ui.Click(Ui.Get<Button>(form, "buttonRemove"));
@@ -109,7 +119,7 @@ namespace LorvoVex.Tests
             {
                 Select(form, "PlainApp");
                 Ui.Click(Ui.Get<Button>(form, "buttonRemove"));
-                Assert.True(File.Exists(Ui.AppData + "Restore.xml"));
+                Assert.True(File.Exists(RestoreXml));
             }
             finally
             {
@@ -117,7 +127,7 @@ namespace LorvoVex.Tests
             }
             form = Ui.Start();
             form.Dispose();
-            Assert.False(File.Exists(Ui.AppData + "Restore.xml"));
+            Assert.False(File.Exists(RestoreXml));
         }
     }
 }
