@@ -139,6 +139,9 @@ namespace LorvoVex.Tests
                 Sparse(Path.Combine(root, "many", "f" + i + ".iso"), 11);
             }
             Mainform form = Ui.Start();
+            // The search waits after its first find until Stop is clicked, however busy the machine.
+            System.Threading.ManualResetEvent stopped = new System.Threading.ManualResetEvent(false);
+            FileSearcher.Searcher.FoundInfo += e => stopped.WaitOne();
             try
             {
                 TextBox shown = Ui.Get<TextBox>(form, "textBox1");
@@ -146,6 +149,7 @@ namespace LorvoVex.Tests
                 {
                     Assert.True(Ui.Pump(() => shown.Text == Path.Combine(root, "many"), 10));
                     Ui.Click(Ui.Get<Button>(form, "stopButton"));
+                    stopped.Set();
                 });
                 Assert.InRange(rows.Length, 0, 150);
             }
