@@ -386,6 +386,9 @@ namespace LorvoVex
 
         private void background_Fix_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // Set when a logged entry could not be removed; an entry already gone is no failure.
+            // A missing list file means the scan logged nothing in that category.
+            bool failed = false;
             if (Properties.Settings.Default.BackupREG == true)
             {
 
@@ -426,11 +429,11 @@ namespace LorvoVex
 
                         var key1 = rkLocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\SharedDLLs", true);
 
-                        key1.DeleteValue(aStringVariable);
+                        key1.DeleteValue(aStringVariable, false);
                     }
                     catch (Exception)
                     {
-
+                        failed = true;
                     }
 
 
@@ -457,7 +460,18 @@ namespace LorvoVex
                 {
                     var aStringVariable1 = line.ToString() ?? "";
 
-                    Registry.LocalMachine.DeleteSubKeyTree(aStringVariable1);
+                    try
+                    {
+                        // Only a service's own key, as the scan logs it.
+                        if (Regex.IsMatch(aStringVariable1, @"^SYSTEM\\CurrentControlSet\\services\\[^\\]+$"))
+                        {
+                            Registry.LocalMachine.DeleteSubKeyTree(aStringVariable1, false);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        failed = true;
+                    }
 
                 }
             }
@@ -482,7 +496,18 @@ namespace LorvoVex
                 {
                     var aStringVariable = line ?? "";
 
-                    Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(line);
+                    try
+                    {
+                        // Only a key directly under the root: an extension or its class.
+                        if (Regex.IsMatch(line, @"^[^\\]+$"))
+                        {
+                            Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(line, false);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        failed = true;
+                    }
 
                 }
             }
@@ -504,12 +529,23 @@ namespace LorvoVex
 
                 foreach (string line in lines)
                 {
-                    RegistryKey rkLocalMachine = Registry.LocalMachine;
-                    string subKeyName = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
+                    try
+                    {
+                        RegistryKey rkLocalMachine = Registry.LocalMachine;
+                        string subKeyName = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
 
-                    RegistryKey rkSubKey = rkLocalMachine.OpenSubKey(subKeyName, true);
+                        RegistryKey rkSubKey = rkLocalMachine.OpenSubKey(subKeyName, true);
 
-                    rkSubKey.DeleteSubKeyTree(line);
+                        // Only one program's own key under Uninstall.
+                        if (Regex.IsMatch(line, @"^[^\\]+$"))
+                        {
+                            rkSubKey.DeleteSubKeyTree(line, false);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        failed = true;
+                    }
 
                 }
             }
@@ -536,16 +572,24 @@ namespace LorvoVex
 
                 foreach (string line in lines)
                 {
-                    RegistryKey softWaitKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes", true);
-                    var aStringVariable4 = line ?? "";
-
-                    using (var tstest = softWaitKey.OpenSubKey(aStringVariable4, true))
+                    try
                     {
-                        if (tstest == null)
-                        {
+                        RegistryKey softWaitKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Classes", true);
+                        var aStringVariable4 = line ?? "";
 
+                        using (var tstest = softWaitKey.OpenSubKey(aStringVariable4, true))
+                        {
+                            // Only a class's own key, or one CLSID's, as the scan logs them.
+                            if (tstest == null || !Regex.IsMatch(line, @"^(CLSID\\)?[^\\]+$"))
+                            {
+
+                            }
+                            else { softWaitKey.DeleteSubKeyTree(line); }
                         }
-                        else { softWaitKey.DeleteSubKeyTree(line); }
+                    }
+                    catch (Exception)
+                    {
+                        failed = true;
                     }
 
                 }
@@ -579,8 +623,19 @@ namespace LorvoVex
                     RegistryKey rkCurrentUserClasses = Registry.CurrentUser;
 
 
-                    RegistryKey Keyghat = Registry.CurrentUser.OpenSubKey(subkey, true);
-                    Keyghat.DeleteSubKeyTree(line);
+                    try
+                    {
+                        RegistryKey Keyghat = Registry.CurrentUser.OpenSubKey(subkey, true);
+                        // Only one list's own key under RecentDocs.
+                        if (Regex.IsMatch(line, @"^[^\\]+$"))
+                        {
+                            Keyghat.DeleteSubKeyTree(line, false);
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        failed = true;
+                    }
 
                 }
             }
@@ -605,25 +660,19 @@ namespace LorvoVex
                     try
                     {
                         string t = line.StartsWith("currentuser") ? line.Substring(12) : line;
-                        RegistryKey rkCurrentUserClasses = Registry.CurrentUser;
+                        // The scan writes the prefix on the user's entries only: the others are
+                        // removed from the machine's Run key, never from the user's.
+                        RegistryKey rkCurrentUserClasses = t != line ? Registry.CurrentUser : Registry.LocalMachine;
 
 
                         string key81 = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
-                        RegistryKey Keyghat = Registry.CurrentUser.OpenSubKey(key81, true);
+                        RegistryKey Keyghat = rkCurrentUserClasses.OpenSubKey(key81, true);
 
-                        Keyghat.DeleteValue(t);
+                        Keyghat.DeleteValue(t, false);
                     }
                     catch (Exception)
                     {
-                        RegistryKey rkCurrentUserClasses = Registry.LocalMachine;
-
-
-                        string key82 = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
-                        RegistryKey Keyghat = Registry.LocalMachine.OpenSubKey(key82, true);
-
-                        Keyghat.DeleteValue(line);
-
-
+                        failed = true;
                     }
 
 
@@ -638,11 +687,19 @@ namespace LorvoVex
 
 
             //End Startups
+            e.Result = failed;
         }
         private void background_Fix_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             Issuebyone.Visible = false;
             progressBar2.Visible = false;
+            // Entries left in place keep the counts the scan found, and are not told as fixed.
+            if (e.Error != null || (bool)e.Result)
+            {
+                popup f_failed = new popup("Some problems could not be fixed");
+                f_failed.Show(this);
+                return;
+            }
             Properties.Settings.Default.Sharedlls = 0;
             Properties.Settings.Default.Startup = 0;
             Properties.Settings.Default.DVC = 0;

@@ -228,6 +228,35 @@ namespace LorvoVex.Tests
         }
 
         [Fact]
+        public void FixTakesEachStartupFromItsOwnKeyAndGoesOnPastOnesAlreadyGone()
+        {
+            Ui.Set(Registry.CurrentUser, Run, "GhostC", "\"" + Ui.Bin + "/LorvoVex.exe\"");
+            Mainform form = Ui.Start(s => { s["Autoscan"] = true; s["Registered"] = true; });
+            try
+            {
+                Assert.True(Ui.Pump(() => Finished(form)));
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(Run, true))
+                {
+                    run.DeleteValue("GhostA");
+                    run.DeleteValue("GhostB");
+                }
+                Ui.Answer(DialogResult.No, () => Ui.Click(Ui.Get<Button>(form, "button_Fix")));
+                Assert.True(Ui.Pump(() => Application.OpenForms.OfType<popup>().Any()));
+                Assert.Equal(new[] { "GhostC" }, Registry.CurrentUser.OpenSubKey(Run).GetValueNames());
+                Assert.Empty(Registry.LocalMachine.OpenSubKey(Run).GetValueNames());
+                Assert.Equal("Problem fixed Successfuly", Ui.Get<Label>(Application.OpenForms.OfType<popup>().First(), "label1").Text);
+            }
+            finally
+            {
+                foreach (popup p in Application.OpenForms.OfType<popup>().ToList())
+                {
+                    p.Dispose();
+                }
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void ExportThenRestoreBringsBackADeletedKey()
         {
             Mainform form = Ui.Start();
