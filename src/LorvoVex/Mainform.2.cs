@@ -253,10 +253,9 @@ namespace LorvoVex
 								string[] array2 = subKeyNames2;
 								foreach (string text2 in array2)
 								{
-									// This is an exact, case-sensitive string match against every
-									// CLSID key name. A CLSID written in a different case counts
-									// as missing.
-									flag = (text2.ToString() == value.ToString());
+									// Key names are matched regardless of case, as the registry
+									// itself does.
+									flag = string.Equals(text2, value.ToString(), StringComparison.OrdinalIgnoreCase);
 									if (flag)
 									{
 										flag2 = true;

@@ -218,6 +218,12 @@ namespace LorvoVex
                 catch (Exception)
                 {
                     string obj1 = yarab.Replace(".exe_", ".exe");
+                    // An unquoted command may end in arguments: the program is the longest part
+                    // before a space that is a file, so a path with spaces is not cut short.
+                    while (!System.IO.File.Exists(obj1) && obj1.LastIndexOf(' ') > 0)
+                    {
+                        obj1 = obj1.Substring(0, obj1.LastIndexOf(' '));
+                    }
 
                     if (!System.IO.File.Exists(obj1))
                     {
@@ -282,7 +288,11 @@ namespace LorvoVex
                 }
                 catch (Exception)
                 {
-
+                    // As above: the arguments of an unquoted command are not part of its path.
+                    while (!System.IO.File.Exists(yarab) && yarab.LastIndexOf(' ') > 0)
+                    {
+                        yarab = yarab.Substring(0, yarab.LastIndexOf(' '));
+                    }
 
                     if (!System.IO.File.Exists(yarab))
                     {

@@ -103,6 +103,25 @@ namespace LorvoVex.Tests
         }
 
         [Fact]
+        public void ScanPassesSoundStartupsWithArgumentsAndAControlWhoseClsidIsInAnotherCase()
+        {
+            Ui.Set(Registry.CurrentUser, Run, "Tray", Ui.Bin + "/LorvoVex.exe -tray");
+            Ui.Set(Registry.LocalMachine, Run, "Agent", Ui.Bin + "/LorvoVex.exe /background");
+            Ui.Set(Registry.ClassesRoot, @"Sound.Control\CLSID", "", "{0000000A-0000-0000-0000-00000000000B}");
+            Ui.Set(Registry.ClassesRoot, @"CLSID\{0000000a-0000-0000-0000-00000000000b}\InprocServer32", "", Ui.Bin + "/LorvoVex.exe");
+            Mainform form = Ui.Start(s => s["Autoscan"] = true);
+            try
+            {
+                Assert.True(Ui.Pump(() => Finished(form)));
+                Assert.Equal(new[] { "2", "2", "2", "2", "2", "2", "4" }, Shown(form));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void ScanWithoutSharedDllsKeyFinishesAndASecondClickCancels()
         {
             Registry.LocalMachine.DeleteSubKeyTree(Shared);
