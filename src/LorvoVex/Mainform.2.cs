@@ -145,6 +145,7 @@ namespace LorvoVex
 				process.StartInfo.UseShellExecute = false;
 				process = Process.Start("regedit.exe", "/e " + arguments + " " + arguments2);
 				process.WaitForExit();
+				process.Dispose();
 			}
 			catch (Exception)
 			{
@@ -165,6 +166,7 @@ namespace LorvoVex
 				process.StartInfo.UseShellExecute = false;
 				process = Process.Start("regedit.exe", "/s " + arguments);
 				process.WaitForExit();
+				process.Dispose();
 			}
 			catch (Exception)
 			{

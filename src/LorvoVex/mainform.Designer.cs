@@ -4491,7 +4491,10 @@ namespace LorvoVex
             if (System.IO.File.Exists(fileName1) == true)
             {
                 Import(fileName1);
+            }
 
+            if (System.IO.File.Exists(fileName) == true || System.IO.File.Exists(fileName1) == true)
+            {
                 MessageBox.Show("Restored registry Successful");
 
             }
