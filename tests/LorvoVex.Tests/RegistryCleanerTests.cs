@@ -103,6 +103,25 @@ namespace LorvoVex.Tests
         }
 
         [Fact]
+        public void ScanPassesSoundStartupsWithArgumentsAndAControlWhoseClsidIsInAnotherCase()
+        {
+            Ui.Set(Registry.CurrentUser, Run, "Tray", Ui.Bin + "/LorvoVex.exe -tray");
+            Ui.Set(Registry.LocalMachine, Run, "Agent", Ui.Bin + "/LorvoVex.exe /background");
+            Ui.Set(Registry.ClassesRoot, @"Sound.Control\CLSID", "", "{0000000A-0000-0000-0000-00000000000B}");
+            Ui.Set(Registry.ClassesRoot, @"CLSID\{0000000a-0000-0000-0000-00000000000b}\InprocServer32", "", Ui.Bin + "/LorvoVex.exe");
+            Mainform form = Ui.Start(s => s["Autoscan"] = true);
+            try
+            {
+                Assert.True(Ui.Pump(() => Finished(form)));
+                Assert.Equal(new[] { "2", "2", "2", "2", "2", "2", "4" }, Shown(form));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void ScanWithoutSharedDllsKeyFinishesAndASecondClickCancels()
         {
             Registry.LocalMachine.DeleteSubKeyTree(Shared);
@@ -215,6 +234,35 @@ namespace LorvoVex.Tests
                 Assert.Empty(Registry.CurrentUser.OpenSubKey(Run).GetValueNames());
                 Assert.Empty(Registry.LocalMachine.OpenSubKey(Run).GetValueNames());
                 Assert.All(Counts, n => Assert.Equal("0", Ui.Get<Label>(form, n).Text));
+                Assert.Equal("Problem fixed Successfuly", Ui.Get<Label>(Application.OpenForms.OfType<popup>().First(), "label1").Text);
+            }
+            finally
+            {
+                foreach (popup p in Application.OpenForms.OfType<popup>().ToList())
+                {
+                    p.Dispose();
+                }
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FixTakesEachStartupFromItsOwnKeyAndGoesOnPastOnesAlreadyGone()
+        {
+            Ui.Set(Registry.CurrentUser, Run, "GhostC", "\"" + Ui.Bin + "/LorvoVex.exe\"");
+            Mainform form = Ui.Start(s => { s["Autoscan"] = true; s["Registered"] = true; });
+            try
+            {
+                Assert.True(Ui.Pump(() => Finished(form)));
+                using (RegistryKey run = Registry.CurrentUser.OpenSubKey(Run, true))
+                {
+                    run.DeleteValue("GhostA");
+                    run.DeleteValue("GhostB");
+                }
+                Ui.Answer(DialogResult.No, () => Ui.Click(Ui.Get<Button>(form, "button_Fix")));
+                Assert.True(Ui.Pump(() => Application.OpenForms.OfType<popup>().Any()));
+                Assert.Equal(new[] { "GhostC" }, Registry.CurrentUser.OpenSubKey(Run).GetValueNames());
+                Assert.Empty(Registry.LocalMachine.OpenSubKey(Run).GetValueNames());
                 Assert.Equal("Problem fixed Successfuly", Ui.Get<Label>(Application.OpenForms.OfType<popup>().First(), "label1").Text);
             }
             finally
