@@ -760,6 +760,7 @@ namespace LorvoVex
 			graphics.RotateTransform(angle);
 			graphics.TranslateTransform(-offset.X, -offset.Y);
 			graphics.DrawImage(image, new PointF(0f, 0f));
+			graphics.Dispose();
 			return bitmap;
 		}
 
@@ -769,6 +770,7 @@ namespace LorvoVex
 		public void RAMPointer()
 		{
 			Bitmap bitmap = new Bitmap(Resources.gauge_needle_small);
+			Image shown = this.picture_RAM_pointer.BackgroundImage;
 			this.picture_RAM_pointer.BackgroundImage = (Bitmap)bitmap.Clone();
 			Image backgroundImage = this.picture_RAM_pointer.BackgroundImage;
 			this.picture_RAM_pointer.BackgroundImage = Utilities.RotateImage(bitmap, this.RAMpercent);
@@ -776,11 +778,17 @@ namespace LorvoVex
 			{
 				backgroundImage.Dispose();
 			}
+			if (shown != null)
+			{
+				shown.Dispose();
+			}
+			bitmap.Dispose();
 		}
 
 		public void RAMPointer2()
 		{
 			Bitmap bitmap = new Bitmap(Resources.gauge_needle_small);
+			Image shown = this.point_RAM.BackgroundImage;
 			this.point_RAM.BackgroundImage = (Bitmap)bitmap.Clone();
 			Image backgroundImage = this.point_RAM.BackgroundImage;
 			this.point_RAM.BackgroundImage = Utilities.RotateImage(bitmap, this.RAMpercent);
@@ -788,11 +796,17 @@ namespace LorvoVex
 			{
 				backgroundImage.Dispose();
 			}
+			if (shown != null)
+			{
+				shown.Dispose();
+			}
+			bitmap.Dispose();
 		}
 
 		public void CPUPointer2()
 		{
 			Bitmap bitmap = new Bitmap(Resources.gauge_needle_small);
+			Image shown = this.Point_CPU.BackgroundImage;
 			this.Point_CPU.BackgroundImage = (Bitmap)bitmap.Clone();
 			Image backgroundImage = this.Point_CPU.BackgroundImage;
 			this.Point_CPU.BackgroundImage = this.Point_CPU.BackgroundImage;
@@ -801,11 +815,17 @@ namespace LorvoVex
 			{
 				backgroundImage.Dispose();
 			}
+			if (shown != null)
+			{
+				shown.Dispose();
+			}
+			bitmap.Dispose();
 		}
 
 		public void CPUPointer()
 		{
 			Bitmap bitmap = new Bitmap(Resources.gauge_needle_small);
+			Image shown = this.picture_CPU_pointer.BackgroundImage;
 			this.picture_CPU_pointer.BackgroundImage = (Bitmap)bitmap.Clone();
 			Image backgroundImage = this.picture_CPU_pointer.BackgroundImage;
 			this.picture_CPU_pointer.BackgroundImage = this.picture_CPU_pointer.BackgroundImage;
@@ -814,6 +834,11 @@ namespace LorvoVex
 			{
 				backgroundImage.Dispose();
 			}
+			if (shown != null)
+			{
+				shown.Dispose();
+			}
+			bitmap.Dispose();
 		}
 
 		/// <summary>
@@ -824,6 +849,7 @@ namespace LorvoVex
 		public void rotate()
 		{
 			Bitmap bitmap = new Bitmap(Resources.gauge_needle_large);
+			Image shown = this.Scan_gauge_pointer.BackgroundImage;
 			this.Scan_gauge_pointer.BackgroundImage = (Bitmap)bitmap.Clone();
 			// This is the clone just assigned, not the previous image. It is disposed once the
 			// rotated needle has replaced it.
@@ -910,6 +936,11 @@ namespace LorvoVex
 				{
 					backgroundImage.Dispose();
 				}
+				if (shown != null)
+				{
+					shown.Dispose();
+				}
+				bitmap.Dispose();
 			}
 		}
 	}

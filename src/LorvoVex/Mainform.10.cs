@@ -64,6 +64,7 @@ namespace LorvoVex
 
             Properties.Settings.Default.RAMcount = r3;
             Properties.Settings.Default.Save();
+            Paint -= new PaintEventHandler(picture_RAM_pointer_Paint);
             Paint += new PaintEventHandler(picture_RAM_pointer_Paint);
             RAMpercent = r3;
             progressBar3.Value = r3;
@@ -293,7 +294,8 @@ namespace LorvoVex
             {
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature");
 
-                foreach (ManagementObject obj in searcher.Get())
+                ManagementObjectCollection zones = searcher.Get();
+                foreach (ManagementObject obj in zones)
                 {
                     Double temp = Convert.ToDouble(obj["CurrentTemperature"].ToString());
 
@@ -323,6 +325,8 @@ namespace LorvoVex
 
                     }
                 }
+                zones.Dispose();
+                searcher.Dispose();
             }
             catch (Exception)
             {
@@ -338,6 +342,7 @@ namespace LorvoVex
             double dPhysicalMemoryLeft = (Math.Round(theCPUCounter.NextValue(), 0));
             Properties.Settings.Default.CPUcount = cpupercent;
             Properties.Settings.Default.Save();
+            Paint -= new PaintEventHandler(picture_CPU_pointer_Paint);
             Paint += new PaintEventHandler(picture_CPU_pointer_Paint);
             cpupercent = (int.Parse(dPhysicalMemoryLeft.ToString()));
             label92.Text = "CPU Usage " + (cpupercent) + "%";
@@ -559,15 +564,15 @@ namespace LorvoVex
 
 
             n++;
-            if ((n == 0))
+            if ((n == 1))
             {
                 picture_level.Image = Resources._1;
             }
-            else if ((n == 1))
+            else if ((n == 2))
             {
                 picture_level.Image = Resources._2;
             }
-            else if ((n == 2))
+            else if ((n == 3))
             {
                 picture_level.Image = Resources._3;
             }

@@ -726,6 +726,7 @@ namespace LorvoVex
                 stt = true;
                 form.ShowDialog();                
             }
+            form.Dispose();
            
             // jj counts ticks. unistaller runs on every tick, and for the first ten ticks the
             // leftover folder named by refresh_Uni is also deleted from both Program Files roots.

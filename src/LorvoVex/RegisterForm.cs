@@ -448,6 +448,7 @@ namespace LorvoVex
             int ramPercent = decimal.ToInt32(usedPercent);
             LorvoVex.Properties.Settings.Default.RAMcount = ramPercent;
             LorvoVex.Properties.Settings.Default.Save();
+            base.Paint -= new PaintEventHandler(this.picture_RAM_pointer_Paint);
             base.Paint += new PaintEventHandler(this.picture_RAM_pointer_Paint);
             this.RAMpercent = ramPercent;
         }
@@ -459,6 +460,7 @@ namespace LorvoVex
         public void RAMPointer()
         {
             Image bitmap = new Bitmap(LorvoVex.Properties.Resources.gauge_needle_small);
+            Image shown = this.picture_RAM_pointer.Image;
             this.picture_RAM_pointer.Image = (Bitmap)bitmap.Clone();
             Image image = this.picture_RAM_pointer.Image;
             this.picture_RAM_pointer.Image = RotatePictureBox.Utilities.RotateImage(bitmap, (float)this.RAMpercent);
@@ -466,11 +468,17 @@ namespace LorvoVex
             {
                 image.Dispose();
             }
+            if (shown != null)
+            {
+                shown.Dispose();
+            }
+            bitmap.Dispose();
         }
 
         public void CPUPointer()
         {
             Image bitmap = new Bitmap(LorvoVex.Properties.Resources.gauge_needle_small);
+            Image shown = this.picture_CPU_pointer.Image;
             this.picture_CPU_pointer.Image = (Bitmap)bitmap.Clone();
             Image image = this.picture_CPU_pointer.Image;
             this.picture_CPU_pointer.Image = RotatePictureBox.Utilities.RotateImage(bitmap, (float)this.cpupercent);
@@ -478,6 +486,11 @@ namespace LorvoVex
             {
                 image.Dispose();
             }
+            if (shown != null)
+            {
+                shown.Dispose();
+            }
+            bitmap.Dispose();
         }
 
         public void rotate()
@@ -686,6 +699,7 @@ namespace LorvoVex
             this.cpupercent = int.Parse(d.ToString());
             LorvoVex.Properties.Settings.Default.CPUcount = this.cpupercent;
             LorvoVex.Properties.Settings.Default.Save();
+            base.Paint -= new PaintEventHandler(this.picture_CPU_pointer_Paint);
             base.Paint += new PaintEventHandler(this.picture_CPU_pointer_Paint);
             this.CPUPointer();
             this.livep();
@@ -699,7 +713,8 @@ namespace LorvoVex
             try
             {
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature");
-                foreach (ManagementObject thermalZone in searcher.Get())
+                ManagementObjectCollection zones = searcher.Get();
+                foreach (ManagementObject thermalZone in zones)
                 {
                     double temperature = Convert.ToDouble(thermalZone["CurrentTemperature"].ToString());
                     temperature = (temperature - 2732.0) / 10.0;
@@ -715,6 +730,8 @@ namespace LorvoVex
                     {
                     }
                 }
+                zones.Dispose();
+                searcher.Dispose();
             }
             catch (Exception)
             {

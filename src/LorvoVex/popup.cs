@@ -70,9 +70,10 @@ namespace LorvoVex
                 double temp, roundint;
 
                 ManagementObjectSearcher mos = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature");
+                ManagementObjectCollection zones = mos.Get();
 
                 // With several thermal zones, the last one listed sets the bar height.
-                foreach (ManagementObject mo in mos.Get())
+                foreach (ManagementObject mo in zones)
                 {
 
                     temp = Convert.ToDouble(mo["CurrentTemperature"].ToString());
@@ -99,6 +100,8 @@ namespace LorvoVex
                     }
 
                 }
+                zones.Dispose();
+                mos.Dispose();
 
             }
             catch (Exception ex)
@@ -177,10 +180,10 @@ namespace LorvoVex
             Properties.Settings.Default.Save();
             //setup paint event to dispay custommized text on image
 
-            this.Paint -= new PaintEventHandler(picture_RAM_pointer_Paint);
+            picture_RAM_pointer.Paint -= new PaintEventHandler(picture_RAM_pointer_Paint);
             // The handler was removed just above, so adding it again keeps exactly one
             // subscription however many ticks run.
-            this.Paint += new PaintEventHandler(picture_RAM_pointer_Paint);
+            picture_RAM_pointer.Paint += new PaintEventHandler(picture_RAM_pointer_Paint);
             RAMpercent = intPercent;
         }
 
@@ -214,6 +217,7 @@ namespace LorvoVex
 
             //draw passed in image onto graphics object
             g.DrawImage(image, new PointF(0, 0));
+            g.Dispose();
 
             return rotatedBmp;
         }
@@ -225,6 +229,7 @@ namespace LorvoVex
 
 
             Image resiz = new Bitmap(LorvoVex.Properties.Resources.gauge_needle_small);
+            Image shown = picture_RAM_pointer.Image;
 
 
             picture_RAM_pointer.Image = (Bitmap)resiz.Clone();
@@ -238,6 +243,11 @@ namespace LorvoVex
             {
                 oldImage.Dispose();
             }
+            if (shown != null)
+            {
+                shown.Dispose();
+            }
+            resiz.Dispose();
         }
 
 
@@ -248,6 +258,7 @@ namespace LorvoVex
 
 
             Image resiz = new Bitmap(LorvoVex.Properties.Resources.gauge_needle_small);
+            Image shown = picture_CPU_pointer.Image;
 
 
             picture_CPU_pointer.Image = (Bitmap)resiz.Clone();
@@ -259,6 +270,11 @@ namespace LorvoVex
             {
                 oldImage.Dispose();
             }
+            if (shown != null)
+            {
+                shown.Dispose();
+            }
+            resiz.Dispose();
         }
 
         /// <summary>
@@ -391,8 +407,8 @@ namespace LorvoVex
             Properties.Settings.Default.Save();
             //setup paint event to dispay custommized text on image
 
-            this.Paint -= new PaintEventHandler(picture_CPU_pointer_Paint);
-            this.Paint += new PaintEventHandler(picture_CPU_pointer_Paint);
+            picture_CPU_pointer.Paint -= new PaintEventHandler(picture_CPU_pointer_Paint);
+            picture_CPU_pointer.Paint += new PaintEventHandler(picture_CPU_pointer_Paint);
             
             CPUPointer();
 

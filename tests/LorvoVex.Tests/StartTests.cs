@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -28,6 +30,25 @@ namespace LorvoVex.Tests
                 Label usage = Ui.Get<Label>(form, "label92");
                 Label memory = Ui.Get<Label>(form, "label85");
                 Assert.True(Ui.Pump(() => usage.Text.StartsWith("CPU Usage ") && memory.Text.EndsWith(" MB available"), 5));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GaugeTicksKeepOnePaintHandlerForEachGaugeText()
+        {
+            Mainform form = Ui.Start();
+            try
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    Ui.Call(form, "timer1_Tick", form, EventArgs.Empty);
+                }
+                EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                Assert.Equal(2, events[typeof(Control).GetField("PaintEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)].GetInvocationList().Length);
             }
             finally
             {

@@ -1,7 +1,10 @@
 using System;
+using System.ComponentModel;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -115,6 +118,35 @@ namespace LorvoVex.Tests
                     reg.Dispose();
                 }
                 form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GaugeTicksKeepOneTextHandlerAndReleaseTheNeedlesTheyReplace()
+        {
+            RegisterForm reg = new RegisterForm();
+            popup pop = new popup("Backup successful");
+            try
+            {
+                foreach (Form f in new Form[] { reg, pop })
+                {
+                    string tick = f == pop ? "timer1_Tick_1" : "timer1_Tick";
+                    Ui.Call(f, tick, f, EventArgs.Empty);
+                    Image cpu = Ui.Get<PictureBox>(f, "picture_CPU_pointer").Image;
+                    Image ram = Ui.Get<PictureBox>(f, "picture_RAM_pointer").Image;
+                    Ui.Call(f, tick, f, EventArgs.Empty);
+                    Ui.Call(f, tick, f, EventArgs.Empty);
+                    // A disposed image throws on Width.
+                    Assert.Throws<ArgumentException>(() => cpu.Width);
+                    Assert.Throws<ArgumentException>(() => ram.Width);
+                }
+                EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reg);
+                Assert.Equal(2, events[typeof(Control).GetField("PaintEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)].GetInvocationList().Length);
+            }
+            finally
+            {
+                reg.Dispose();
+                pop.Dispose();
             }
         }
 
