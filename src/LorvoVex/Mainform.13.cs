@@ -24,10 +24,10 @@ namespace LorvoVex
             {
                  lvwBooks.MultiSelect = false;
                  lvwBooks.MultiSelect = true;
-                 // SelectedIndexChanged also fires when the selection is cleared. SelectedItems[0]
-                 // then throws, the catch below swallows it, and the detail labels and icon keep
-                 // showing the previous program.
-                 string id = lvwBooks.SelectedItems[0].Text;
+                 // SelectedIndexChanged also fires when the selection is cleared. The details are
+                 // then hidden as at start and the name goes back to "-", so that neither they nor
+                 // Uninstall still name the previous program.
+                 string id = lvwBooks.SelectedItems.Count > 0 ? lvwBooks.SelectedItems[0].Text : "";
 
                  if (id != "")
                  {
@@ -59,9 +59,9 @@ namespace LorvoVex
                      if (lvwBooks.SelectedItems[0].SubItems[5].Text.Contains("\\"))
                      {
                          tbpImg = null;
-                         // ExtractAssociatedIcon throws when the file does not exist. The outer
-                         // catch then leaves pictureBox14 showing the previous program's icon.
-                         System.Drawing.Icon tbpIcon = Icon.ExtractAssociatedIcon(lvwBooks.SelectedItems[0].SubItems[5].Text ?? "");
+                         // A file that no longer exists gives the icon GetIconForRoot finds for
+                         // the program, as in the lists.
+                         System.Drawing.Icon tbpIcon = DisplayIconOf(lvwBooks.SelectedItems[0].SubItems[5].Text ?? "", lvwBooks.SelectedItems[0].Text);
                          tbpImg = tbpIcon.ToBitmap();
                          pictureBox14.BackgroundImage = tbpImg;
                      }
@@ -79,6 +79,14 @@ namespace LorvoVex
                              pictureBox14.BackgroundImage = tbpImg;
                          }
 
+                     }
+                 }
+                 else
+                 {
+                     label65.Text = "-";
+                     foreach (Control detail in new Control[] { label65, label69, label70, label66, label68, picture_google, label136, label138, label137, label139, pictureBox14 })
+                     {
+                         detail.Visible = false;
                      }
                  }
             }

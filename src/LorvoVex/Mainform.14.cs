@@ -140,6 +140,31 @@ namespace LorvoVex
         }
 
         /// <summary>
+        /// The file a DisplayIcon value names, without the quotes and the icon index it often
+        /// carries: "C:\App\app.exe",0 gives C:\App\app.exe.
+        /// </summary>
+        public string IconFile(string displayIcon)
+        {
+            int comma = displayIcon.LastIndexOf(',');
+            int index;
+            if (comma > 0 && int.TryParse(displayIcon.Substring(comma + 1), out index))
+            {
+                displayIcon = displayIcon.Substring(0, comma);
+            }
+            return displayIcon.Trim().Trim('"');
+        }
+
+        /// <summary>
+        /// The icon of the file a DisplayIcon value names or, when that file does not exist, the
+        /// icon GetIconForRoot finds for the program, as for one without a DisplayIcon.
+        /// </summary>
+        public Icon DisplayIconOf(string displayIcon, string displayName)
+        {
+            string file = IconFile(displayIcon);
+            return File.Exists(file) ? Icon.ExtractAssociatedIcon(file) : GetIconForRoot(displayName);
+        }
+
+        /// <summary>
         /// Runs an UninstallString: a quoted program with the rest as its arguments, or an unquoted
         /// one split after ".exe", or else at the first space unless the whole string is a file.
         /// </summary>

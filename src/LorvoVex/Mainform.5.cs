@@ -132,7 +132,7 @@ namespace LorvoVex
                             // failure sends the entry to the fallback catch rather than to a
                             // message box.
                             Icon iconForFile =
-                      System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                      System.Drawing.Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                              img_T = iconForFile.ToBitmap();
                               // Scaled to 20 by 20 pixels so every image in imageList2 has the
                               // same size.
@@ -200,7 +200,7 @@ namespace LorvoVex
                         if (subkey.GetValue("DisplayIcon") != null)
                         {
                             Icon iconForFile =
-                      System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                      System.Drawing.Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                             img_T = iconForFile.ToBitmap();
                             img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -254,17 +254,16 @@ namespace LorvoVex
                 catch (Exception ff)
                 {
                     // This is the fallback for an entry whose values could not all be read or
-                    // whose icon could not be loaded. It lists the entry once for every .exe file
-                    // in InstallLocation, each row using that file's icon, so one program can
-                    // produce several rows.
+                    // whose icon could not be loaded. It lists the entry once, with the icon of
+                    // the first .exe file in InstallLocation.
                     if (Application_Name.ToString() != "")
                     {
                         try
                         {
-                            // Only the top folder is searched; subfolders are not. GetFiles throws
-                            // for an empty, malformed or absent folder path, and that sends the
-                            // entry to the single-row fallback below.
-                            string[] exeFiles = Directory.GetFiles(Application_Location.ToString(), "*.exe");
+                            // Only the top folder is searched; subfolders are not. A folder with
+                            // no .exe there, or an empty, malformed or absent folder path, throws
+                            // and sends the entry to the soft-image fallback below.
+                            string[] exeFiles = { Directory.GetFiles(Application_Location.ToString(), "*.exe")[0] };
                             foreach (string s in exeFiles)
                             {
                                 // When InstallLocation is an absolute path, s is already absolute,
@@ -369,7 +368,7 @@ namespace LorvoVex
                             if (subkey.GetValue("DisplayIcon") != null)
                             {
                                 Icon iconForFile =
-                                    Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                                    Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                                 img_T = iconForFile.ToBitmap();
                                 img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -432,7 +431,7 @@ namespace LorvoVex
                             if (subkey.GetValue("DisplayIcon") != null)
                             {
                                 Icon iconForFile =
-                                    Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                                    Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                                 img_T = iconForFile.ToBitmap();
                                 img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -493,15 +492,15 @@ namespace LorvoVex
                     }
                     catch (Exception ff)
                     {
-                        // Per-user fallback: one row per .exe in InstallLocation, or one row with
-                        // the soft image.
+                        // Per-user fallback: one row with the icon of the first .exe in
+                        // InstallLocation, or with the soft image.
                         if (Application_Name.ToString() != "")
                         {
                             try
                             {
-                                // Only the top folder is searched; a bad or absent path goes to
-                                // the single-row fallback.
-                                string[] exeFiles = Directory.GetFiles(Application_Location.ToString(), "*.exe");
+                                // Only the top folder is searched; a folder with no .exe there, or
+                                // a bad or absent path, goes to the soft-image fallback.
+                                string[] exeFiles = { Directory.GetFiles(Application_Location.ToString(), "*.exe")[0] };
                                 foreach (string s in exeFiles)
                                 {
                                     string aa = Path.Combine(Application_Location.ToString(), s);
@@ -608,7 +607,7 @@ namespace LorvoVex
                             if (subkey.GetValue("DisplayIcon") != null)
                             {
                                 Icon iconForFile =
-                                    Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                                    Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                                 img_T = iconForFile.ToBitmap();
                                 img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -670,7 +669,7 @@ namespace LorvoVex
                             if (subkey.GetValue("DisplayIcon") != null)
                             {
                                 Icon iconForFile =
-                                    Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                                    Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                                 img_T = iconForFile.ToBitmap();
                                 img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -731,13 +730,13 @@ namespace LorvoVex
                     }
                     catch (Exception ff)
                     {
-                        // Fallback for this source: one row per .exe in InstallLocation, or one
-                        // row with the soft image.
+                        // Fallback for this source: one row with the icon of the first .exe in
+                        // InstallLocation, or with the soft image.
                         if (Application_Name.ToString() != "")
                         {
                             try
                             {
-                                string[] exeFiles = Directory.GetFiles(Application_Location.ToString(), "*.exe");
+                                string[] exeFiles = { Directory.GetFiles(Application_Location.ToString(), "*.exe")[0] };
                                 foreach (string s in exeFiles)
                                 {
                                     string aa = Path.Combine(Application_Location.ToString(), s);
@@ -844,7 +843,7 @@ namespace LorvoVex
                             if (subkey.GetValue("DisplayIcon") != null)
                             {
                                 Icon iconForFile =
-                                    Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                                    Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                                 img_T = iconForFile.ToBitmap();
                                 img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -908,7 +907,7 @@ namespace LorvoVex
                             if (subkey.GetValue("DisplayIcon") != null)
                             {
                                 Icon iconForFile =
-                                    Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
+                                    Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
                                 img_T = iconForFile.ToBitmap();
                                 img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
 
@@ -969,13 +968,13 @@ namespace LorvoVex
                     }
                     catch (Exception ff)
                     {
-                        // Fallback for this source: one row per .exe in InstallLocation, or one
-                        // row with the soft image.
+                        // Fallback for this source: one row with the icon of the first .exe in
+                        // InstallLocation, or with the soft image.
                         if (Application_Name.ToString() != "")
                         {
                             try
                             {
-                                string[] exeFiles = Directory.GetFiles(Application_Location.ToString(), "*.exe");
+                                string[] exeFiles = { Directory.GetFiles(Application_Location.ToString(), "*.exe")[0] };
                                 foreach (string s in exeFiles)
                                 {
                                     string aa = Path.Combine(Application_Location.ToString(), s);

@@ -92,7 +92,7 @@ namespace LorvoVex
 						}
 						else if (null != value5)
 						{
-							dateTime = File.GetLastAccessTime(value5.ToString());
+							dateTime = File.GetLastAccessTime(this.IconFile(value5.ToString()));
 						}
 						else
 						{
@@ -160,8 +160,8 @@ namespace LorvoVex
 						// noon four days earlier, and an entry must fall before it on both counts.
 						if (dateTime < DateTime.Now.AddDays(-4.0) && dateTime2 < DateTime.Now.AddDays(-4.0))
 						{
-							object value7 = registryKey2.GetValue("Publisher");
-							object value8 = registryKey2.GetValue("DisplayVersion");
+							object value7 = registryKey2.GetValue("Publisher", "");
+							object value8 = registryKey2.GetValue("DisplayVersion", "");
 							Image image = null;
 							// Every branch requires UninstallString, so entries without it are
 							// never listed. Whatever the size, the icon comes from DisplayIcon
@@ -170,15 +170,16 @@ namespace LorvoVex
 							{
 								if (null != registryKey2.GetValue("DisplayIcon"))
 								{
-									// ExtractAssociatedIcon needs a path to an existing file. If
-									// it throws, only this entry is dropped.
-									Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+									// DisplayIconOf takes off the quotes and icon index a
+									// DisplayIcon value may carry, and gives GetIconForRoot's
+									// icon for a file that does not exist.
+									Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 									image = icon.ToBitmap();
 									// Icons are scaled to 20 by 20 so that every image in the list
 									// has the same size.
 									image = new Bitmap(icon.ToBitmap(), 20, 20);
-									// A missing Publisher or DisplayVersion makes ToString throw
-									// here before anything is added, so such entries never appear.
+									// A missing Publisher or DisplayVersion was read as an empty
+									// string, so such entries appear with that column empty.
 									this.lvwBooks.AddRow(num, value.ToString(), new string[]
 									{
 										num2.ToString() + " GB",
@@ -214,7 +215,7 @@ namespace LorvoVex
 							}
 							else if (value6 != null && null != registryKey2.GetValue("DisplayIcon"))
 							{
-								Icon icon2 = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+								Icon icon2 = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 								image = icon2.ToBitmap();
 								image = new Bitmap(icon2.ToBitmap(), 20, 20);
 								this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -302,7 +303,7 @@ namespace LorvoVex
 							}
 							else if (null != value13)
 							{
-								dateTime3 = File.GetLastAccessTime(value13.ToString());
+								dateTime3 = File.GetLastAccessTime(this.IconFile(value13.ToString()));
 							}
 							else
 							{
@@ -357,14 +358,14 @@ namespace LorvoVex
 							}
 							if (dateTime3 < DateTime.Now.AddDays(-4.0) && dateTime4 < DateTime.Now.AddDays(-4.0))
 							{
-								object value15 = registryKey6.GetValue("Publisher");
-								object value16 = registryKey6.GetValue("DisplayVersion");
+								object value15 = registryKey6.GetValue("Publisher", "");
+								object value16 = registryKey6.GetValue("DisplayVersion", "");
 								Image image2 = null;
 								if (value14 != null && value10 != null)
 								{
 									if (null != registryKey6.GetValue("DisplayIcon"))
 									{
-										Icon icon3 = Icon.ExtractAssociatedIcon(registryKey6.GetValue("DisplayIcon").ToString());
+										Icon icon3 = this.DisplayIconOf(registryKey6.GetValue("DisplayIcon").ToString(), registryKey6.GetValue("DisplayName").ToString());
 										image2 = icon3.ToBitmap();
 										image2 = new Bitmap(icon3.ToBitmap(), 20, 20);
 										this.lvwBooks.AddRow(num, value9.ToString(), new string[]
@@ -397,7 +398,7 @@ namespace LorvoVex
 								}
 								else if (value14 != null && null != registryKey6.GetValue("DisplayIcon"))
 								{
-									Icon icon4 = Icon.ExtractAssociatedIcon(registryKey6.GetValue("DisplayIcon").ToString());
+									Icon icon4 = this.DisplayIconOf(registryKey6.GetValue("DisplayIcon").ToString(), registryKey6.GetValue("DisplayName").ToString());
 									image2 = icon4.ToBitmap();
 									image2 = new Bitmap(icon4.ToBitmap(), 20, 20);
 									this.lvwBooks.AddRow(num, value9.ToString(), new string[]
@@ -488,7 +489,7 @@ namespace LorvoVex
 							}
 							else if (null != value21)
 							{
-								dateTime5 = File.GetLastAccessTime(value21.ToString());
+								dateTime5 = File.GetLastAccessTime(this.IconFile(value21.ToString()));
 							}
 							else
 							{
@@ -543,14 +544,14 @@ namespace LorvoVex
 							}
 							if (dateTime5 < DateTime.Now.AddDays(-4.0) && dateTime6 < DateTime.Now.AddDays(-4.0))
 							{
-								object value23 = registryKey10.GetValue("Publisher");
-								object value24 = registryKey10.GetValue("DisplayVersion");
+								object value23 = registryKey10.GetValue("Publisher", "");
+								object value24 = registryKey10.GetValue("DisplayVersion", "");
 								Image image3 = null;
 								if (value22 != null && value18 != null)
 								{
 									if (null != registryKey10.GetValue("DisplayIcon"))
 									{
-										Icon icon5 = Icon.ExtractAssociatedIcon(registryKey10.GetValue("DisplayIcon").ToString());
+										Icon icon5 = this.DisplayIconOf(registryKey10.GetValue("DisplayIcon").ToString(), registryKey10.GetValue("DisplayName").ToString());
 										image3 = icon5.ToBitmap();
 										image3 = new Bitmap(icon5.ToBitmap(), 20, 20);
 										this.lvwBooks.AddRow(num, value17.ToString(), new string[]
@@ -583,7 +584,7 @@ namespace LorvoVex
 								}
 								else if (value22 != null && null != registryKey10.GetValue("DisplayIcon"))
 								{
-									Icon icon6 = Icon.ExtractAssociatedIcon(registryKey10.GetValue("DisplayIcon").ToString());
+									Icon icon6 = this.DisplayIconOf(registryKey10.GetValue("DisplayIcon").ToString(), registryKey10.GetValue("DisplayName").ToString());
 									image3 = icon6.ToBitmap();
 									image3 = new Bitmap(icon6.ToBitmap(), 20, 20);
 									this.lvwBooks.AddRow(num, value17.ToString(), new string[]
@@ -639,8 +640,8 @@ namespace LorvoVex
 			{
 			}
 			// Same steps for the per-user Uninstall key. Here EstimatedSize is parsed outside its
-			// own try, so a missing or non-numeric size skips the whole entry instead of showing
-			// 0.
+			// own try: a missing size shows 0 as in the other hives, but a non-numeric one skips
+			// the whole entry.
 			try
 			{
 				string name7 = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
@@ -656,9 +657,9 @@ namespace LorvoVex
 						{
 							object value25 = registryKey14.GetValue("DisplayName");
 							object value26 = registryKey14.GetValue("EstimatedSize");
-							// Throws for a missing or non-numeric value. The entry's catch then
-							// drops the entry.
-							double num6 = double.Parse(value26.ToString()) / 1000000.0;
+							// A missing value counts as 0. A non-numeric one throws, and the
+							// entry's catch then drops the entry.
+							double num6 = double.Parse((value26 ?? 0).ToString()) / 1000000.0;
 							num6 = Math.Round(num6, 3);
 							object value27 = registryKey14.GetValue("InstallDate");
 							object value28 = registryKey14.GetValue("InstallLocation");
@@ -671,7 +672,7 @@ namespace LorvoVex
 							}
 							else if (null != value29)
 							{
-								dateTime7 = File.GetLastAccessTime(value29.ToString());
+								dateTime7 = File.GetLastAccessTime(this.IconFile(value29.ToString()));
 							}
 							else
 							{
@@ -726,14 +727,14 @@ namespace LorvoVex
 							}
 							if (dateTime7 < DateTime.Now.AddDays(-4.0) && dateTime8 < DateTime.Now.AddDays(-4.0))
 							{
-								object value31 = registryKey14.GetValue("Publisher");
-								object value32 = registryKey14.GetValue("DisplayVersion");
+								object value31 = registryKey14.GetValue("Publisher", "");
+								object value32 = registryKey14.GetValue("DisplayVersion", "");
 								Image image4 = null;
 								if (value30 != null && value26 != null)
 								{
 									if (null != registryKey14.GetValue("DisplayIcon"))
 									{
-										Icon icon7 = Icon.ExtractAssociatedIcon(registryKey14.GetValue("DisplayIcon").ToString());
+										Icon icon7 = this.DisplayIconOf(registryKey14.GetValue("DisplayIcon").ToString(), registryKey14.GetValue("DisplayName").ToString());
 										image4 = icon7.ToBitmap();
 										image4 = new Bitmap(icon7.ToBitmap(), 20, 20);
 										this.lvwBooks.AddRow(num, value25.ToString(), new string[]
@@ -766,7 +767,7 @@ namespace LorvoVex
 								}
 								else if (value30 != null && null != registryKey14.GetValue("DisplayIcon"))
 								{
-									Icon icon8 = Icon.ExtractAssociatedIcon(registryKey14.GetValue("DisplayIcon").ToString());
+									Icon icon8 = this.DisplayIconOf(registryKey14.GetValue("DisplayIcon").ToString(), registryKey14.GetValue("DisplayName").ToString());
 									image4 = icon8.ToBitmap();
 									image4 = new Bitmap(icon8.ToBitmap(), 20, 20);
 									this.lvwBooks.AddRow(num, value25.ToString(), new string[]

@@ -12,8 +12,8 @@ namespace LorvoVex
 	{
 		/// <summary>
 		/// Lists Internet Explorer extensions from the machine-wide Extensions key, naming each one
-		/// by ButtonText. The whole walk sits inside one catch, so the first entry that throws
-		/// outside the icon step ends the listing. Rows added before it stay and are counted.
+		/// by ButtonText. An entry that throws outside the icon step is skipped, and the walk goes
+		/// on with the next one.
 		/// </summary>
 		public void Tools()
 		{
@@ -68,21 +68,25 @@ namespace LorvoVex
 							{
 								bitmap = new Bitmap(LorvoVex.Properties.Resources.icon_active_x, 20, 20);
 							}
-							// A null ButtonText or DisplayIcon throws while the arguments are
-							// built, before AddRow runs, so no row is added. The outer catch then
-							// stops the loop.
+							// A null ButtonText throws while the arguments are built, before
+							// AddRow runs, so no row is added and the catch below skips the
+							// entry. An extension seldom has a DisplayIcon; the column then
+							// holds "none", as for a program without an icon.
 							ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 							{
 								" ",
 								"",
 								"",
 								"",
-								registryKey2.GetValue("DisplayIcon").ToString()
+								registryKey2.GetValue("DisplayIcon", "none").ToString()
 							});
 							// The image is added right after its row and num is bumped once,
 							// keeping the row count, image count and num equal.
 							imageList2.Images.Add(bitmap);
 							num++;
+						}
+						catch (Exception)
+						{
 						}
 						finally
 						{
@@ -191,9 +195,9 @@ namespace LorvoVex
 							DateTime t = DateTime.Now.AddDays(-60.0);
 							if (now >= t && num3 == 0)
 							{
-								object value4 = registryKey2.GetValue("Publisher");
+								object value4 = registryKey2.GetValue("Publisher", "");
 								object value5 = registryKey2.GetValue("UninstallString");
-								object value7 = registryKey2.GetValue("DisplayVersion");
+								object value7 = registryKey2.GetValue("DisplayVersion", "");
 								Bitmap bitmap = null;
 								// Entries without UninstallString are never listed. Both value2
 								// branches build the same row; only the presence of DisplayIcon
@@ -204,13 +208,14 @@ namespace LorvoVex
 									{
 										if (registryKey2.GetValue("DisplayIcon") != null)
 										{
-											// The icon is obtained before AddRow, so a failed
-											// extraction skips the entry with neither a row nor an
-											// image. A null DisplayName, DisplayVersion or
-											// Publisher throws at ToString while the row arguments
-											// are built, which also skips the entry through the
-											// catch below.
-											Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+											// DisplayIconOf takes off the quotes and icon index a
+											// DisplayIcon value may carry, and gives GetIconForRoot's
+											// icon for a file that does not exist. A null
+											// DisplayName throws at ToString, before AddRow, which
+											// skips the entry with neither a row nor an image
+											// through the catch below; a missing DisplayVersion or
+											// Publisher reads as "".
+											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 											bitmap = icon.ToBitmap();
 											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -249,7 +254,7 @@ namespace LorvoVex
 									}
 									else if (registryKey2.GetValue("DisplayIcon") != null)
 									{
-										Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+										Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 										bitmap = icon.ToBitmap();
 										bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 										ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -347,9 +352,9 @@ namespace LorvoVex
 								DateTime t = DateTime.Now.AddDays(-60.0);
 								if (now >= t && num3 == 0)
 								{
-									object value4 = registryKey2.GetValue("Publisher");
+									object value4 = registryKey2.GetValue("Publisher", "");
 									object value5 = registryKey2.GetValue("UninstallString");
-									object value7 = registryKey2.GetValue("DisplayVersion");
+									object value7 = registryKey2.GetValue("DisplayVersion", "");
 									Bitmap bitmap = null;
 									if (value5 != null)
 									{
@@ -357,7 +362,7 @@ namespace LorvoVex
 										{
 											if (registryKey2.GetValue("DisplayIcon") != null)
 											{
-												Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+												Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 												bitmap = icon.ToBitmap();
 												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -390,7 +395,7 @@ namespace LorvoVex
 										}
 										else if (registryKey2.GetValue("DisplayIcon") != null)
 										{
-											Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 											bitmap = icon.ToBitmap();
 											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -487,9 +492,9 @@ namespace LorvoVex
 								DateTime t = DateTime.Now.AddDays(-60.0);
 								if (now >= t && num3 == 0)
 								{
-									object value4 = registryKey2.GetValue("Publisher");
+									object value4 = registryKey2.GetValue("Publisher", "");
 									object value5 = registryKey2.GetValue("UninstallString");
-									object value7 = registryKey2.GetValue("DisplayVersion");
+									object value7 = registryKey2.GetValue("DisplayVersion", "");
 									Bitmap bitmap = null;
 									if (value5 != null)
 									{
@@ -497,7 +502,7 @@ namespace LorvoVex
 										{
 											if (registryKey2.GetValue("DisplayIcon") != null)
 											{
-												Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+												Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 												bitmap = icon.ToBitmap();
 												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -530,7 +535,7 @@ namespace LorvoVex
 										}
 										else if (registryKey2.GetValue("DisplayIcon") != null)
 										{
-											Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 											bitmap = icon.ToBitmap();
 											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -605,10 +610,10 @@ namespace LorvoVex
 							{
 								object value = registryKey2.GetValue("DisplayName");
 								object value2 = registryKey2.GetValue("EstimatedSize");
-								// In this pass the size parse has no catch of its own. An entry
-								// without a numeric EstimatedSize throws and is dropped by the
-								// per-entry catch, whereas the other three passes show it as 0 GB.
-								double num2 = double.Parse(value2.ToString()) / 1000000.0;
+								// In this pass the size parse has no catch of its own. A missing
+								// EstimatedSize shows 0 GB as in the other three passes; a
+								// non-numeric one throws and is dropped by the per-entry catch.
+								double num2 = double.Parse((value2 ?? 0).ToString()) / 1000000.0;
 								num2 = Math.Round(num2, 3);
 								object value3 = registryKey2.GetValue("InstallDate");
 								DateTime now = DateTime.Now;
@@ -624,9 +629,9 @@ namespace LorvoVex
 								DateTime t = DateTime.Now.AddDays(-60.0);
 								if (now >= t && num3 == 0)
 								{
-									object value4 = registryKey2.GetValue("Publisher");
+									object value4 = registryKey2.GetValue("Publisher", "");
 									object value5 = registryKey2.GetValue("UninstallString");
-									object value7 = registryKey2.GetValue("DisplayVersion");
+									object value7 = registryKey2.GetValue("DisplayVersion", "");
 									Bitmap bitmap = null;
 									if (value5 != null)
 									{
@@ -634,7 +639,7 @@ namespace LorvoVex
 										{
 											if (registryKey2.GetValue("DisplayIcon") != null)
 											{
-												Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+												Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 												bitmap = icon.ToBitmap();
 												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
@@ -667,7 +672,7 @@ namespace LorvoVex
 										}
 										else if (registryKey2.GetValue("DisplayIcon") != null)
 										{
-											Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
 											bitmap = icon.ToBitmap();
 											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]

@@ -74,28 +74,28 @@ namespace LorvoVex
     					// is listed, and one dated 59 days back is not.
     					DateTime now2 = DateTime.Now.AddDays(-60d);
     					if ((i < now2) && err == 0) {
-    						var publisher = xkey.GetValue("Publisher");
+    						var publisher = xkey.GetValue("Publisher", "");
     						var uninstall = xkey.GetValue("UninstallString");
     						var instalLocation = xkey.GetValue("InstallLocation");
-    						var DisplayVersion = xkey.GetValue("DisplayVersion");
+    						var DisplayVersion = xkey.GetValue("DisplayVersion", "");
     						var DisplayIcon = xkey.GetValue("DisplayIcon");
     						Image iconX = null;
     						// Entries without an UninstallString are never listed.
     						if (uninstall != null) {
     							if (size != null) {
     								if (xkey.GetValue("DisplayIcon") != null) {
-    									// If DisplayIcon does not name an existing file, this
-    									// throws. The outer catch then drops the whole entry, and
-    									// no row, image or count is added.
-    									Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+    									// DisplayIconOf takes off the quotes and icon index a
+    									// DisplayIcon value may carry, and gives GetIconForRoot's
+    									// icon when it does not name an existing file.
+    									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
     									iconX = iconz.ToBitmap();
     									// Icons are scaled to 20x20 so every image in the shared
     									// list has the same size.
     									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
     									// All arguments are evaluated before AddRow runs. A null
-    									// DisplayName, DisplayVersion or Publisher throws here,
-    									// before any row or image is added, which keeps rows,
-    									// images and counter in step.
+    									// DisplayName throws here, before any row or image is
+    									// added, which keeps rows, images and counter in step; a
+    									// missing DisplayVersion or Publisher reads as "".
     									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
@@ -109,7 +109,7 @@ namespace LorvoVex
     								}
     							} else {
     								if (xkey.GetValue("DisplayIcon") != null) {
-    									Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+    									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
     									iconX = iconz.ToBitmap();
     									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
     									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
@@ -160,16 +160,16 @@ namespace LorvoVex
 						DateTime now2 = DateTime.Now.AddDays(-60d);
 						if ((i < now2) && err == 0) {
 							
-							var publisher = xkey.GetValue("Publisher");
+							var publisher = xkey.GetValue("Publisher", "");
 							var uninstall = xkey.GetValue("UninstallString");
 							var instalLocation = xkey.GetValue("InstallLocation");
-							var DisplayVersion = xkey.GetValue("DisplayVersion");
+							var DisplayVersion = xkey.GetValue("DisplayVersion", "");
 							var DisplayIcon = xkey.GetValue("DisplayIcon");
 							Image iconX = null;
 							if (uninstall != null) {
 								if (size != null) {
 									if (xkey.GetValue("DisplayIcon") != null) {
-										Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
 										iconX = iconz.ToBitmap();
 										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
@@ -185,7 +185,7 @@ namespace LorvoVex
 									}
 								} else {
 									if (xkey.GetValue("DisplayIcon") != null) {
-										Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
 										iconX = iconz.ToBitmap();
 										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
@@ -237,16 +237,16 @@ namespace LorvoVex
 						}
 						DateTime now2 = DateTime.Now.AddDays(-60d);
 						if ((i < now2) && err == 0) {
-							var publisher = xkey.GetValue("Publisher");
+							var publisher = xkey.GetValue("Publisher", "");
 							var uninstall = xkey.GetValue("UninstallString");
 							var instalLocation = xkey.GetValue("InstallLocation");
-							var DisplayVersion = xkey.GetValue("DisplayVersion");
+							var DisplayVersion = xkey.GetValue("DisplayVersion", "");
 							var DisplayIcon = xkey.GetValue("DisplayIcon");
 							Image iconX = null;
 							if (uninstall != null) {
 								if (size != null) {
 									if (xkey.GetValue("DisplayIcon") != null) {
-										Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
 										iconX = iconz.ToBitmap();
 										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
@@ -262,7 +262,7 @@ namespace LorvoVex
 									}
 								} else {
 									if (xkey.GetValue("DisplayIcon") != null) {
-										Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
 										iconX = iconz.ToBitmap();
 										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
@@ -298,9 +298,9 @@ namespace LorvoVex
 				try {
 					var val = xkey.GetValue("DisplayName");
 					var size = xkey.GetValue("EstimatedSize");
-					// Here the size is parsed without its own try. A missing or non-numeric
-					// EstimatedSize therefore skips the entry instead of showing "0 GB".
-					double TSize = double.Parse(size.ToString()) / 1000000;
+					// Here the size is parsed without its own try. A missing EstimatedSize
+					// shows "0 GB" as in the other hives; a non-numeric one skips the entry.
+					double TSize = double.Parse((size ?? 0).ToString()) / 1000000;
 					TSize = Math.Round(TSize, 3);
 					var instaldate = xkey.GetValue("InstallDate");
 					
@@ -313,16 +313,16 @@ namespace LorvoVex
 					}
 					DateTime now2 = DateTime.Now.AddDays(-60d);
 					if ((i < now2) && err == 0) {
-						var publisher = xkey.GetValue("Publisher");
+						var publisher = xkey.GetValue("Publisher", "");
 						var uninstall = xkey.GetValue("UninstallString");
 						var instalLocation = xkey.GetValue("InstallLocation");
-						var DisplayVersion = xkey.GetValue("DisplayVersion");
+						var DisplayVersion = xkey.GetValue("DisplayVersion", "");
 						var DisplayIcon = xkey.GetValue("DisplayIcon");
 						Image iconX = null;
 						if (uninstall != null) {
 							if (size != null) {
 								if (xkey.GetValue("DisplayIcon") != null) {
-									Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
 									iconX = iconz.ToBitmap();
 									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
 									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
@@ -338,7 +338,7 @@ namespace LorvoVex
 								}
 							} else {
 								if (xkey.GetValue("DisplayIcon") != null) {
-									Icon iconz = System.Drawing.Icon.ExtractAssociatedIcon(xkey.GetValue("DisplayIcon").ToString());
+									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
 									iconX = iconz.ToBitmap();
 									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
 									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());

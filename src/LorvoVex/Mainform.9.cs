@@ -106,10 +106,10 @@ namespace LorvoVex
                         // and still passes.
                         if (num2 >= 0.1)
                         {
-                            object value4 = registryKey2.GetValue("Publisher");
+                            object value4 = registryKey2.GetValue("Publisher", "");
                             object value5 = registryKey2.GetValue("UninstallString");
                             object value6 = registryKey2.GetValue("InstallLocation");
-                            object value7 = registryKey2.GetValue("DisplayVersion");
+                            object value7 = registryKey2.GetValue("DisplayVersion", "");
                             object value8 = registryKey2.GetValue("DisplayIcon");
                             Bitmap bitmap = null;
                             // Entries without an UninstallString are never listed.
@@ -119,26 +119,24 @@ namespace LorvoVex
                                 {
                                     if (registryKey2.GetValue("DisplayIcon") != null)
                                     {
-                                        // ExtractAssociatedIcon needs the path of an existing
-                                        // file. A DisplayIcon value that is not one, such as one
-                                        // ending in an icon index like ",0", throws here, and the
-                                        // whole entry is skipped rather than shown without an
-                                        // icon.
-                                        Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                        // DisplayIconOf takes off the quotes and icon index like
+                                        // ",0" a DisplayIcon value may carry, and gives
+                                        // GetIconForRoot's icon for a file that does not exist,
+                                        // so the entry is still shown.
+                                        Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                         bitmap = icon.ToBitmap();
                                         // Scales the icon to 20 by 20 pixels so every image in
                                         // imageList2 has the same size. The bitmap from the line
                                         // above is replaced.
                                         bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
-                                        // All arguments, including value.ToString(),
-                                        // value7.ToString() and value4.ToString(), are evaluated
-                                        // before AddRow runs. An entry without DisplayName,
-                                        // DisplayVersion or Publisher therefore throws here and is
-                                        // dropped by the outer catch, with no row and no image
-                                        // added. The date column uses the current culture's
-                                        // default format, time part included. The last value, the
-                                        // DisplayIcon string, is a sixth value beyond the five
-                                        // headers set above.
+                                        // All arguments, including value.ToString(), are
+                                        // evaluated before AddRow runs. An entry without
+                                        // DisplayName therefore throws here and is dropped by the
+                                        // outer catch, with no row and no image added; a missing
+                                        // DisplayVersion or Publisher reads as "". The date column
+                                        // uses the current culture's default format, time part
+                                        // included. The last value, the DisplayIcon string, is a
+                                        // sixth value beyond the five headers set above.
                                         this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
@@ -187,7 +185,7 @@ namespace LorvoVex
                                 {
                                     if (registryKey2.GetValue("DisplayIcon") != null)
                                     {
-                                        Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                        Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                         bitmap = icon.ToBitmap();
                                         bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                         this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -297,10 +295,10 @@ namespace LorvoVex
                             }
                             if (num2 >= 0.1)
                             {
-                                object value4 = registryKey2.GetValue("Publisher");
+                                object value4 = registryKey2.GetValue("Publisher", "");
                                 object value5 = registryKey2.GetValue("UninstallString");
                                 object value6 = registryKey2.GetValue("InstallLocation");
-                                object value7 = registryKey2.GetValue("DisplayVersion");
+                                object value7 = registryKey2.GetValue("DisplayVersion", "");
                                 object value8 = registryKey2.GetValue("DisplayIcon");
                                 Bitmap bitmap = null;
                                 if (value5 != null)
@@ -309,7 +307,7 @@ namespace LorvoVex
                                     {
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
-                                            Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                            Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                             bitmap = icon.ToBitmap();
                                             bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -352,7 +350,7 @@ namespace LorvoVex
                                     {
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
-                                            Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                            Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                             bitmap = icon.ToBitmap();
                                             bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -463,10 +461,10 @@ namespace LorvoVex
 
                             if (num2 >= 0.1)
                             {
-                                object value4 = registryKey2.GetValue("Publisher");
+                                object value4 = registryKey2.GetValue("Publisher", "");
                                 object value5 = registryKey2.GetValue("UninstallString");
                                 object value6 = registryKey2.GetValue("InstallLocation");
-                                object value7 = registryKey2.GetValue("DisplayVersion");
+                                object value7 = registryKey2.GetValue("DisplayVersion", "");
                                 object value8 = registryKey2.GetValue("DisplayIcon");
                                 Bitmap bitmap = null;
                                 if (value5 != null)
@@ -475,7 +473,7 @@ namespace LorvoVex
                                     {
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
-                                            Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                            Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                             bitmap = icon.ToBitmap();
                                             bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -518,7 +516,7 @@ namespace LorvoVex
                                     {
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
-                                            Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                            Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                             bitmap = icon.ToBitmap();
                                             bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -623,10 +621,10 @@ namespace LorvoVex
 
                             if (num2 >= 0.1)
                             {
-                                object value4 = registryKey2.GetValue("Publisher");
+                                object value4 = registryKey2.GetValue("Publisher", "");
                                 object value5 = registryKey2.GetValue("UninstallString");
                                 object value6 = registryKey2.GetValue("InstallLocation");
-                                object value7 = registryKey2.GetValue("DisplayVersion");
+                                object value7 = registryKey2.GetValue("DisplayVersion", "");
                                 object value8 = registryKey2.GetValue("DisplayIcon");
                                 Bitmap bitmap = null;
                                 if (value5 != null)
@@ -635,7 +633,7 @@ namespace LorvoVex
                                     {
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
-                                            Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                            Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                             bitmap = icon.ToBitmap();
                                             bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -678,7 +676,7 @@ namespace LorvoVex
                                     {
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
-                                            Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("DisplayIcon").ToString());
+                                            Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
                                             bitmap = icon.ToBitmap();
                                             bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]

@@ -52,11 +52,12 @@ namespace LorvoVex.Tests
 
         public void Dispose()
         {
-            foreach (string key in new[] { Native + "AlphaBig", Native + "Beta", Native + "KB1", Wow + "Delta", Extensions })
+            foreach (string key in new[] { Native + "AlphaBig", Native + "Beta", Native + "KB1", Native + "Old", Native + "Zeta", Wow + "Delta", Wow + "Eta", Extensions })
             {
                 Ui.Delete(Registry.LocalMachine, key);
             }
             Ui.Delete(Registry.CurrentUser, Native + "Gamma");
+            Ui.Delete(Registry.CurrentUser, Native + "New");
             Ui.Delete(Registry.CurrentUser, Wow + "Epsilon");
             File.Delete(Icon);
             foreach (string name in new[] { "Epsilon", "Gamma" })
@@ -83,6 +84,17 @@ namespace LorvoVex.Tests
             if (location != null)
             {
                 Ui.Set(root, key, "InstallLocation", location);
+            }
+        }
+
+        private static void Drop(RegistryKey root, string key, params string[] names)
+        {
+            using (RegistryKey k = root.OpenSubKey(key, true))
+            {
+                foreach (string name in names)
+                {
+                    k.DeleteValue(name);
+                }
             }
         }
 
@@ -256,6 +268,80 @@ namespace LorvoVex.Tests
                     Assert.DoesNotContain(name, Rows(form).Select(r => r.Split('|')[0]));
                 }
                 Assert.Equal(new[] { Plain + " epsilon", Plain + " gamma" }, Ran(2));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>Entries as installers often leave them: the icon quoted, with an index or gone; no version, size or publisher; no .exe atop the folder.</summary>
+        [Fact]
+        public void EntriesWithAnIndexedIconOrMissingValuesAreListedOnceWhereverTheirFilterSelectsThem()
+        {
+            string old = Path.Combine(Dir, "old.ico");
+            string exe = Path.Combine(Dir, "alpha", "a.exe");
+            File.WriteAllText(old, "");
+            File.SetLastAccessTime(old, DateTime.Today.AddDays(-100));
+            Entry(Registry.LocalMachine, Native + "Old", "Old", 200000, 100, "\"" + old + "\",0", null, Plain + " old");
+            Entry(Registry.CurrentUser, Native + "New", "New", 0, 5, exe + ",1", null, Plain + " new");
+            Entry(Registry.LocalMachine, Wow + "Eta", "Eta", 300000, 20, "\"" + exe + "\",0", Path.Combine(Dir, "alpha"), Plain + " eta");
+            Entry(Registry.LocalMachine, Native + "Zeta", "Zeta", 50000, 30, Path.Combine(Dir, "gone.exe"), Dir, Plain + " zeta");
+            Drop(Registry.LocalMachine, Native + "Old", "DisplayVersion");
+            Drop(Registry.LocalMachine, Native + "Zeta", "DisplayVersion");
+            Drop(Registry.CurrentUser, Native + "New", "EstimatedSize", "Publisher");
+            Mainform form = Start();
+            try
+            {
+                Assert.Equal(new[] { "Delta", "Old" }, Names(form, "radioButton_infrequently"));
+                Assert.Equal(new[] { "Alpha Big", "Epsilon", "Eta", "Gamma", "Old" }, Names(form, "radioButton_Large"));
+                Assert.Equal(new[] { "Beta", "Epsilon", "Eta", "Gamma", "New", "Zeta" }, Names(form, "radioButton_recent"));
+                Ui.Call(form, "Reinf");
+                Assert.Equal(new[] { "Alpha Big", "Delta", "Old" }, Rows(form).Select(r => r.Split('|')[0]));
+                Assert.Equal(new[] { "Alpha Big", "Beta", "Delta", "Epsilon", "Eta", "Gamma", "New", "Old", "Zeta" }, Names(form, "radioButton_all"));
+                Assert.EndsWith("|\"" + exe + "\",0", Rows(form).Single(r => r.StartsWith("Eta|")));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ToolsListsExtensionsWithoutADisplayIconAndSkipsOnlyThoseWithoutAName()
+        {
+            foreach (string id in new[] { "{00}", "{E2}", "{ZZ}" })
+            {
+                Ui.Set(Registry.LocalMachine, Extensions + @"\Extensions\" + id, id == "{E2}" ? "ButtonText" : "MenuText", "Translate");
+            }
+            Mainform form = Start();
+            try
+            {
+                Assert.Equal(new[] { "Research", "Translate" }, Names(form, "radio_tools"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ClearingTheSelectionHidesTheDetailsAndAMissingIconFileStillGivesAnIcon()
+        {
+            Mainform form = Start();
+            try
+            {
+                Label name = Ui.Get<Label>(form, "label65");
+                PictureBox icon = Ui.Get<PictureBox>(form, "pictureBox14");
+                Select(form, "Alpha Big");
+                Select(form, "");
+                Assert.False(Ui.Shown(name));
+                Assert.NotEqual("Alpha Big", name.Text);
+                File.Delete(Icon);
+                icon.BackgroundImage = null;
+                Select(form, "Alpha Big");
+                Assert.True(Ui.Shown(name));
+                Assert.NotNull(icon.BackgroundImage);
             }
             finally
             {
