@@ -339,6 +339,8 @@ namespace LorvoVex
 			startInfo.CreateNoWindow = true;
 			startInfo.RedirectStandardOutput = true;
 			Process process = Process.Start(startInfo);
+			// Read while defrag runs, so a report longer than the pipe holds cannot block it.
+			System.Threading.Tasks.Task<string> output = process.StandardOutput.ReadToEndAsync();
 			process.PriorityClass = ProcessPriorityClass.BelowNormal;
 			// Polls once a second. Once a dfrgntfs process shows up, the first one found is
 			// dropped to Idle priority and the loop then waits for defrag to exit instead of
@@ -353,8 +355,7 @@ namespace LorvoVex
 					process.WaitForExit();
 				}
 			}
-			// Standard output is read only after the process has exited.
-			string text = "Defrag results for drive " + drive + "\r\n\r\n" + process.StandardOutput.ReadToEnd();
+			string text = "Defrag results for drive " + drive + "\r\n\r\n" + output.Result;
 			if (appendOutput)
 			{
 				File.AppendAllText(outputPath, "\r\n" + text);

@@ -187,7 +187,7 @@ namespace LorvoVex
             try
             {
                 RegistryKey reg;
-                reg = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                reg = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
                 if (checkBox_autostartup.Checked == true)
                 {
                     reg.SetValue("LorvoVex", Application.ExecutablePath);
@@ -200,6 +200,7 @@ namespace LorvoVex
                     Properties.Settings.Default.Autostart = false;
                     Properties.Settings.Default.Save();
                 }
+                reg.Close();
             }
             catch (Exception)
             {
@@ -253,11 +254,7 @@ namespace LorvoVex
                 {
                     ax1 = programNode1["vers"].InnerText;
                 }
-                string[] vers = ax.Split('.');
-                string[] vers1 = ax1.Split('.');
-                int l1 = int.Parse(vers[3]);
-                int l2 = int.Parse(vers1[3]);
-                if ((l1 > l2))
+                if (new Version(ax) > new Version(ax1))
                 {
                     // The download completes on a pool thread, so the window is made on this form's thread.
                     updateContext.Post(delegate
@@ -284,8 +281,8 @@ namespace LorvoVex
 
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Mainform r = new Mainform();
-            r.Show();
+            WindowState = maxmize ? FormWindowState.Maximized : FormWindowState.Normal;
+            Activate();
         }
         public void TEMP()
         {

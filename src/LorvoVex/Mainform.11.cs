@@ -140,14 +140,16 @@ namespace LorvoVex {
             FileSearcher.UserConfig.Data.eThanChecked = checkBox_1gb.Checked;
             FileSearcher.UserConfig.Data.Delimeter = delimeterTextBox.Text;
             // Saving has to happen before the process lookup below, because the process it ends
-            // can be this one.
+            // is this one.
             FileSearcher.UserConfig.Save();
             if (Process.GetProcessesByName("LorvoVex").Length > 0) {
                 Process[] PcastProc = null;
                 PcastProc = Process.GetProcessesByName("LorvoVex");
-                Process currProc = PcastProc[0];
+                Process currProc = Array.Find(PcastProc, p => p.Id == Process.GetCurrentProcess().Id);
 
-                currProc.Kill();
+                if (currProc != null) {
+                    currProc.Kill();
+                }
             }
         }
 
@@ -157,6 +159,7 @@ namespace LorvoVex {
             if (fbd.ShowDialog(this) == DialogResult.OK) {
                 searchDirTextBox.Text = fbd.SelectedPath;
             }
+            fbd.Dispose();
         }
 
         /// <summary>
@@ -217,6 +220,7 @@ namespace LorvoVex {
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
+            sfd.Dispose();
         }
         /// <summary>
         /// Brings button4 into line with the stored liveoptimize setting. Green with "Selected"
@@ -309,7 +313,7 @@ namespace LorvoVex {
                         info.Verb = "runas";
                         info.Arguments = "/c " + args;
                         info.WindowStyle = ProcessWindowStyle.Hidden;
-                        Process.Start(info);
+                        Process.Start(info).WaitForExit();
                     }
                 }
             } catch (Exception) {

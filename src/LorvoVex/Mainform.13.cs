@@ -208,8 +208,9 @@ namespace LorvoVex
 
         private void pictureBox41_Click(object sender, EventArgs e)
         {
-            // Maximises without setting maxmize or hiding the panels. After this, the next click
-            // on btn_maxmize still takes the maximise branch.
+            // Maximises without hiding the panels. maxmize is set, so the next click on
+            // btn_maxmize restores.
+            maxmize = true;
             WindowState = FormWindowState.Maximized;
         }
 

@@ -618,12 +618,13 @@ namespace LorvoVex
 
         private void label1_Click(object sender, EventArgs e)
         {
+            this.status = false;
             try
             {
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_Processor");
                 foreach (ManagementObject processor in searcher.Get())
                 {
-                    string processorId = processor["ProcessorId"].ToString().Replace("0", "6");
+                    string processorId = Convert.ToString(processor["ProcessorId"]).Replace("0", "6");
                     string maskedId = processorId.Replace("F", "X");
                     if (!this.status)
                     {
@@ -655,9 +656,10 @@ namespace LorvoVex
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_Processor");
                 foreach (ManagementObject processor in searcher.Get())
                 {
-                    string processorId = processor["ProcessorId"].ToString().Replace("0", "6");
+                    string processorId = Convert.ToString(processor["ProcessorId"]).Replace("0", "6");
                     string maskedId = processorId.Replace("F", "X");
                     Process.Start("http://www.license-shop.example/register/");
+                    break;
                 }
             }
             catch (ManagementException exception)
@@ -668,12 +670,13 @@ namespace LorvoVex
 
         private void panel2_Click(object sender, EventArgs e)
         {
+            this.status = false;
             try
             {
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher("root\\CIMV2", "SELECT * FROM Win32_Processor");
                 foreach (ManagementObject processor in searcher.Get())
                 {
-                    string processorId = processor["ProcessorId"].ToString().Replace("0", "6");
+                    string processorId = Convert.ToString(processor["ProcessorId"]).Replace("0", "6");
                     string maskedId = processorId.Replace("F", "X");
                     if (!this.status)
                     {

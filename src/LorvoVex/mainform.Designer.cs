@@ -5192,7 +5192,7 @@ namespace LorvoVex
                         oInfo.Verb = "runas";
                         oInfo.Arguments = "/c " + cmd;
                         oInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                        System.Diagnostics.Process.Start(oInfo);
+                        System.Diagnostics.Process.Start(oInfo).WaitForExit();
                     }
                 }
 

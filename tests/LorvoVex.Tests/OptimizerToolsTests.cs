@@ -167,6 +167,29 @@ namespace LorvoVex.Tests
             Assert.Equal(drives.Length, Tools().Length);
         }
 
+        /// <summary>A defrag whose report is longer than the pipe holds: a stand-in put first on PATH, taking a moment as the stub does.</summary>
+        [Fact]
+        public void LiveOptimizationKeepsADefragReportLongerThanThePipe()
+        {
+            string results = Path.Combine(Ui.Scratch, "defrag.txt");
+            File.WriteAllText(Path.Combine(Bin, "defrag"), "#!/bin/sh\nseq 1 50000\nsleep 2\n");
+            Exec("chmod", "+x " + Path.Combine(Bin, "defrag"));
+            Ui.Set(Registry.CurrentUser, Defrag, "MaxWaitMinutes", "0");
+            Ui.Set(Registry.CurrentUser, Defrag, "ResultsPath", results);
+            Mainform form = Ui.Start(s => s["liveoptimize"] = true);
+            try
+            {
+                Assert.True(Ui.Pump(() => DateTime.Now.ToString("dd-MM-yyyy").Equals(Value(Defrag, "LastRunDate")), 30));
+                Assert.EndsWith("\n49999\n50000\n", File.ReadAllText(results));
+            }
+            finally
+            {
+                form.Dispose();
+                File.Delete(Path.Combine(Bin, "defrag"));
+                File.Delete(results);
+            }
+        }
+
         private static object[] Save(Mainform form, bool scan, bool updates, bool autostart)
         {
             Ui.Get<CheckBox>(form, "checkBox_autoscan").Checked = scan;

@@ -1,7 +1,9 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -144,6 +146,38 @@ namespace LorvoVex.Tests
             finally
             {
                 form.Dispose();
+            }
+        }
+
+        /// <summary>Another instance runs: a copy of sleep under the program's name.</summary>
+        [Fact]
+        public void TrayIconRestoresTheWindowAndClosingLeavesAnotherInstanceRunning()
+        {
+            string name = Path.Combine(Ui.Scratch, "LorvoVex");
+            File.Copy("/bin/sleep", name, true);
+            Process other = Process.Start(name, "120");
+            Mainform form = Ui.Start();
+            try
+            {
+                Ui.Click(Ui.Get<PictureBox>(form, "btn_minimize"));
+                Ui.Call(form, "notifyIcon1_MouseDoubleClick", form, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+                Assert.Equal(new[] { form }, Application.OpenForms.OfType<Mainform>());
+
+                form.Close();
+                Assert.False(other.WaitForExit(3000), "closing the window ended the other instance");
+            }
+            finally
+            {
+                foreach (Mainform f in Application.OpenForms.OfType<Mainform>().ToList())
+                {
+                    f.Dispose();
+                }
+                form.Dispose();
+                if (!other.HasExited)
+                {
+                    other.Kill();
+                }
             }
         }
     }

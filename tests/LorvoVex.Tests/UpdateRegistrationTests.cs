@@ -66,6 +66,20 @@ namespace LorvoVex.Tests
                 up.Dispose();
                 form.Dispose();
 
+                // Newer in the minor part, newer with three parts, older with a larger fourth part.
+                foreach (string vers in new[] { "1.1.0.0", "1.0.1", "0.9.0.9" })
+                {
+                    File.WriteAllText(Path.Combine(dir, "version.xml"), "<ProgramVersion><program><vers>" + vers + "</vers></program></ProgramVersion>");
+                    form = CheckUpdates(f => Downloaded(vers));
+                    bool newer = vers != "0.9.0.9";
+                    Assert.True(newer == Ui.Pump(() => Application.OpenForms.OfType<Update>().Any(), newer ? 10 : 1), vers);
+                    foreach (Update u in Application.OpenForms.OfType<Update>().ToList())
+                    {
+                        u.Dispose();
+                    }
+                    form.Dispose();
+                }
+
                 p.Kill();
                 p.WaitForExit();
                 form = CheckUpdates(f => false);
