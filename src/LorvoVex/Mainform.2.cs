@@ -246,12 +246,14 @@ namespace LorvoVex
 							// GetValue throws. The empty catch then skips that name.
 							RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(name);
 							object value = registryKey.GetValue(null);
+							registryKey.Close();
 							flag = (value != null);
 							if (flag)
 							{
 								bool flag2 = false;
 								RegistryKey registryKey2 = Registry.ClassesRoot.OpenSubKey("CLSID");
 								string[] subKeyNames2 = registryKey2.GetSubKeyNames();
+								registryKey2.Close();
 								string[] array2 = subKeyNames2;
 								foreach (string text2 in array2)
 								{
@@ -282,6 +284,7 @@ namespace LorvoVex
 									string name2 = "CLSID\\" + value.ToString() + "\\InprocServer32";
 									RegistryKey registryKey3 = Registry.ClassesRoot.OpenSubKey(name2);
 									object value2 = registryKey3.GetValue(null);
+									registryKey3.Close();
 									flag = (value2 != null);
 									if (flag)
 									{

@@ -589,8 +589,8 @@ namespace LorvoVex
 
                         using (var tstest = softWaitKey.OpenSubKey(aStringVariable4, true))
                         {
-                            // Only a class's own key, or one CLSID's, as the scan logs them.
-                            if (tstest == null || !Regex.IsMatch(line, @"^(CLSID\\)?[^\\]+$"))
+                            // Only a class's own key, or one CLSID's, as the scan logs them: never the CLSID folder itself.
+                            if (tstest == null || !Regex.IsMatch(line, @"^(CLSID\\[^\\]+|(?!CLSID$)[^\\]+)$", RegexOptions.IgnoreCase))
                             {
 
                             }
