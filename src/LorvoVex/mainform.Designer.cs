@@ -5199,6 +5199,8 @@ namespace LorvoVex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
 
             try
@@ -5228,6 +5230,8 @@ namespace LorvoVex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
 
           
