@@ -4640,8 +4640,12 @@ namespace LorvoVex
 
                 }
                 string command = cmd;
-                command = command.Split(new[] { " /" }, StringSplitOptions.None)[0].Trim();
-                command = command.Split(new[] { " -" }, StringSplitOptions.None)[0].Trim();
+                // A quoted path is already cut from its switches, and may hold " -" itself.
+                if (!command.StartsWith("\""))
+                {
+                    command = command.Split(new[] { " /" }, StringSplitOptions.None)[0].Trim();
+                    command = command.Split(new[] { " -" }, StringSplitOptions.None)[0].Trim();
+                }
                 string comm = "";
                 comm = command.TrimEnd('/', '\\');
                 command = comm.TrimStart('/', '\\');
