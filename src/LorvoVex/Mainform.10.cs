@@ -289,9 +289,8 @@ namespace LorvoVex
             pictureBox40.Height = 22;
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature");
-
-                ManagementObjectCollection zones = searcher.Get();
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature"))
+                using (ManagementObjectCollection zones = searcher.Get())
                 foreach (ManagementObject obj in zones)
                 {
                     Double temp = Convert.ToDouble(obj["CurrentTemperature"].ToString());
@@ -322,8 +321,6 @@ namespace LorvoVex
 
                     }
                 }
-                zones.Dispose();
-                searcher.Dispose();
             }
             catch (Exception)
             {

@@ -715,8 +715,8 @@ namespace LorvoVex
             this.pictureBox40.Height = 22;
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature");
-                ManagementObjectCollection zones = searcher.Get();
+                using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature"))
+                using (ManagementObjectCollection zones = searcher.Get())
                 foreach (ManagementObject thermalZone in zones)
                 {
                     double temperature = Convert.ToDouble(thermalZone["CurrentTemperature"].ToString());
@@ -733,8 +733,6 @@ namespace LorvoVex
                     {
                     }
                 }
-                zones.Dispose();
-                searcher.Dispose();
             }
             catch (Exception)
             {

@@ -69,10 +69,9 @@ namespace LorvoVex
 
                 double temp, roundint;
 
-                ManagementObjectSearcher mos = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature");
-                ManagementObjectCollection zones = mos.Get();
-
                 // With several thermal zones, the last one listed sets the bar height.
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSAcpi_ThermalZoneTemperature"))
+                using (ManagementObjectCollection zones = mos.Get())
                 foreach (ManagementObject mo in zones)
                 {
 
@@ -100,8 +99,6 @@ namespace LorvoVex
                     }
 
                 }
-                zones.Dispose();
-                mos.Dispose();
 
             }
             catch (Exception ex)
