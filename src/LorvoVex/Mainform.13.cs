@@ -52,6 +52,7 @@ namespace LorvoVex
                      label138.Text = lvwBooks.SelectedItems[0].SubItems[4].Text;
 
                      Image tbpImg;
+                     Image shown = pictureBox14.BackgroundImage;
 
                      // Sub-item 5 decides where the icon comes from. A value containing a
                      // backslash is treated as a file path, one containing "none" gets the bundled
@@ -63,6 +64,7 @@ namespace LorvoVex
                          // the program, as in the lists.
                          System.Drawing.Icon tbpIcon = DisplayIconOf(lvwBooks.SelectedItems[0].SubItems[5].Text ?? "", lvwBooks.SelectedItems[0].Text);
                          tbpImg = tbpIcon.ToBitmap();
+                         tbpIcon.Dispose();
                          pictureBox14.BackgroundImage = tbpImg;
                      }
                      else
@@ -76,9 +78,15 @@ namespace LorvoVex
                              tbpImg = null;
                              System.Drawing.Icon tbpIcon = GetIconForRoot(lvwBooks.SelectedItems[0].SubItems[5].Text);
                              tbpImg = tbpIcon.ToBitmap();
+                             tbpIcon.Dispose();
                              pictureBox14.BackgroundImage = tbpImg;
                          }
 
+                     }
+                     // The icon shown before is released; the bundled soft image is shared.
+                     if (shown != null && shown != pictureBox14.BackgroundImage && shown != Properties.Resources.soft)
+                     {
+                         shown.Dispose();
                      }
                  }
                  else
@@ -504,6 +512,8 @@ namespace LorvoVex
                 ToolStripItem item_google = menu.Items.Add("Google it?", Properties.Resources.Google_Chrome_Google_Chrome, Googleit_Click);
                 item_google.BackColor = Color.FromArgb(255, 179, 179);
                 item_google.Name = "key";
+                // Released once it has closed and its item's click has run.
+                menu.Closed += delegate { BeginInvoke(new MethodInvoker(menu.Dispose)); };
                 menu.Show(Cursor.Position);
             }
         }
@@ -538,7 +548,9 @@ namespace LorvoVex
                         string text3 = (string)rkey.GetValue("UninstallString");
                         this.Uninstall(text3);
                     }
+                    rkey.Close();
                 }
+                registryKey.Close();
             }
             catch (Exception)
             {
@@ -560,7 +572,9 @@ namespace LorvoVex
                         string text3 = (string)rkey.GetValue("UninstallString");
                         this.Uninstall(text3);
                     }
+                    rkey.Close();
                 }
+                registryKey.Close();
             }
             catch (Exception)
             {
@@ -582,7 +596,9 @@ namespace LorvoVex
                         string text3 = (string)rkey.GetValue("UninstallString");
                         this.Uninstall(text3);
                     }
+                    rkey.Close();
                 }
+                registryKey.Close();
             }
             catch (Exception)
             {
@@ -604,7 +620,9 @@ namespace LorvoVex
                         string text3 = (string)rkey.GetValue("UninstallString");
                         this.Uninstall(text3);
                     }
+                    rkey.Close();
                 }
+                registryKey.Close();
             }
             catch (Exception)
             {

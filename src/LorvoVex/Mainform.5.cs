@@ -133,10 +133,12 @@ namespace LorvoVex
                             // message box.
                             Icon iconForFile =
                       System.Drawing.Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                             img_T = iconForFile.ToBitmap();
+                             Bitmap full = iconForFile.ToBitmap();
                               // Scaled to 20 by 20 pixels so every image in imageList2 has the
                               // same size.
-                              img_T =new Bitmap(iconForFile.ToBitmap(),20,20);
+                              img_T =new Bitmap(full,20,20);
+                              full.Dispose();
+                              iconForFile.Dispose();
 
                             // Only a failure of AddRow or Images.Add is caught here. The counter
                             // is incremented last, so when AddRow throws, no image is added and
@@ -172,8 +174,10 @@ namespace LorvoVex
                             // entry's DisplayName.
                             Icon iconForFile =
                      GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                            img_T = iconForFile.ToBitmap();
-                            img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                            Bitmap full = iconForFile.ToBitmap();
+                            img_T = new Bitmap(full, 20, 20);
+                            full.Dispose();
+                            iconForFile.Dispose();
 
                             try
                             {
@@ -201,8 +205,10 @@ namespace LorvoVex
                         {
                             Icon iconForFile =
                       System.Drawing.Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                            img_T = iconForFile.ToBitmap();
-                            img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                            Bitmap full = iconForFile.ToBitmap();
+                            img_T = new Bitmap(full, 20, 20);
+                            full.Dispose();
+                            iconForFile.Dispose();
 
                             try
                             {
@@ -226,8 +232,10 @@ namespace LorvoVex
                         {
                             Icon iconForFile =
                      GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                            img_T = iconForFile.ToBitmap();
-                            img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                            Bitmap full = iconForFile.ToBitmap();
+                            img_T = new Bitmap(full, 20, 20);
+                            full.Dispose();
+                            iconForFile.Dispose();
 
                             try
                             {
@@ -272,8 +280,10 @@ namespace LorvoVex
 
                                 Icon iconForFile =
                           System.Drawing.Icon.ExtractAssociatedIcon(aa);
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[] {
@@ -369,8 +379,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -399,8 +411,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -432,8 +446,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -461,8 +477,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -507,8 +525,10 @@ namespace LorvoVex
 
                                     Icon iconForFile =
                                         Icon.ExtractAssociatedIcon(aa);
-                                    img_T = iconForFile.ToBitmap();
-                                    img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                    Bitmap full = iconForFile.ToBitmap();
+                                    img_T = new Bitmap(full, 20, 20);
+                                    full.Dispose();
+                                    iconForFile.Dispose();
 
                                     lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
@@ -608,8 +628,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -637,8 +659,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -670,8 +694,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -699,8 +725,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -743,8 +771,10 @@ namespace LorvoVex
 
                                     Icon iconForFile =
                                         Icon.ExtractAssociatedIcon(aa);
-                                    img_T = iconForFile.ToBitmap();
-                                    img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                    Bitmap full = iconForFile.ToBitmap();
+                                    img_T = new Bitmap(full, 20, 20);
+                                    full.Dispose();
+                                    iconForFile.Dispose();
 
                                     lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
@@ -844,8 +874,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -875,8 +907,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -908,8 +942,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     Icon.ExtractAssociatedIcon(IconFile(subkey.GetValue("DisplayIcon").ToString()));
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -937,8 +973,10 @@ namespace LorvoVex
                             {
                                 Icon iconForFile =
                                     GetIconForRoot(subkey.GetValue("DisplayName").ToString());
-                                img_T = iconForFile.ToBitmap();
-                                img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                Bitmap full = iconForFile.ToBitmap();
+                                img_T = new Bitmap(full, 20, 20);
+                                full.Dispose();
+                                iconForFile.Dispose();
 
                                 try
                                 {
@@ -981,8 +1019,10 @@ namespace LorvoVex
 
                                     Icon iconForFile =
                                         Icon.ExtractAssociatedIcon(aa);
-                                    img_T = iconForFile.ToBitmap();
-                                    img_T = new Bitmap(iconForFile.ToBitmap(), 20, 20);
+                                    Bitmap full = iconForFile.ToBitmap();
+                                    img_T = new Bitmap(full, 20, 20);
+                                    full.Dispose();
+                                    iconForFile.Dispose();
 
                                     lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]

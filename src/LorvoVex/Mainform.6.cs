@@ -174,10 +174,12 @@ namespace LorvoVex
 									// DisplayIcon value may carry, and gives GetIconForRoot's
 									// icon for a file that does not exist.
 									Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-									image = icon.ToBitmap();
+									Bitmap full = icon.ToBitmap();
 									// Icons are scaled to 20 by 20 so that every image in the list
 									// has the same size.
-									image = new Bitmap(icon.ToBitmap(), 20, 20);
+									image = new Bitmap(full, 20, 20);
+									full.Dispose();
+									icon.Dispose();
 									// A missing Publisher or DisplayVersion was read as an empty
 									// string, so such entries appear with that column empty.
 									this.lvwBooks.AddRow(num, value.ToString(), new string[]
@@ -199,8 +201,10 @@ namespace LorvoVex
 								else
 								{
 									Icon iconForRoot = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-									image = iconForRoot.ToBitmap();
-									image = new Bitmap(iconForRoot.ToBitmap(), 20, 20);
+									Bitmap full = iconForRoot.ToBitmap();
+									image = new Bitmap(full, 20, 20);
+									full.Dispose();
+									iconForRoot.Dispose();
 									this.lvwBooks.AddRow(num, value.ToString(), new string[]
 									{
 										num2.ToString() + " GB",
@@ -216,8 +220,10 @@ namespace LorvoVex
 							else if (value6 != null && null != registryKey2.GetValue("DisplayIcon"))
 							{
 								Icon icon2 = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-								image = icon2.ToBitmap();
-								image = new Bitmap(icon2.ToBitmap(), 20, 20);
+								Bitmap full = icon2.ToBitmap();
+								image = new Bitmap(full, 20, 20);
+								full.Dispose();
+								icon2.Dispose();
 								this.lvwBooks.AddRow(num, value.ToString(), new string[]
 								{
 									num2.ToString() + " GB",
@@ -232,8 +238,10 @@ namespace LorvoVex
 							else if (value6 != null)
 							{
 								Icon iconForRoot2 = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-								image = iconForRoot2.ToBitmap();
-								image = new Bitmap(iconForRoot2.ToBitmap(), 20, 20);
+								Bitmap full = iconForRoot2.ToBitmap();
+								image = new Bitmap(full, 20, 20);
+								full.Dispose();
+								iconForRoot2.Dispose();
 								this.lvwBooks.AddRow(num, value.ToString(), new string[]
 								{
 									num2.ToString() + " GB",
@@ -366,8 +374,10 @@ namespace LorvoVex
 									if (null != registryKey6.GetValue("DisplayIcon"))
 									{
 										Icon icon3 = this.DisplayIconOf(registryKey6.GetValue("DisplayIcon").ToString(), registryKey6.GetValue("DisplayName").ToString());
-										image2 = icon3.ToBitmap();
-										image2 = new Bitmap(icon3.ToBitmap(), 20, 20);
+										Bitmap full = icon3.ToBitmap();
+										image2 = new Bitmap(full, 20, 20);
+										full.Dispose();
+										icon3.Dispose();
 										this.lvwBooks.AddRow(num, value9.ToString(), new string[]
 										{
 											num3.ToString() + " GB",
@@ -382,8 +392,10 @@ namespace LorvoVex
 									else
 									{
 										Icon iconForRoot3 = this.GetIconForRoot(registryKey6.GetValue("DisplayName").ToString());
-										image2 = iconForRoot3.ToBitmap();
-										image2 = new Bitmap(iconForRoot3.ToBitmap(), 20, 20);
+										Bitmap full = iconForRoot3.ToBitmap();
+										image2 = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconForRoot3.Dispose();
 										this.lvwBooks.AddRow(num, value9.ToString(), new string[]
 										{
 											num3.ToString() + " GB",
@@ -399,8 +411,10 @@ namespace LorvoVex
 								else if (value14 != null && null != registryKey6.GetValue("DisplayIcon"))
 								{
 									Icon icon4 = this.DisplayIconOf(registryKey6.GetValue("DisplayIcon").ToString(), registryKey6.GetValue("DisplayName").ToString());
-									image2 = icon4.ToBitmap();
-									image2 = new Bitmap(icon4.ToBitmap(), 20, 20);
+									Bitmap full = icon4.ToBitmap();
+									image2 = new Bitmap(full, 20, 20);
+									full.Dispose();
+									icon4.Dispose();
 									this.lvwBooks.AddRow(num, value9.ToString(), new string[]
 									{
 										num3.ToString() + " GB",
@@ -415,8 +429,10 @@ namespace LorvoVex
 								else if (value14 != null)
 								{
 									Icon iconForRoot4 = this.GetIconForRoot(registryKey6.GetValue("DisplayName").ToString());
-									image2 = iconForRoot4.ToBitmap();
-									image2 = new Bitmap(iconForRoot4.ToBitmap(), 20, 20);
+									Bitmap full = iconForRoot4.ToBitmap();
+									image2 = new Bitmap(full, 20, 20);
+									full.Dispose();
+									iconForRoot4.Dispose();
 									this.lvwBooks.AddRow(num, value9.ToString(), new string[]
 									{
 										num3.ToString() + " GB",
@@ -552,8 +568,10 @@ namespace LorvoVex
 									if (null != registryKey10.GetValue("DisplayIcon"))
 									{
 										Icon icon5 = this.DisplayIconOf(registryKey10.GetValue("DisplayIcon").ToString(), registryKey10.GetValue("DisplayName").ToString());
-										image3 = icon5.ToBitmap();
-										image3 = new Bitmap(icon5.ToBitmap(), 20, 20);
+										Bitmap full = icon5.ToBitmap();
+										image3 = new Bitmap(full, 20, 20);
+										full.Dispose();
+										icon5.Dispose();
 										this.lvwBooks.AddRow(num, value17.ToString(), new string[]
 										{
 											num4.ToString() + " GB",
@@ -568,8 +586,10 @@ namespace LorvoVex
 									else
 									{
 										Icon iconForRoot5 = this.GetIconForRoot(registryKey10.GetValue("DisplayName").ToString());
-										image3 = iconForRoot5.ToBitmap();
-										image3 = new Bitmap(iconForRoot5.ToBitmap(), 20, 20);
+										Bitmap full = iconForRoot5.ToBitmap();
+										image3 = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconForRoot5.Dispose();
 										this.lvwBooks.AddRow(num, value17.ToString(), new string[]
 										{
 											num4.ToString() + " GB",
@@ -585,8 +605,10 @@ namespace LorvoVex
 								else if (value22 != null && null != registryKey10.GetValue("DisplayIcon"))
 								{
 									Icon icon6 = this.DisplayIconOf(registryKey10.GetValue("DisplayIcon").ToString(), registryKey10.GetValue("DisplayName").ToString());
-									image3 = icon6.ToBitmap();
-									image3 = new Bitmap(icon6.ToBitmap(), 20, 20);
+									Bitmap full = icon6.ToBitmap();
+									image3 = new Bitmap(full, 20, 20);
+									full.Dispose();
+									icon6.Dispose();
 									this.lvwBooks.AddRow(num, value17.ToString(), new string[]
 									{
 										num4.ToString() + " GB",
@@ -601,8 +623,10 @@ namespace LorvoVex
 								else if (value22 != null)
 								{
 									Icon iconForRoot6 = this.GetIconForRoot(registryKey10.GetValue("DisplayName").ToString());
-									image3 = iconForRoot6.ToBitmap();
-									image3 = new Bitmap(iconForRoot6.ToBitmap(), 20, 20);
+									Bitmap full = iconForRoot6.ToBitmap();
+									image3 = new Bitmap(full, 20, 20);
+									full.Dispose();
+									iconForRoot6.Dispose();
 									this.lvwBooks.AddRow(num, value17.ToString(), new string[]
 									{
 										num4.ToString() + " GB",
@@ -735,8 +759,10 @@ namespace LorvoVex
 									if (null != registryKey14.GetValue("DisplayIcon"))
 									{
 										Icon icon7 = this.DisplayIconOf(registryKey14.GetValue("DisplayIcon").ToString(), registryKey14.GetValue("DisplayName").ToString());
-										image4 = icon7.ToBitmap();
-										image4 = new Bitmap(icon7.ToBitmap(), 20, 20);
+										Bitmap full = icon7.ToBitmap();
+										image4 = new Bitmap(full, 20, 20);
+										full.Dispose();
+										icon7.Dispose();
 										this.lvwBooks.AddRow(num, value25.ToString(), new string[]
 										{
 											num6.ToString() + " GB",
@@ -751,8 +777,10 @@ namespace LorvoVex
 									else
 									{
 										Icon iconForRoot7 = this.GetIconForRoot(registryKey14.GetValue("DisplayName").ToString());
-										image4 = iconForRoot7.ToBitmap();
-										image4 = new Bitmap(iconForRoot7.ToBitmap(), 20, 20);
+										Bitmap full = iconForRoot7.ToBitmap();
+										image4 = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconForRoot7.Dispose();
 										this.lvwBooks.AddRow(num, value25.ToString(), new string[]
 										{
 											num6.ToString() + " GB",
@@ -768,8 +796,10 @@ namespace LorvoVex
 								else if (value30 != null && null != registryKey14.GetValue("DisplayIcon"))
 								{
 									Icon icon8 = this.DisplayIconOf(registryKey14.GetValue("DisplayIcon").ToString(), registryKey14.GetValue("DisplayName").ToString());
-									image4 = icon8.ToBitmap();
-									image4 = new Bitmap(icon8.ToBitmap(), 20, 20);
+									Bitmap full = icon8.ToBitmap();
+									image4 = new Bitmap(full, 20, 20);
+									full.Dispose();
+									icon8.Dispose();
 									this.lvwBooks.AddRow(num, value25.ToString(), new string[]
 									{
 										num6.ToString() + " GB",
@@ -784,8 +814,10 @@ namespace LorvoVex
 								else if (value30 != null)
 								{
 									Icon iconForRoot8 = this.GetIconForRoot(registryKey14.GetValue("DisplayName").ToString());
-									image4 = iconForRoot8.ToBitmap();
-									image4 = new Bitmap(iconForRoot8.ToBitmap(), 20, 20);
+									Bitmap full = iconForRoot8.ToBitmap();
+									image4 = new Bitmap(full, 20, 20);
+									full.Dispose();
+									iconForRoot8.Dispose();
 									this.lvwBooks.AddRow(num, value25.ToString(), new string[]
 									{
 										num6.ToString() + " GB",

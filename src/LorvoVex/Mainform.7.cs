@@ -61,8 +61,10 @@ namespace LorvoVex
 								// A missing Icon value or a failed extraction falls back to the
 								// bundled ActiveX icon, so an entry never fails at this step.
 								Icon icon = Icon.ExtractAssociatedIcon(registryKey2.GetValue("Icon").ToString());
-								bitmap = icon.ToBitmap();
-								bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+								Bitmap full = icon.ToBitmap();
+								bitmap = new Bitmap(full, 20, 20);
+								full.Dispose();
+								icon.Dispose();
 							}
 							catch (Exception)
 							{
@@ -216,8 +218,10 @@ namespace LorvoVex
 											// through the catch below; a missing DisplayVersion or
 											// Publisher reads as "".
 											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -238,8 +242,10 @@ namespace LorvoVex
 											// In this branch the last column holds DisplayName; in
 											// the DisplayIcon branch it holds the icon path.
 											Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -255,8 +261,10 @@ namespace LorvoVex
 									else if (registryKey2.GetValue("DisplayIcon") != null)
 									{
 										Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-										bitmap = icon.ToBitmap();
-										bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+										Bitmap full = icon.ToBitmap();
+										bitmap = new Bitmap(full, 20, 20);
+										full.Dispose();
+										icon.Dispose();
 										ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 										{
 											num2.ToString() + " GB",
@@ -271,8 +279,10 @@ namespace LorvoVex
 									else
 									{
 										Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-										bitmap = icon.ToBitmap();
-										bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+										Bitmap full = icon.ToBitmap();
+										bitmap = new Bitmap(full, 20, 20);
+										full.Dispose();
+										icon.Dispose();
 										ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 										{
 											num2.ToString() + " GB",
@@ -363,8 +373,10 @@ namespace LorvoVex
 											if (registryKey2.GetValue("DisplayIcon") != null)
 											{
 												Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-												bitmap = icon.ToBitmap();
-												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+												Bitmap full = icon.ToBitmap();
+												bitmap = new Bitmap(full, 20, 20);
+												full.Dispose();
+												icon.Dispose();
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
@@ -379,8 +391,10 @@ namespace LorvoVex
 											else
 											{
 												Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-												bitmap = icon.ToBitmap();
-												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+												Bitmap full = icon.ToBitmap();
+												bitmap = new Bitmap(full, 20, 20);
+												full.Dispose();
+												icon.Dispose();
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
@@ -396,8 +410,10 @@ namespace LorvoVex
 										else if (registryKey2.GetValue("DisplayIcon") != null)
 										{
 											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -412,8 +428,10 @@ namespace LorvoVex
 										else
 										{
 											Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -503,8 +521,10 @@ namespace LorvoVex
 											if (registryKey2.GetValue("DisplayIcon") != null)
 											{
 												Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-												bitmap = icon.ToBitmap();
-												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+												Bitmap full = icon.ToBitmap();
+												bitmap = new Bitmap(full, 20, 20);
+												full.Dispose();
+												icon.Dispose();
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
@@ -519,8 +539,10 @@ namespace LorvoVex
 											else
 											{
 												Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-												bitmap = icon.ToBitmap();
-												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+												Bitmap full = icon.ToBitmap();
+												bitmap = new Bitmap(full, 20, 20);
+												full.Dispose();
+												icon.Dispose();
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
@@ -536,8 +558,10 @@ namespace LorvoVex
 										else if (registryKey2.GetValue("DisplayIcon") != null)
 										{
 											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -552,8 +576,10 @@ namespace LorvoVex
 										else
 										{
 											Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -640,8 +666,10 @@ namespace LorvoVex
 											if (registryKey2.GetValue("DisplayIcon") != null)
 											{
 												Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-												bitmap = icon.ToBitmap();
-												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+												Bitmap full = icon.ToBitmap();
+												bitmap = new Bitmap(full, 20, 20);
+												full.Dispose();
+												icon.Dispose();
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
@@ -656,8 +684,10 @@ namespace LorvoVex
 											else
 											{
 												Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-												bitmap = icon.ToBitmap();
-												bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+												Bitmap full = icon.ToBitmap();
+												bitmap = new Bitmap(full, 20, 20);
+												full.Dispose();
+												icon.Dispose();
 												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
@@ -673,8 +703,10 @@ namespace LorvoVex
 										else if (registryKey2.GetValue("DisplayIcon") != null)
 										{
 											Icon icon = this.DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
@@ -689,8 +721,10 @@ namespace LorvoVex
 										else
 										{
 											Icon icon = this.GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-											bitmap = icon.ToBitmap();
-											bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+											Bitmap full = icon.ToBitmap();
+											bitmap = new Bitmap(full, 20, 20);
+											full.Dispose();
+											icon.Dispose();
 											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",

@@ -88,10 +88,12 @@ namespace LorvoVex
     									// DisplayIcon value may carry, and gives GetIconForRoot's
     									// icon when it does not name an existing file.
     									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-    									iconX = iconz.ToBitmap();
+    									Bitmap full = iconz.ToBitmap();
     									// Icons are scaled to 20x20 so every image in the shared
     									// list has the same size.
-    									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+    									iconX = new Bitmap(full, 20, 20);
+    									full.Dispose();
+    									iconz.Dispose();
     									// All arguments are evaluated before AddRow runs. A null
     									// DisplayName throws here, before any row or image is
     									// added, which keeps rows, images and counter in step; a
@@ -101,8 +103,10 @@ namespace LorvoVex
     									counter++;
     								} else {
     									Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-    									iconX = ix.ToBitmap();
-    									iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+    									Bitmap full = ix.ToBitmap();
+    									iconX = new Bitmap(full, 20, 20);
+    									full.Dispose();
+    									ix.Dispose();
     									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
@@ -110,15 +114,19 @@ namespace LorvoVex
     							} else {
     								if (xkey.GetValue("DisplayIcon") != null) {
     									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-    									iconX = iconz.ToBitmap();
-    									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+    									Bitmap full = iconz.ToBitmap();
+    									iconX = new Bitmap(full, 20, 20);
+    									full.Dispose();
+    									iconz.Dispose();
     									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
     								} else {
                                         Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-    									iconX = ix.ToBitmap();
-    									iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+    									Bitmap full = ix.ToBitmap();
+    									iconX = new Bitmap(full, 20, 20);
+    									full.Dispose();
+    									ix.Dispose();
     									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
@@ -170,15 +178,19 @@ namespace LorvoVex
 								if (size != null) {
 									if (xkey.GetValue("DisplayIcon") != null) {
 										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-										iconX = iconz.ToBitmap();
-										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+										Bitmap full = iconz.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconz.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
 										Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-										iconX = ix.ToBitmap();
-										iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+										Bitmap full = ix.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										ix.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
@@ -186,15 +198,19 @@ namespace LorvoVex
 								} else {
 									if (xkey.GetValue("DisplayIcon") != null) {
 										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-										iconX = iconz.ToBitmap();
-										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+										Bitmap full = iconz.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconz.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
                                         Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-										iconX = ix.ToBitmap();
-										iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+										Bitmap full = ix.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										ix.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
@@ -247,15 +263,19 @@ namespace LorvoVex
 								if (size != null) {
 									if (xkey.GetValue("DisplayIcon") != null) {
 										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-										iconX = iconz.ToBitmap();
-										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+										Bitmap full = iconz.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconz.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
 										Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-										iconX = ix.ToBitmap();
-										iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+										Bitmap full = ix.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										ix.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
@@ -263,15 +283,19 @@ namespace LorvoVex
 								} else {
 									if (xkey.GetValue("DisplayIcon") != null) {
 										Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-										iconX = iconz.ToBitmap();
-										iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+										Bitmap full = iconz.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										iconz.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
                                         Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-										iconX = ix.ToBitmap();
-										iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+										Bitmap full = ix.ToBitmap();
+										iconX = new Bitmap(full, 20, 20);
+										full.Dispose();
+										ix.Dispose();
 										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
@@ -323,15 +347,19 @@ namespace LorvoVex
 							if (size != null) {
 								if (xkey.GetValue("DisplayIcon") != null) {
 									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-									iconX = iconz.ToBitmap();
-									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+									Bitmap full = iconz.ToBitmap();
+									iconX = new Bitmap(full, 20, 20);
+									full.Dispose();
+									iconz.Dispose();
 									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
 								} else {
 									Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-									iconX = ix.ToBitmap();
-									iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+									Bitmap full = ix.ToBitmap();
+									iconX = new Bitmap(full, 20, 20);
+									full.Dispose();
+									ix.Dispose();
 									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
@@ -339,15 +367,19 @@ namespace LorvoVex
 							} else {
 								if (xkey.GetValue("DisplayIcon") != null) {
 									Icon iconz = DisplayIconOf(xkey.GetValue("DisplayIcon").ToString(), xkey.GetValue("DisplayName").ToString());
-									iconX = iconz.ToBitmap();
-									iconX = new Bitmap(iconz.ToBitmap(), 20, 20);
+									Bitmap full = iconz.ToBitmap();
+									iconX = new Bitmap(full, 20, 20);
+									full.Dispose();
+									iconz.Dispose();
 									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
 								} else {
 									Icon ix = GetIconForRoot(xkey.GetValue("DisplayName").ToString());
-									iconX = ix.ToBitmap();
-									iconX = new Bitmap(ix.ToBitmap(), 20, 20);
+									Bitmap full = ix.ToBitmap();
+									iconX = new Bitmap(full, 20, 20);
+									full.Dispose();
+									ix.Dispose();
 									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;

@@ -124,11 +124,13 @@ namespace LorvoVex
                                         // GetIconForRoot's icon for a file that does not exist,
                                         // so the entry is still shown.
                                         Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                        bitmap = icon.ToBitmap();
+                                        Bitmap full = icon.ToBitmap();
                                         // Scales the icon to 20 by 20 pixels so every image in
                                         // imageList2 has the same size. The bitmap from the line
-                                        // above is replaced.
-                                        bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                        // above is its source, released with the icon.
+                                        bitmap = new Bitmap(full, 20, 20);
+                                        full.Dispose();
+                                        icon.Dispose();
                                         // All arguments, including value.ToString(), are
                                         // evaluated before AddRow runs. An entry without
                                         // DisplayName therefore throws here and is dropped by the
@@ -163,8 +165,10 @@ namespace LorvoVex
                                         // GetIconForRoot, called with the display name. The row's
                                         // last value then holds that name instead of an icon path.
                                         Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                        bitmap = icon.ToBitmap();
-                                        bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                        Bitmap full = icon.ToBitmap();
+                                        bitmap = new Bitmap(full, 20, 20);
+                                        full.Dispose();
+                                        icon.Dispose();
                                         this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
@@ -186,8 +190,10 @@ namespace LorvoVex
                                     if (registryKey2.GetValue("DisplayIcon") != null)
                                     {
                                         Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                        bitmap = icon.ToBitmap();
-                                        bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                        Bitmap full = icon.ToBitmap();
+                                        bitmap = new Bitmap(full, 20, 20);
+                                        full.Dispose();
+                                        icon.Dispose();
                                         this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
@@ -206,8 +212,10 @@ namespace LorvoVex
                                     else
                                     {
                                         Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                        bitmap = icon.ToBitmap();
-                                        bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                        Bitmap full = icon.ToBitmap();
+                                        bitmap = new Bitmap(full, 20, 20);
+                                        full.Dispose();
+                                        icon.Dispose();
                                         this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
@@ -308,8 +316,10 @@ namespace LorvoVex
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
                                             Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -328,8 +338,10 @@ namespace LorvoVex
                                         else
                                         {
                                             Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -351,8 +363,10 @@ namespace LorvoVex
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
                                             Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -371,8 +385,10 @@ namespace LorvoVex
                                         else
                                         {
                                             Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -474,8 +490,10 @@ namespace LorvoVex
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
                                             Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -494,8 +512,10 @@ namespace LorvoVex
                                         else
                                         {
                                             Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -517,8 +537,10 @@ namespace LorvoVex
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
                                             Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -537,8 +559,10 @@ namespace LorvoVex
                                         else
                                         {
                                             Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -634,8 +658,10 @@ namespace LorvoVex
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
                                             Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -654,8 +680,10 @@ namespace LorvoVex
                                         else
                                         {
                                             Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -677,8 +705,10 @@ namespace LorvoVex
                                         if (registryKey2.GetValue("DisplayIcon") != null)
                                         {
                                             Icon icon = DisplayIconOf(registryKey2.GetValue("DisplayIcon").ToString(), registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
@@ -697,8 +727,10 @@ namespace LorvoVex
                                         else
                                         {
                                             Icon icon = GetIconForRoot(registryKey2.GetValue("DisplayName").ToString());
-                                            bitmap = icon.ToBitmap();
-                                            bitmap = new Bitmap(icon.ToBitmap(), 20, 20);
+                                            Bitmap full = icon.ToBitmap();
+                                            bitmap = new Bitmap(full, 20, 20);
+                                            full.Dispose();
+                                            icon.Dispose();
                                             this.lvwBooks.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
