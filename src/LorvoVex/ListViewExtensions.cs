@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace LorvoVex
 {
     /// <summary>
-    /// Helpers the uninstaller lists (lvwBooks) use to set their columns and add their rows.
+    /// Helpers the uninstaller lists (lvwPrograms) use to set their columns and add their rows.
     /// </summary>
     public static class ListViewExtensions
     {

@@ -4,9 +4,9 @@ using System.IO;
 namespace LorvoVex
 {
     /// <summary>
-    /// Appends lines to the scan logs. Every log lives in the folder that VERS() creates; the
-    /// full file names are kept exactly as their readers spell them. The registry scans run on
-    /// several BackgroundWorkers at once, so the writes are serialised.
+    /// Appends lines to the scan logs. Every log lives in the folder that WriteCurrentVersion()
+    /// creates; the full file names are kept exactly as their readers spell them. The registry
+    /// scans run on several BackgroundWorkers at once, so the writes are serialised.
     /// </summary>
     internal static class LogWriter
     {

@@ -24,7 +24,7 @@ namespace LorvoVex
         {
 
       // Cleared first so a repeat call does not append to the previous list.
-      this.lvwBooks.Items.Clear();
+      this.lvwPrograms.Items.Clear();
       // Throws ArgumentOutOfRangeException if cboStyle holds no items at this point.
       this.cboStyle.SelectedIndex = 0;
             // This is the index of the next image in imageList2 and also the number of rows added
@@ -35,15 +35,15 @@ namespace LorvoVex
 
             // Both views share imageList2, so the icon shown for a row depends only on the index
             // passed to AddRow.
-            lvwBooks.SmallImageList = imageList2;
-            lvwBooks.LargeImageList = imageList2;
+            lvwPrograms.SmallImageList = imageList2;
+            lvwPrograms.LargeImageList = imageList2;
             // Cleared together with the rows so that image indexes start again at 0, matching the
             // counter.
             imageList2.Images.Clear();
             
             // Five headers are given as name, width and alignment triples; the first is the row
             // text and the rest match the first four values of each row's array.
-            lvwBooks.MakeColumnHeaders("Name", 230, HorizontalAlignment.Left,
+            lvwPrograms.MakeColumnHeaders("Name", 230, HorizontalAlignment.Left,
                                           "Size", 220, HorizontalAlignment.Left,
                                       "Installed Date", 130, HorizontalAlignment.Left,
                                       "Version", 230, HorizontalAlignment.Left,
@@ -148,7 +148,7 @@ namespace LorvoVex
                                 // The row carries one more value after Publisher than there are
                                 // headers. Here it is the DisplayIcon text; in the branches that
                                 // call GetIconForRoot it is the DisplayName.
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[] {
                                 Application_Sizex.ToString()+" GB",
                                 Application_Datex.ToString(), 
@@ -181,7 +181,7 @@ namespace LorvoVex
 
                             try
                             {
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[] {
                                 Application_Sizex.ToString()+" GB",
                                 Application_Datex.ToString(), 
@@ -212,7 +212,7 @@ namespace LorvoVex
 
                             try
                             {
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[] {
                                 Application_Sizex.ToString()+" GB",
                                 Application_Datex.ToString(), 
@@ -239,7 +239,7 @@ namespace LorvoVex
 
                             try
                             {
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[] {
                                 Application_Sizex.ToString()+" GB",
                                 Application_Datex.ToString(), 
@@ -285,7 +285,7 @@ namespace LorvoVex
                                 full.Dispose();
                                 iconForFile.Dispose();
 
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[] {
                                 Application_Sizex.ToString()+" GB",
                                 Application_Datex.ToString(), 
@@ -303,7 +303,7 @@ namespace LorvoVex
                             img_T = LorvoVex.Properties.Resources.soft;
                             img_T = new Bitmap(LorvoVex.Properties.Resources.soft, 20, 20);
 
-                            lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                            lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                 new string[] {
                             Application_Sizex.ToString()+" GB",
                             Application_Datex.ToString(), 
@@ -386,7 +386,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -418,7 +418,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -453,7 +453,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -484,7 +484,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -530,7 +530,7 @@ namespace LorvoVex
                                     full.Dispose();
                                     iconForFile.Dispose();
 
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -551,7 +551,7 @@ namespace LorvoVex
                                 img_T = LorvoVex.Properties.Resources.soft;
                                 img_T = new Bitmap(LorvoVex.Properties.Resources.soft, 20, 20);
 
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[]
                                     {
                                         Application_Sizex.ToString() + " GB",
@@ -635,7 +635,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -666,7 +666,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -701,7 +701,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -732,7 +732,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -776,7 +776,7 @@ namespace LorvoVex
                                     full.Dispose();
                                     iconForFile.Dispose();
 
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -797,7 +797,7 @@ namespace LorvoVex
                                 img_T = LorvoVex.Properties.Resources.soft;
                                 img_T = new Bitmap(LorvoVex.Properties.Resources.soft, 20, 20);
 
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[]
                                     {
                                         Application_Sizex.ToString() + " GB",
@@ -881,7 +881,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -914,7 +914,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -949,7 +949,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -980,7 +980,7 @@ namespace LorvoVex
 
                                 try
                                 {
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -1024,7 +1024,7 @@ namespace LorvoVex
                                     full.Dispose();
                                     iconForFile.Dispose();
 
-                                    lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                    lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                         new string[]
                                         {
                                             Application_Sizex.ToString() + " GB",
@@ -1044,7 +1044,7 @@ namespace LorvoVex
                                 // the other images.
                                 img_T = new Bitmap(LorvoVex.Properties.Resources.soft, 20, 20);
 
-                                lvwBooks.AddRow(icon_vscanner, Application_Name.ToString(),
+                                lvwPrograms.AddRow(icon_vscanner, Application_Name.ToString(),
                                     new string[]
                                     {
                                         Application_Sizex.ToString() + " GB",

@@ -17,13 +17,13 @@ namespace LorvoVex
 		/// </summary>
 		public void Tools()
 		{
-			lvwBooks.Items.Clear();
+			lvwPrograms.Items.Clear();
 			cboStyle.SelectedIndex = 0;
 			int num = 0;
 			imageList2.Images.Clear();
-			lvwBooks.SmallImageList = imageList2;
-			lvwBooks.LargeImageList = imageList2;
-			ListViewExtensions.MakeColumnHeaders(this.lvwBooks, new object[]
+			lvwPrograms.SmallImageList = imageList2;
+			lvwPrograms.LargeImageList = imageList2;
+			ListViewExtensions.MakeColumnHeaders(this.lvwPrograms, new object[]
 			{
 				"Name",
 				230,
@@ -74,7 +74,7 @@ namespace LorvoVex
 							// AddRow runs, so no row is added and the catch below skips the
 							// entry. An extension seldom has a DisplayIcon; the column then
 							// holds "none", as for a program without an icon.
-							ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+							ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 							{
 								" ",
 								"",
@@ -114,20 +114,20 @@ namespace LorvoVex
 			linkLabel8.Text=num.ToString();
 		}
 		/// <summary>
-		/// Fills lvwBooks from four uninstall keys in turn: machine native, machine Wow6432Node,
+		/// Fills lvwPrograms from four uninstall keys in turn: machine native, machine Wow6432Node,
 		/// user Wow6432Node, then user native. Only entries with an UninstallString and a parseable
 		/// InstallDate within the last 60 days are listed. All passes share one running count, so
 		/// linkLabel8 ends up with the total.
 		/// </summary>
 		public void Recently()
 		{
-			lvwBooks.Items.Clear();
+			lvwPrograms.Items.Clear();
 			cboStyle.SelectedIndex = 0;
 			int num = 0;
 			imageList2.Images.Clear();
-			lvwBooks.SmallImageList = imageList2;
-			lvwBooks.LargeImageList = imageList2;
-			ListViewExtensions.MakeColumnHeaders(this.lvwBooks, new object[]
+			lvwPrograms.SmallImageList = imageList2;
+			lvwPrograms.LargeImageList = imageList2;
+			ListViewExtensions.MakeColumnHeaders(this.lvwPrograms, new object[]
 			{
 				"Name",
 				230,
@@ -222,7 +222,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -246,7 +246,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -265,7 +265,7 @@ namespace LorvoVex
 										bitmap = new Bitmap(full, 20, 20);
 										full.Dispose();
 										icon.Dispose();
-										ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+										ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 										{
 											num2.ToString() + " GB",
 											now.ToString(),
@@ -283,7 +283,7 @@ namespace LorvoVex
 										bitmap = new Bitmap(full, 20, 20);
 										full.Dispose();
 										icon.Dispose();
-										ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+										ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 										{
 											num2.ToString() + " GB",
 											now.ToString(),
@@ -377,7 +377,7 @@ namespace LorvoVex
 												bitmap = new Bitmap(full, 20, 20);
 												full.Dispose();
 												icon.Dispose();
-												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+												ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
 													now.ToString(),
@@ -395,7 +395,7 @@ namespace LorvoVex
 												bitmap = new Bitmap(full, 20, 20);
 												full.Dispose();
 												icon.Dispose();
-												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+												ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
 													now.ToString(),
@@ -414,7 +414,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -432,7 +432,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -525,7 +525,7 @@ namespace LorvoVex
 												bitmap = new Bitmap(full, 20, 20);
 												full.Dispose();
 												icon.Dispose();
-												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+												ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
 													now.ToString(),
@@ -543,7 +543,7 @@ namespace LorvoVex
 												bitmap = new Bitmap(full, 20, 20);
 												full.Dispose();
 												icon.Dispose();
-												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+												ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
 													now.ToString(),
@@ -562,7 +562,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -580,7 +580,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -670,7 +670,7 @@ namespace LorvoVex
 												bitmap = new Bitmap(full, 20, 20);
 												full.Dispose();
 												icon.Dispose();
-												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+												ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
 													now.ToString(),
@@ -688,7 +688,7 @@ namespace LorvoVex
 												bitmap = new Bitmap(full, 20, 20);
 												full.Dispose();
 												icon.Dispose();
-												ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+												ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 												{
 													num2.ToString() + " GB",
 													now.ToString(),
@@ -707,7 +707,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),
@@ -725,7 +725,7 @@ namespace LorvoVex
 											bitmap = new Bitmap(full, 20, 20);
 											full.Dispose();
 											icon.Dispose();
-											ListViewExtensions.AddRow(lvwBooks, num, value.ToString(), new string[]
+											ListViewExtensions.AddRow(lvwPrograms, num, value.ToString(), new string[]
 											{
 												num2.ToString() + " GB",
 												now.ToString(),

@@ -266,7 +266,7 @@ namespace LorvoVex
             this.Load_unistall = new System.Windows.Forms.PictureBox();
             this.btn_forceUnistall = new System.Windows.Forms.Button();
             this.btn_advanced = new System.Windows.Forms.Button();
-            this.lvwBooks = new System.Windows.Forms.ListView();
+            this.lvwPrograms = new System.Windows.Forms.ListView();
             this.pictureBox14 = new System.Windows.Forms.PictureBox();
             this.label65 = new System.Windows.Forms.Label();
             this.label66 = new System.Windows.Forms.Label();
@@ -1348,7 +1348,7 @@ namespace LorvoVex
             this.panel_Uninstaller.Controls.Add(this.label66);
             this.panel_Uninstaller.Controls.Add(this.label65);
             this.panel_Uninstaller.Controls.Add(this.pictureBox14);
-            this.panel_Uninstaller.Controls.Add(this.lvwBooks);
+            this.panel_Uninstaller.Controls.Add(this.lvwPrograms);
             this.panel_Uninstaller.Controls.Add(this.btn_advanced);
             this.panel_Uninstaller.Controls.Add(this.btn_forceUnistall);
             this.panel_Uninstaller.Controls.Add(this.Load_unistall);
@@ -2895,18 +2895,18 @@ namespace LorvoVex
             this.btn_advanced.Text = "Advanced";
             this.btn_advanced.Click += new System.EventHandler(this.btn_advanced_Click);
             // 
-            // lvwBooks
+            // lvwPrograms
             // 
-            this.lvwBooks.FullRowSelect = true;
-            this.lvwBooks.Location = new System.Drawing.Point(8, 62);
-            this.lvwBooks.MultiSelect = false;
-            this.lvwBooks.Name = "lvwBooks";
-            this.lvwBooks.Size = new System.Drawing.Size(770, 380);
-            this.lvwBooks.TabIndex = 223;
-            this.lvwBooks.View = System.Windows.Forms.View.Details;
-            this.lvwBooks.Click += new System.EventHandler(this.lvwBooks_Click);
-            this.lvwBooks.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lvwBooks_MouseUp);
-            this.lvwBooks.SelectedIndexChanged += new System.EventHandler(this.lvwBooks_SelectedIndexChanged);
+            this.lvwPrograms.FullRowSelect = true;
+            this.lvwPrograms.Location = new System.Drawing.Point(8, 62);
+            this.lvwPrograms.MultiSelect = false;
+            this.lvwPrograms.Name = "lvwPrograms";
+            this.lvwPrograms.Size = new System.Drawing.Size(770, 380);
+            this.lvwPrograms.TabIndex = 223;
+            this.lvwPrograms.View = System.Windows.Forms.View.Details;
+            this.lvwPrograms.Click += new System.EventHandler(this.lvwPrograms_Click);
+            this.lvwPrograms.MouseUp += new System.Windows.Forms.MouseEventHandler(this.lvwPrograms_MouseUp);
+            this.lvwPrograms.SelectedIndexChanged += new System.EventHandler(this.lvwPrograms_SelectedIndexChanged);
             // 
             // pictureBox14
             // 
@@ -4277,7 +4277,7 @@ namespace LorvoVex
         private System.Windows.Forms.PictureBox Load_unistall;
         private System.Windows.Forms.Button btn_forceUnistall;
         private System.Windows.Forms.Button btn_advanced;
-        private System.Windows.Forms.ListView lvwBooks;
+        private System.Windows.Forms.ListView lvwPrograms;
         private System.Windows.Forms.PictureBox pictureBox14;
         private System.Windows.Forms.Label label65;
         private System.Windows.Forms.Label label66;
@@ -5302,7 +5302,7 @@ namespace LorvoVex
 
         private void radio_tools_CheckedChanged(object sender, EventArgs e)
         {
-            lvwBooks.Items.Clear();
+            lvwPrograms.Items.Clear();
 
             radioButton_all.Enabled = false;
             radioButton_Large.Enabled = false;
@@ -5317,10 +5317,10 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            if (lvwBooks.Items.Count > 0)
+            if (lvwPrograms.Items.Count > 0)
             {
-                lvwBooks.Items[0].Selected = true;
-                lvwBooks.Items[0].Focused = true;
+                lvwPrograms.Items[0].Selected = true;
+                lvwPrograms.Items[0].Focused = true;
             }
 
           

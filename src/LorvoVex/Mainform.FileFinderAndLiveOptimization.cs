@@ -72,11 +72,11 @@ namespace LorvoVex {
                 resultsList.Items.Add(lvi);
                 // Turning item style off lets each cell keep its own ForeColor instead of taking
                 // the row's colour.
-                resultsList.Items[k].UseItemStyleForSubItems = false;
-                // Indexes the new row through k, so k must equal the row count as it was before
-                // the Add.
-                resultsList.Items[k].ForeColor = Color.DeepSkyBlue;
-                k++;
+                resultsList.Items[resultRow].UseItemStyleForSubItems = false;
+                // Indexes the new row through resultRow, so resultRow must equal the row count as it
+                // was before the Add.
+                resultsList.Items[resultRow].ForeColor = Color.DeepSkyBlue;
+                resultRow++;
             } catch (Exception) {
 
                 // Any failure drops this row and the search goes on, with no message shown.

@@ -21,16 +21,16 @@ namespace LorvoVex
 		/// </summary>
 		public void Infrequently()
 		{
-			this.lvwBooks.Items.Clear();
+			this.lvwPrograms.Items.Clear();
 			// Cleared together with the rows so that image positions start again at zero along
 			// with num.
 			this.imageList2.Images.Clear();
 			this.cboStyle.SelectedIndex = 0;
 			int num = 0;
-			this.lvwBooks.SmallImageList = this.imageList2;
-			this.lvwBooks.LargeImageList = this.imageList2;
+			this.lvwPrograms.SmallImageList = this.imageList2;
+			this.lvwPrograms.LargeImageList = this.imageList2;
 			// The header data comes in groups of three: caption, width and alignment.
-			this.lvwBooks.MakeColumnHeaders(new object[]
+			this.lvwPrograms.MakeColumnHeaders(new object[]
 			{
 				"Name",
 				230,
@@ -182,7 +182,7 @@ namespace LorvoVex
 									icon.Dispose();
 									// A missing Publisher or DisplayVersion was read as an empty
 									// string, so such entries appear with that column empty.
-									this.lvwBooks.AddRow(num, value.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value.ToString(), new string[]
 									{
 										num2.ToString() + " GB",
 										dateTime2.ToString(),
@@ -205,7 +205,7 @@ namespace LorvoVex
 									image = new Bitmap(full, 20, 20);
 									full.Dispose();
 									iconForRoot.Dispose();
-									this.lvwBooks.AddRow(num, value.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value.ToString(), new string[]
 									{
 										num2.ToString() + " GB",
 										dateTime2.ToString(),
@@ -224,7 +224,7 @@ namespace LorvoVex
 								image = new Bitmap(full, 20, 20);
 								full.Dispose();
 								icon2.Dispose();
-								this.lvwBooks.AddRow(num, value.ToString(), new string[]
+								this.lvwPrograms.AddRow(num, value.ToString(), new string[]
 								{
 									num2.ToString() + " GB",
 									dateTime2.ToString(),
@@ -242,7 +242,7 @@ namespace LorvoVex
 								image = new Bitmap(full, 20, 20);
 								full.Dispose();
 								iconForRoot2.Dispose();
-								this.lvwBooks.AddRow(num, value.ToString(), new string[]
+								this.lvwPrograms.AddRow(num, value.ToString(), new string[]
 								{
 									num2.ToString() + " GB",
 									dateTime2.ToString(),
@@ -378,7 +378,7 @@ namespace LorvoVex
 										image2 = new Bitmap(full, 20, 20);
 										full.Dispose();
 										icon3.Dispose();
-										this.lvwBooks.AddRow(num, value9.ToString(), new string[]
+										this.lvwPrograms.AddRow(num, value9.ToString(), new string[]
 										{
 											num3.ToString() + " GB",
 											dateTime4.ToString(),
@@ -396,7 +396,7 @@ namespace LorvoVex
 										image2 = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconForRoot3.Dispose();
-										this.lvwBooks.AddRow(num, value9.ToString(), new string[]
+										this.lvwPrograms.AddRow(num, value9.ToString(), new string[]
 										{
 											num3.ToString() + " GB",
 											dateTime4.ToString(),
@@ -415,7 +415,7 @@ namespace LorvoVex
 									image2 = new Bitmap(full, 20, 20);
 									full.Dispose();
 									icon4.Dispose();
-									this.lvwBooks.AddRow(num, value9.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value9.ToString(), new string[]
 									{
 										num3.ToString() + " GB",
 										dateTime4.ToString(),
@@ -433,7 +433,7 @@ namespace LorvoVex
 									image2 = new Bitmap(full, 20, 20);
 									full.Dispose();
 									iconForRoot4.Dispose();
-									this.lvwBooks.AddRow(num, value9.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value9.ToString(), new string[]
 									{
 										num3.ToString() + " GB",
 										dateTime4.ToString(),
@@ -572,7 +572,7 @@ namespace LorvoVex
 										image3 = new Bitmap(full, 20, 20);
 										full.Dispose();
 										icon5.Dispose();
-										this.lvwBooks.AddRow(num, value17.ToString(), new string[]
+										this.lvwPrograms.AddRow(num, value17.ToString(), new string[]
 										{
 											num4.ToString() + " GB",
 											dateTime6.ToString(),
@@ -590,7 +590,7 @@ namespace LorvoVex
 										image3 = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconForRoot5.Dispose();
-										this.lvwBooks.AddRow(num, value17.ToString(), new string[]
+										this.lvwPrograms.AddRow(num, value17.ToString(), new string[]
 										{
 											num4.ToString() + " GB",
 											dateTime6.ToString(),
@@ -609,7 +609,7 @@ namespace LorvoVex
 									image3 = new Bitmap(full, 20, 20);
 									full.Dispose();
 									icon6.Dispose();
-									this.lvwBooks.AddRow(num, value17.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value17.ToString(), new string[]
 									{
 										num4.ToString() + " GB",
 										dateTime6.ToString(),
@@ -627,7 +627,7 @@ namespace LorvoVex
 									image3 = new Bitmap(full, 20, 20);
 									full.Dispose();
 									iconForRoot6.Dispose();
-									this.lvwBooks.AddRow(num, value17.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value17.ToString(), new string[]
 									{
 										num4.ToString() + " GB",
 										dateTime6.ToString(),
@@ -763,7 +763,7 @@ namespace LorvoVex
 										image4 = new Bitmap(full, 20, 20);
 										full.Dispose();
 										icon7.Dispose();
-										this.lvwBooks.AddRow(num, value25.ToString(), new string[]
+										this.lvwPrograms.AddRow(num, value25.ToString(), new string[]
 										{
 											num6.ToString() + " GB",
 											dateTime8.ToString(),
@@ -781,7 +781,7 @@ namespace LorvoVex
 										image4 = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconForRoot7.Dispose();
-										this.lvwBooks.AddRow(num, value25.ToString(), new string[]
+										this.lvwPrograms.AddRow(num, value25.ToString(), new string[]
 										{
 											num6.ToString() + " GB",
 											dateTime8.ToString(),
@@ -800,7 +800,7 @@ namespace LorvoVex
 									image4 = new Bitmap(full, 20, 20);
 									full.Dispose();
 									icon8.Dispose();
-									this.lvwBooks.AddRow(num, value25.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value25.ToString(), new string[]
 									{
 										num6.ToString() + " GB",
 										dateTime8.ToString(),
@@ -818,7 +818,7 @@ namespace LorvoVex
 									image4 = new Bitmap(full, 20, 20);
 									full.Dispose();
 									iconForRoot8.Dispose();
-									this.lvwBooks.AddRow(num, value25.ToString(), new string[]
+									this.lvwPrograms.AddRow(num, value25.ToString(), new string[]
 									{
 										num6.ToString() + " GB",
 										dateTime8.ToString(),

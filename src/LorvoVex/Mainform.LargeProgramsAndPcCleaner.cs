@@ -14,26 +14,26 @@ namespace LorvoVex
     public partial class Mainform : Form
     {
         /// <summary>
-        /// Rebuilds lvwBooks from the Uninstall keys of the machine and the current user, both
+        /// Rebuilds lvwPrograms from the Uninstall keys of the machine and the current user, both
         /// native and 32-bit, and shows in linkLabel8 how many rows were added. Each call starts
         /// from an empty list and an empty image list.
         /// </summary>
         public void Large()
         {
-            this.lvwBooks.Items.Clear();
+            this.lvwPrograms.Items.Clear();
             // Setting SelectedIndex raises the combo box's SelectedIndexChanged event when the
             // index changes, before the list is filled.
             this.cboStyle.SelectedIndex = 0;
             int num = 0;
             // Cleared together with the rows so that image indices restart at 0, in step with num.
             this.imageList2.Images.Clear();
-            this.lvwBooks.SmallImageList = imageList2;
-            this.lvwBooks.LargeImageList = imageList2;
+            this.lvwPrograms.SmallImageList = imageList2;
+            this.lvwPrograms.LargeImageList = imageList2;
 
-            this.lvwBooks.Items.Clear();
+            this.lvwPrograms.Items.Clear();
             // Columns are given as flat triples of title, width and alignment, five columns in
             // all.
-            this.lvwBooks.MakeColumnHeaders(new object[]
+            this.lvwPrograms.MakeColumnHeaders(new object[]
 			{
 				"Name", 
                 230, 
@@ -139,7 +139,7 @@ namespace LorvoVex
                                         // uses the current culture's default format, time part
                                         // included. The last value, the DisplayIcon string, is a
                                         // sixth value beyond the five headers set above.
-                                        this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                        this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
                                             {
@@ -169,7 +169,7 @@ namespace LorvoVex
                                         bitmap = new Bitmap(full, 20, 20);
                                         full.Dispose();
                                         icon.Dispose();
-                                        this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                        this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
                                             {
@@ -194,7 +194,7 @@ namespace LorvoVex
                                         bitmap = new Bitmap(full, 20, 20);
                                         full.Dispose();
                                         icon.Dispose();
-                                        this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                        this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
                                             {
@@ -216,7 +216,7 @@ namespace LorvoVex
                                         bitmap = new Bitmap(full, 20, 20);
                                         full.Dispose();
                                         icon.Dispose();
-                                        this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                        this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                         {
                                             string.Concat(new object[]
                                             {
@@ -320,7 +320,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -342,7 +342,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -367,7 +367,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -389,7 +389,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -494,7 +494,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -516,7 +516,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -541,7 +541,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -563,7 +563,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -662,7 +662,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -684,7 +684,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -709,7 +709,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {
@@ -731,7 +731,7 @@ namespace LorvoVex
                                             bitmap = new Bitmap(full, 20, 20);
                                             full.Dispose();
                                             icon.Dispose();
-                                            this.lvwBooks.AddRow(num, value.ToString(), new string[]
+                                            this.lvwPrograms.AddRow(num, value.ToString(), new string[]
                                             {
                                                 string.Concat(new object[]
                                                 {

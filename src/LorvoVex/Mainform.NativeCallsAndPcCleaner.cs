@@ -311,7 +311,7 @@ namespace LorvoVex
         /// </summary>
         private void buttonRemove_Click(object sender, EventArgs e)
         {
-            if (ProgNme == "" || dataGridView2.SelectedCells.Count == 0)
+            if (progName == "" || dataGridView2.SelectedCells.Count == 0)
             {
                 return;
             }
@@ -326,24 +326,24 @@ namespace LorvoVex
                 doc.AppendChild(doc.CreateElement("Startups"));
             }
             XmlElement restore = doc.CreateElement("Restore");
-            restore.AppendChild(doc.CreateElement("program")).InnerText = ProgNme;
-            restore.AppendChild(doc.CreateElement("key")).InnerText = progky;
-            restore.AppendChild(doc.CreateElement("path")).InnerText = progpth;
+            restore.AppendChild(doc.CreateElement("program")).InnerText = progName;
+            restore.AppendChild(doc.CreateElement("key")).InnerText = progKey;
+            restore.AppendChild(doc.CreateElement("path")).InnerText = progPath;
             doc.DocumentElement.AppendChild(restore);
             Directory.CreateDirectory(Path.GetDirectoryName(fileLoc));
             doc.Save(fileLoc);
-            RegistryKey root = progky.Contains("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
+            RegistryKey root = progKey.Contains("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
             string run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
-            if (!progky.Contains("HKLM") && !progky.Contains("HKCU"))
+            if (!progKey.Contains("HKLM") && !progKey.Contains("HKCU"))
             {
                 root = Registry.Users;
-                run = progky.Split('\\')[1].Trim() + "\\" + run;
+                run = progKey.Split('\\')[1].Trim() + "\\" + run;
             }
             using (RegistryKey rkey = root.OpenSubKey(run, true))
             {
-                rkey.DeleteValue(ProgNme, false);
+                rkey.DeleteValue(progName, false);
             }
-            ProgNme = "";
+            progName = "";
             startupsprograms();
         }
 

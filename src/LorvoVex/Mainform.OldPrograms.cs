@@ -20,23 +20,23 @@ namespace LorvoVex
 /// <summary>
 /// Shows the installed programs that were installed more than 60 days ago
 /// </summary>
-        public void Reinf()
+        public void InstalledLongAgo()
 		{
 			// The list, its image list and counter are reset together, because each listed row
 			// adds exactly one image and one count.
-			lvwBooks.Items.Clear();
+			lvwPrograms.Items.Clear();
 			cboStyle.SelectedIndex = 0;
             int counter = 0;
             imageList2.Images.Clear();
-            lvwBooks.SmallImageList = imageList2;
-            lvwBooks.LargeImageList = imageList2;
+            lvwPrograms.SmallImageList = imageList2;
+            lvwPrograms.LargeImageList = imageList2;
             // The column order matches the order of the values passed to AddRow after the counter:
             // name, size, date, version, publisher.
-            lvwBooks.MakeColumnHeaders(new object[] {"Name", 230, HorizontalAlignment.Left, "Size", 220, HorizontalAlignment.Left, "Installed Date", 130, HorizontalAlignment.Left, "Version", 230, HorizontalAlignment.Left, "Publisher", 50, HorizontalAlignment.Right});
+            lvwPrograms.MakeColumnHeaders(new object[] {"Name", 230, HorizontalAlignment.Left, "Size", 220, HorizontalAlignment.Left, "Installed Date", 130, HorizontalAlignment.Left, "Version", 230, HorizontalAlignment.Left, "Publisher", 50, HorizontalAlignment.Right});
             string registryKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
-            // This hive is read outside any try, so a failure to open or list it escapes Reinf.
-            // The three hives below are read in order, and counter carries on across all four. A
-            // program registered in more than one hive is listed once per hive.
+            // This hive is read outside any try, so a failure to open or list it escapes
+            // InstalledLongAgo. The three hives below are read in order, and counter carries on
+            // across all four. A program registered in more than one hive is listed once per hive.
             Microsoft.Win32.RegistryKey regkey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(registryKey);
             using (regkey) {
 			    string[] subkeyNames;
@@ -98,7 +98,7 @@ namespace LorvoVex
     									// DisplayName throws here, before any row or image is
     									// added, which keeps rows, images and counter in step; a
     									// missing DisplayVersion or Publisher reads as "".
-    									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+    									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
     								} else {
@@ -107,7 +107,7 @@ namespace LorvoVex
     									iconX = new Bitmap(full, 20, 20);
     									full.Dispose();
     									ix.Dispose();
-    									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+    									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
     								}
@@ -118,7 +118,7 @@ namespace LorvoVex
     									iconX = new Bitmap(full, 20, 20);
     									full.Dispose();
     									iconz.Dispose();
-    									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+    									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
     								} else {
@@ -127,7 +127,7 @@ namespace LorvoVex
     									iconX = new Bitmap(full, 20, 20);
     									full.Dispose();
     									ix.Dispose();
-    									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+    									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
     									imageList2.Images.Add(iconX);
     									counter++;
     								}
@@ -182,7 +182,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconz.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
@@ -191,7 +191,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										ix.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									}
@@ -202,7 +202,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconz.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
@@ -211,7 +211,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										ix.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									}
@@ -267,7 +267,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconz.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
@@ -276,7 +276,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										ix.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									}
@@ -287,7 +287,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										iconz.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									} else {
@@ -296,7 +296,7 @@ namespace LorvoVex
 										iconX = new Bitmap(full, 20, 20);
 										full.Dispose();
 										ix.Dispose();
-										lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+										lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 										imageList2.Images.Add(iconX);
 										counter++;
 									}
@@ -351,7 +351,7 @@ namespace LorvoVex
 									iconX = new Bitmap(full, 20, 20);
 									full.Dispose();
 									iconz.Dispose();
-									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
 								} else {
@@ -360,7 +360,7 @@ namespace LorvoVex
 									iconX = new Bitmap(full, 20, 20);
 									full.Dispose();
 									ix.Dispose();
-									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
 								}
@@ -371,7 +371,7 @@ namespace LorvoVex
 									iconX = new Bitmap(full, 20, 20);
 									full.Dispose();
 									iconz.Dispose();
-									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
+									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayIcon").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
 								} else {
@@ -380,7 +380,7 @@ namespace LorvoVex
 									iconX = new Bitmap(full, 20, 20);
 									full.Dispose();
 									ix.Dispose();
-									lvwBooks.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
+									lvwPrograms.AddRow(counter, val.ToString(), TSize.ToString() + " GB", i.ToString(), DisplayVersion.ToString(), publisher.ToString(), xkey.GetValue("DisplayName").ToString());
 									imageList2.Images.Add(iconX);
 									counter++;
 								}

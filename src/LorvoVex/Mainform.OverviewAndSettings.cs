@@ -351,253 +351,253 @@ namespace LorvoVex
             Random rnd = new Random();
 
 
-            a = rnd.Next(1, 7);
-            b = rnd.Next(1, 7);
-            c = rnd.Next(1, 7);
-            d = rnd.Next(1, 7);
-            ee = rnd.Next(1, 7);
-            f = rnd.Next(1, 7);
-            g = rnd.Next(1, 7);
-            if ((a == 1))
+            box1Image = rnd.Next(1, 7);
+            box2Image = rnd.Next(1, 7);
+            box3Image = rnd.Next(1, 7);
+            box4Image = rnd.Next(1, 7);
+            box5Image = rnd.Next(1, 7);
+            box6Image = rnd.Next(1, 7);
+            box7Image = rnd.Next(1, 7);
+            if ((box1Image == 1))
             {
                 Box1.BackgroundImage = Resources.ups_1;
             }
-            if ((a == 2))
+            if ((box1Image == 2))
             {
                 Box1.BackgroundImage = Resources.ups_2;
             }
-            if ((a == 3))
+            if ((box1Image == 3))
             {
                 Box1.BackgroundImage = Resources.ups_3;
             }
-            if ((a == 4))
+            if ((box1Image == 4))
             {
                 Box1.BackgroundImage = Resources.ups_4;
             }
-            if ((a == 5))
+            if ((box1Image == 5))
             {
                 Box1.BackgroundImage = Resources.ups_5;
             }
-            if ((a == 6))
+            if ((box1Image == 6))
             {
                 Box1.BackgroundImage = Resources.ups_6;
             }
-            if ((a == 7))
+            if ((box1Image == 7))
             {
                 Box1.BackgroundImage = Resources.ups_7;
             }
-            if ((b == 1))
+            if ((box2Image == 1))
             {
                 Box2.BackgroundImage = Resources.ups_1;
             }
-            if ((b == 2))
+            if ((box2Image == 2))
             {
                 Box2.BackgroundImage = Resources.ups_2;
             }
-            if ((b == 3))
+            if ((box2Image == 3))
             {
                 Box2.BackgroundImage = Resources.ups_3;
             }
-            if ((b == 4))
+            if ((box2Image == 4))
             {
                 Box2.BackgroundImage = Resources.ups_4;
             }
-            if ((b == 5))
+            if ((box2Image == 5))
             {
                 Box2.BackgroundImage = Resources.ups_5;
             }
-            if ((b == 6))
+            if ((box2Image == 6))
             {
                 Box2.BackgroundImage = Resources.ups_6;
             }
-            if ((b == 7))
+            if ((box2Image == 7))
             {
                 Box2.BackgroundImage = Resources.ups_7;
             }
 
-            if ((c == 1))
+            if ((box3Image == 1))
             {
                 Box3.BackgroundImage = Resources.ups_1;
             }
-            if ((c == 2))
+            if ((box3Image == 2))
             {
                 Box3.BackgroundImage = Resources.ups_2;
             }
-            if ((c == 3))
+            if ((box3Image == 3))
             {
                 Box3.BackgroundImage = Resources.ups_3;
             }
-            if ((c == 4))
+            if ((box3Image == 4))
             {
                 Box3.BackgroundImage = Resources.ups_4;
             }
-            if ((c == 5))
+            if ((box3Image == 5))
             {
                 Box3.BackgroundImage = Resources.ups_5;
             }
-            if ((c == 6))
+            if ((box3Image == 6))
             {
                 Box3.BackgroundImage = Resources.ups_6;
             }
-            if ((c == 7))
+            if ((box3Image == 7))
             {
                 Box3.BackgroundImage = Resources.ups_7;
             }
-            if ((d == 1))
+            if ((box4Image == 1))
             {
                 Box4.BackgroundImage = Resources.ups_1;
             }
-            if ((d == 2))
+            if ((box4Image == 2))
             {
                 Box4.BackgroundImage = Resources.ups_2;
             }
-            if ((d == 3))
+            if ((box4Image == 3))
             {
                 Box4.BackgroundImage = Resources.ups_3;
             }
-            if ((d == 4))
+            if ((box4Image == 4))
             {
                 Box4.BackgroundImage = Resources.ups_4;
             }
-            if ((d == 5))
+            if ((box4Image == 5))
             {
                 Box4.BackgroundImage = Resources.ups_5;
             }
-            if ((d == 6))
+            if ((box4Image == 6))
             {
                 Box4.BackgroundImage = Resources.ups_6;
             }
-            if ((d == 7))
+            if ((box4Image == 7))
             {
                 Box4.BackgroundImage = Resources.ups_7;
             }
-            if ((ee == 1))
+            if ((box5Image == 1))
             {
                 Box5.BackgroundImage = Resources.ups_1;
             }
-            if ((ee == 2))
+            if ((box5Image == 2))
             {
                 Box5.BackgroundImage = Resources.ups_2;
             }
-            if ((ee == 3))
+            if ((box5Image == 3))
             {
                 Box5.BackgroundImage = Resources.ups_3;
             }
-            if ((ee == 4))
+            if ((box5Image == 4))
             {
                 Box5.BackgroundImage = Resources.ups_4;
             }
-            if ((ee == 5))
+            if ((box5Image == 5))
             {
                 Box5.BackgroundImage = Resources.ups_5;
             }
-            if ((ee == 6))
+            if ((box5Image == 6))
             {
                 Box5.BackgroundImage = Resources.ups_6;
             }
-            if ((ee == 7))
+            if ((box5Image == 7))
             {
                 Box5.BackgroundImage = Resources.ups_7;
             }
-            if ((f == 1))
+            if ((box6Image == 1))
             {
                 Box6.BackgroundImage = Resources.ups_1;
             }
-            if ((f == 2))
+            if ((box6Image == 2))
             {
                 Box6.BackgroundImage = Resources.ups_2;
             }
-            if ((f == 3))
+            if ((box6Image == 3))
             {
                 Box6.BackgroundImage = Resources.ups_3;
             }
-            if ((f == 4))
+            if ((box6Image == 4))
             {
                 Box6.BackgroundImage = Resources.ups_4;
             }
-            if ((f == 5))
+            if ((box6Image == 5))
             {
                 Box6.BackgroundImage = Resources.ups_5;
             }
-            if ((f == 6))
+            if ((box6Image == 6))
             {
                 Box6.BackgroundImage = Resources.ups_6;
             }
-            if ((f == 7))
+            if ((box6Image == 7))
             {
                 Box6.BackgroundImage = Resources.ups_7;
             }
-            if ((g == 1))
+            if ((box7Image == 1))
             {
                 Box7.BackgroundImage = Resources.ups_1;
             }
-            if ((g == 2))
+            if ((box7Image == 2))
             {
                 Box7.BackgroundImage = Resources.ups_2;
             }
-            if ((g == 3))
+            if ((box7Image == 3))
             {
                 Box7.BackgroundImage = Resources.ups_3;
             }
-            if ((g == 4))
+            if ((box7Image == 4))
             {
                 Box7.BackgroundImage = Resources.ups_4;
             }
-            if ((g == 5))
+            if ((box7Image == 5))
             {
                 Box7.BackgroundImage = Resources.ups_5;
             }
-            if ((g == 6))
+            if ((box7Image == 6))
             {
                 Box7.BackgroundImage = Resources.ups_6;
             }
-            if ((g == 7))
+            if ((box7Image == 7))
             {
                 Box7.BackgroundImage = Resources.ups_7;
             }
 
 
-            n++;
-            if ((n == 1))
+            levelFrame++;
+            if ((levelFrame == 1))
             {
                 picture_level.Image = Resources._1;
             }
-            else if ((n == 2))
+            else if ((levelFrame == 2))
             {
                 picture_level.Image = Resources._2;
             }
-            else if ((n == 3))
+            else if ((levelFrame == 3))
             {
                 picture_level.Image = Resources._3;
             }
-            else if ((n == 4))
+            else if ((levelFrame == 4))
             {
                 picture_level.Image = Resources._4;
             }
-            else if ((n == 5))
+            else if ((levelFrame == 5))
             {
                 picture_level.Image = Resources._5;
             }
-            else if ((n == 6))
+            else if ((levelFrame == 6))
             {
                 picture_level.Image = Resources._6;
             }
-            else if ((n == 7))
+            else if ((levelFrame == 7))
             {
                 picture_level.Image = Resources._7;
             }
-            else if ((n == 8))
+            else if ((levelFrame == 8))
             {
                 picture_level.Image = Resources._8;
             }
-            else if ((n == 9))
+            else if ((levelFrame == 9))
             {
                 picture_level.Image = Resources._9;
             }
             else
             {
                 picture_level.Image = Resources._10;
-                n = 0;
+                levelFrame = 0;
             }
             rotate();
             if ((Properties.Settings.Default.Registered ==  true))
@@ -778,7 +778,7 @@ namespace LorvoVex
         private void startButton_Click(object sender, EventArgs e)
         {
              resultsList.Items.Clear();
-             k = 0;
+             resultRow = 0;
 
     string[] sarr = fileNameTextBox.Text.Split(';');
     List<string> masks = new List<string>();

@@ -20,7 +20,7 @@ namespace LorvoVex
 		/// Starts a full scan: shows the scanning panel, clears the previous scan's result files,
 		/// then starts every category worker.
 		/// </summary>
-		public void autoscann()
+		public void AutoScan()
 		{
 			this.panel_Scanning.Visible = true;
 			this.panel_noproblem.Visible = false;

@@ -23,7 +23,7 @@ namespace LorvoVex
 		/// its catch block is a fallback that looks up the icon through the Uninstall entries
 		/// instead.
 		/// </summary>
-		public void startupss()
+		public void ShowStartups()
 		{
 			// Rows.Clear throws on a data-bound grid, so the DataSource has to be detached first;
 			// the columns are then rebuilt from scratch on every call.

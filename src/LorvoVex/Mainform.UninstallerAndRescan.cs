@@ -18,16 +18,16 @@ namespace LorvoVex
 {
     public partial class Mainform : Form
     {
-        private void lvwBooks_SelectedIndexChanged(object sender, EventArgs e)
+        private void lvwPrograms_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                 lvwBooks.MultiSelect = false;
-                 lvwBooks.MultiSelect = true;
+                 lvwPrograms.MultiSelect = false;
+                 lvwPrograms.MultiSelect = true;
                  // SelectedIndexChanged also fires when the selection is cleared. The details are
                  // then hidden as at start and the name goes back to "-", so that neither they nor
                  // Uninstall still name the previous program.
-                 string id = lvwBooks.SelectedItems.Count > 0 ? lvwBooks.SelectedItems[0].Text : "";
+                 string id = lvwPrograms.SelectedItems.Count > 0 ? lvwPrograms.SelectedItems[0].Text : "";
 
                  if (id != "")
                  {
@@ -45,11 +45,11 @@ namespace LorvoVex
                      // Mapping from list columns to labels: column 0 → label65, which also feeds
                      // Uninstall and the web search; 1 → label70; 3 → label69; 2 → label136; 4 →
                      // label138.
-                     label65.Text = lvwBooks.SelectedItems[0].Text;
-                     label70.Text = lvwBooks.SelectedItems[0].SubItems[1].Text;
-                     label69.Text = lvwBooks.SelectedItems[0].SubItems[3].Text;
-                     label136.Text = lvwBooks.SelectedItems[0].SubItems[2].Text;
-                     label138.Text = lvwBooks.SelectedItems[0].SubItems[4].Text;
+                     label65.Text = lvwPrograms.SelectedItems[0].Text;
+                     label70.Text = lvwPrograms.SelectedItems[0].SubItems[1].Text;
+                     label69.Text = lvwPrograms.SelectedItems[0].SubItems[3].Text;
+                     label136.Text = lvwPrograms.SelectedItems[0].SubItems[2].Text;
+                     label138.Text = lvwPrograms.SelectedItems[0].SubItems[4].Text;
 
                      Image tbpImg;
                      Image shown = pictureBox14.BackgroundImage;
@@ -57,26 +57,26 @@ namespace LorvoVex
                      // Sub-item 5 decides where the icon comes from. A value containing a
                      // backslash is treated as a file path, one containing "none" gets the bundled
                      // default image, and anything else goes to GetIconForRoot.
-                     if (lvwBooks.SelectedItems[0].SubItems[5].Text.Contains("\\"))
+                     if (lvwPrograms.SelectedItems[0].SubItems[5].Text.Contains("\\"))
                      {
                          tbpImg = null;
                          // A file that no longer exists gives the icon GetIconForRoot finds for
                          // the program, as in the lists.
-                         System.Drawing.Icon tbpIcon = DisplayIconOf(lvwBooks.SelectedItems[0].SubItems[5].Text ?? "", lvwBooks.SelectedItems[0].Text);
+                         System.Drawing.Icon tbpIcon = DisplayIconOf(lvwPrograms.SelectedItems[0].SubItems[5].Text ?? "", lvwPrograms.SelectedItems[0].Text);
                          tbpImg = tbpIcon.ToBitmap();
                          tbpIcon.Dispose();
                          pictureBox14.BackgroundImage = tbpImg;
                      }
                      else
                      {
-                         if (lvwBooks.SelectedItems[0].SubItems[5].Text.Contains("none"))
+                         if (lvwPrograms.SelectedItems[0].SubItems[5].Text.Contains("none"))
                          {
                              pictureBox14.BackgroundImage = Properties.Resources.soft;
                          }
                          else
                          {
                              tbpImg = null;
-                             System.Drawing.Icon tbpIcon = GetIconForRoot(lvwBooks.SelectedItems[0].SubItems[5].Text);
+                             System.Drawing.Icon tbpIcon = GetIconForRoot(lvwPrograms.SelectedItems[0].SubItems[5].Text);
                              tbpImg = tbpIcon.ToBitmap();
                              tbpIcon.Dispose();
                              pictureBox14.BackgroundImage = tbpImg;
@@ -103,12 +103,12 @@ namespace LorvoVex
 
         private void linkLabel6_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            lvwBooks.View = View.Details;
+            lvwPrograms.View = View.Details;
         }
 
         private void linkLabel7_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            lvwBooks.View = View.LargeIcon;
+            lvwPrograms.View = View.LargeIcon;
         }
 
        
@@ -488,12 +488,12 @@ namespace LorvoVex
 
         #region Listview_MouseDetail
        
-        private void lvwBooks_Click(object sender, EventArgs e)
+        private void lvwPrograms_Click(object sender, EventArgs e)
         {
             
         }
 
-        private void lvwBooks_MouseUp(object sender, MouseEventArgs e)
+        private void lvwPrograms_MouseUp(object sender, MouseEventArgs e)
         {
             //Only for right Button
             if (e.Button == MouseButtons.Right)
@@ -745,35 +745,36 @@ namespace LorvoVex
         private void timer3_Tick(object sender, EventArgs e)
         {
           
-            // stt ensures the Scans dialog is shown only on the first tick. ShowDialog blocks this
-            // handler until that dialog closes.
+            // uninstallDialogShown ensures the Scans dialog is shown only on the first tick.
+            // ShowDialog blocks this handler until that dialog closes.
             Form form = new Scans();
-            if (stt != true)
+            if (uninstallDialogShown != true)
             {
-                stt = true;
+                uninstallDialogShown = true;
                 form.ShowDialog();                
             }
             form.Dispose();
            
-            // jj counts ticks. unistaller runs on every tick, and for the first ten ticks the
-            // leftover folder named by refresh_Uni is also deleted from both Program Files roots.
-            jj++;
+            // uninstallTicks counts ticks. unistaller runs on every tick, and for the first ten
+            // ticks the leftover folder named by refresh_Uni is also deleted from both Program
+            // Files roots.
+            uninstallTicks++;
             unistaller();
-            if (jj <= 10)
+            if (uninstallTicks <= 10)
             {
                 try
                 {
-                    string xx = Properties.Settings.Default.refresh_Uni;
-                    if (Directory.Exists("C:\\Program Files\\" + xx) == true)
+                    string program = Properties.Settings.Default.refresh_Uni;
+                    if (Directory.Exists("C:\\Program Files\\" + program) == true)
                     {
-                        string path = "C:\\Program Files\\" + xx;
+                        string path = "C:\\Program Files\\" + program;
                         // This is a recursive delete. A failure, such as a file in use or access
                         // denied, is swallowed and the delete is tried again on the next tick.
                         Directory.Delete(path, true);
                     }
-                    if (Directory.Exists("C:\\Program Files (x86)\\" + xx) == true)
+                    if (Directory.Exists("C:\\Program Files (x86)\\" + program) == true)
                     {
-                        string path = "C:\\Program Files (x86)\\" + xx;
+                        string path = "C:\\Program Files (x86)\\" + program;
                         Directory.Delete(path, true);
                     }
                 }
@@ -787,8 +788,8 @@ namespace LorvoVex
                 // From the eleventh tick on, the timer stops, the remembered folder name is reset
                 // to "None" and saved, and the counters start again for the next forced uninstall.
                 timer3.Enabled = false;
-                jj = 0;
-                stt = false;
+                uninstallTicks = 0;
+                uninstallDialogShown = false;
                 Properties.Settings.Default.refresh_Uni = "None";
                 Properties.Settings.Default.Save();
             }

@@ -163,7 +163,7 @@ namespace LorvoVex
 
         private void radioButton_all_CheckedChanged(object sender, EventArgs e)
         {
-            lvwBooks.Items.Clear();
+            lvwPrograms.Items.Clear();
             Load_unistall.Visible = true;
             radioButton_all.Enabled = false;
             radioButton_Large.Enabled = false;
@@ -177,16 +177,16 @@ namespace LorvoVex
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
             Load_unistall.Visible = false;
-            if (lvwBooks.Items.Count > 0)
+            if (lvwPrograms.Items.Count > 0)
             {
-                lvwBooks.Items[0].Selected = true;
-                lvwBooks.Items[0].Focused = true;
+                lvwPrograms.Items[0].Selected = true;
+                lvwPrograms.Items[0].Focused = true;
             }
         }
 
         private void radioButton_Large_CheckedChanged(object sender, EventArgs e)
         {
-            lvwBooks.Items.Clear();
+            lvwPrograms.Items.Clear();
             Load_unistall.Visible = true;
             radioButton_all.Enabled = false;
             radioButton_Large.Enabled = false;
@@ -199,17 +199,17 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            if (lvwBooks.Items.Count > 0)
+            if (lvwPrograms.Items.Count > 0)
             {
-                lvwBooks.Items[0].Selected = true;
-                lvwBooks.Items[0].Focused = true;
+                lvwPrograms.Items[0].Selected = true;
+                lvwPrograms.Items[0].Focused = true;
             }
             Load_unistall.Visible = false;
         }
 
         private void radioButton_recent_CheckedChanged(object sender, EventArgs e)
         {
-            lvwBooks.Items.Clear();
+            lvwPrograms.Items.Clear();
             Load_unistall.Visible = true;
             radioButton_all.Enabled = false;
             radioButton_Large.Enabled = false;
@@ -222,17 +222,17 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            if (lvwBooks.Items.Count > 0)
+            if (lvwPrograms.Items.Count > 0)
             {
-                lvwBooks.Items[0].Selected = true;
-                lvwBooks.Items[0].Focused = true;
+                lvwPrograms.Items[0].Selected = true;
+                lvwPrograms.Items[0].Focused = true;
             }
             Load_unistall.Visible = false;
         }
 
         private void radioButton_infrequently_CheckedChanged(object sender, EventArgs e)
         {
-            lvwBooks.Items.Clear();
+            lvwPrograms.Items.Clear();
             Load_unistall.Visible = true;
             radioButton_all.Enabled = false;
             radioButton_Large.Enabled = false;
@@ -245,10 +245,10 @@ namespace LorvoVex
             radioButton_recent.Enabled = true;
             radioButton_infrequently.Enabled = true;
             radio_tools.Enabled = true;
-            if (lvwBooks.Items.Count > 0)
+            if (lvwPrograms.Items.Count > 0)
             {
-                lvwBooks.Items[0].Selected = true;
-                lvwBooks.Items[0].Focused = true;
+                lvwPrograms.Items[0].Selected = true;
+                lvwPrograms.Items[0].Focused = true;
             }
             Load_unistall.Visible = false;
         }
@@ -277,9 +277,9 @@ namespace LorvoVex
                 }
                 if (dataGridView2.SelectedCells.Count > 0)
                 {
-                    ProgNme = dataGridView2.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-                    progky = dataGridView2.Rows[e.RowIndex].Cells[7].FormattedValue.ToString();
-                    progpth = dataGridView2.Rows[e.RowIndex].Cells[8].FormattedValue.ToString();
+                    progName = dataGridView2.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
+                    progKey = dataGridView2.Rows[e.RowIndex].Cells[7].FormattedValue.ToString();
+                    progPath = dataGridView2.Rows[e.RowIndex].Cells[8].FormattedValue.ToString();
                 }
             }
             catch (Exception)
@@ -291,12 +291,12 @@ namespace LorvoVex
         {
             try
             {
-                i = dataGridView2.CurrentRow.Index;
+                startupRow = dataGridView2.CurrentRow.Index;
                 if (dataGridView2.SelectedCells.Count > 0)
                 {
-                    ProgNme = dataGridView2.Rows[i].Cells[1].FormattedValue.ToString();
-                    progky = dataGridView2.Rows[i].Cells[7].FormattedValue.ToString();
-                    progpth = dataGridView2.Rows[i].Cells[8].FormattedValue.ToString();
+                    progName = dataGridView2.Rows[startupRow].Cells[1].FormattedValue.ToString();
+                    progKey = dataGridView2.Rows[startupRow].Cells[7].FormattedValue.ToString();
+                    progPath = dataGridView2.Rows[startupRow].Cells[8].FormattedValue.ToString();
                 }
             }
             catch (Exception)
@@ -362,7 +362,7 @@ namespace LorvoVex
             startupsprograms();
             if (!failed)
             {
-                delet();
+                DeleteRestoreFile();
             }
         }
 

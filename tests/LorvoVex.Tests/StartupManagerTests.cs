@@ -66,7 +66,7 @@ namespace LorvoVex.Tests
                 Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Other", "DisplayName", "Other Tool");
                 Ui.Set(Registry.LocalMachine, @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Other", "Publisher", "Other Inc");
                 Ui.Set(Registry.CurrentUser, Run, "ArgsApp", exe + " -tray");
-                Ui.Call(form, "startupss");
+                Ui.Call(form, "ShowStartups");
                 Assert.Equal("HKCU:Run", Row(form, "PlainApp")[1]);
                 Assert.Equal(new[] { "Enabled", "HKCU:Run", exe }, Row(form, "QuotedApp"));
                 Assert.Equal(new[] { "Enabled", "HKCU:Run", exe + " -tray" }, Row(form, "ArgsApp"));

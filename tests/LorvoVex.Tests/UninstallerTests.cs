@@ -111,7 +111,7 @@ namespace LorvoVex.Tests
         /// <summary>Each row as name|size|date|version|publisher|icon source, in name order; each row shows its own image.</summary>
         private static string[] Rows(Mainform form)
         {
-            ListView list = Ui.Get<ListView>(form, "lvwBooks");
+            ListView list = Ui.Get<ListView>(form, "lvwPrograms");
             Assert.Equal(list.Items.Count.ToString(), Ui.Get<LinkLabel>(form, "linkLabel8").Text);
             Assert.Equal(list.Items.Count, Ui.Get<ImageList>(form, "imageList2").Images.Count);
             Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal(i.Index, i.ImageIndex));
@@ -126,7 +126,7 @@ namespace LorvoVex.Tests
 
         private static void Select(Mainform form, string name)
         {
-            foreach (ListViewItem item in Ui.Get<ListView>(form, "lvwBooks").Items)
+            foreach (ListViewItem item in Ui.Get<ListView>(form, "lvwPrograms").Items)
             {
                 item.Selected = item.Text == name;
             }
@@ -159,7 +159,7 @@ namespace LorvoVex.Tests
                 Assert.Equal(new[] { "Delta" }, Names(form, "radioButton_infrequently"));
                 Assert.Equal(new[] { "Research" }, Names(form, "radio_tools"));
                 Assert.Equal(5, Names(form, "radioButton_all").Length);
-                Ui.Call(form, "Reinf");
+                Ui.Call(form, "InstalledLongAgo");
                 Assert.Equal(new[] { "Alpha Big", "Delta" }, Rows(form).Select(r => r.Split('|')[0]));
             }
             finally
@@ -197,12 +197,12 @@ namespace LorvoVex.Tests
                 {
                     Ui.Get<PictureBox>(form, "pictureBox14").BackgroundImage = null;
                     Select(form, name);
-                    ListViewItem row = Ui.Get<ListView>(form, "lvwBooks").SelectedItems[0];
+                    ListViewItem row = Ui.Get<ListView>(form, "lvwPrograms").SelectedItems[0];
                     Assert.Equal(Enumerable.Range(0, 5).Select(i => row.SubItems[i].Text), labels.Select(l => Ui.Get<Label>(form, l).Text));
                     Assert.True(Ui.Shown(Ui.Get<Label>(form, "label65")));
                     Assert.NotNull(Ui.Get<PictureBox>(form, "pictureBox14").BackgroundImage);
                 }
-                ListView list = Ui.Get<ListView>(form, "lvwBooks");
+                ListView list = Ui.Get<ListView>(form, "lvwPrograms");
                 MethodInfo link = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic);
                 LinkLabel large = Ui.Get<LinkLabel>(form, "linkLabel7");
                 link.Invoke(large, new object[] { new LinkLabelLinkClickedEventArgs(large.Links[0]) });
@@ -296,7 +296,7 @@ namespace LorvoVex.Tests
                 Assert.Equal(new[] { "Delta", "Old" }, Names(form, "radioButton_infrequently"));
                 Assert.Equal(new[] { "Alpha Big", "Epsilon", "Eta", "Gamma", "Old" }, Names(form, "radioButton_Large"));
                 Assert.Equal(new[] { "Beta", "Epsilon", "Eta", "Gamma", "New", "Zeta" }, Names(form, "radioButton_recent"));
-                Ui.Call(form, "Reinf");
+                Ui.Call(form, "InstalledLongAgo");
                 Assert.Equal(new[] { "Alpha Big", "Delta", "Old" }, Rows(form).Select(r => r.Split('|')[0]));
                 Assert.Equal(new[] { "Alpha Big", "Beta", "Delta", "Epsilon", "Eta", "Gamma", "New", "Old", "Zeta" }, Names(form, "radioButton_all"));
                 Assert.EndsWith("|\"" + exe + "\",0", Rows(form).Single(r => r.StartsWith("Eta|")));
