@@ -36,33 +36,27 @@ namespace LorvoVex
 			this.timer_scan_status.Enabled = true;
 			// Removes the previous scan's result files before any worker starts, so the workers
 			// write into empty files.
-			bool flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_DLLs.txt");
-			if (flag)
+			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_DLLs.txt"))
 			{
 				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_DLLs.txt");
 			}
-			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_AppPaths.txt");
-			if (flag)
+			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_AppPaths.txt"))
 			{
 				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_AppPaths.txt");
 			}
-			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_FileExt.txt");
-			if (flag)
+			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_FileExt.txt"))
 			{
 				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_FileExt.txt");
 			}
-			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Installer.txt");
-			if (flag)
+			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Installer.txt"))
 			{
 				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Installer.txt");
 			}
-			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_MRU.txt");
-			if (flag)
+			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_MRU.txt"))
 			{
 				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_MRU.txt");
 			}
-			flag = File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Startups.txt");
-			if (flag)
+			if (File.Exists("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Startups.txt"))
 			{
 				File.Delete("C:\\Users\\Public\\Public App\\AppData\\Roaming\\LorvoVex\\Reg_Startups.txt");
 			}
@@ -70,50 +64,43 @@ namespace LorvoVex
 			this.myWorker_DLLs.WorkerSupportsCancellation = true;
 			 // RunWorkerAsync throws InvalidOperationException on a busy worker, so each start is
 			 // guarded by IsBusy.
-			 flag = this.myWorker_DLLs.IsBusy;
-			if (!flag)
+			if (!this.myWorker_DLLs.IsBusy)
 			{
 				this.myWorker_DLLs.RunWorkerAsync();
 			}
 			this.myWorker_AppPath.WorkerReportsProgress = true;
 			this.myWorker_AppPath.WorkerSupportsCancellation = true;
-			 flag = this.myWorker_AppPath.IsBusy;
-			if (!flag)
+			if (!this.myWorker_AppPath.IsBusy)
 			{
 				this.myWorker_AppPath.RunWorkerAsync();
 			}
 			this.myWorker_FileXt.WorkerReportsProgress = true;
 			this.myWorker_FileXt.WorkerSupportsCancellation = true;
-			 flag = this.myWorker_FileXt.IsBusy;
-			if (!flag)
+			if (!this.myWorker_FileXt.IsBusy)
 			{
 				this.myWorker_FileXt.RunWorkerAsync();
 			}
 			this.myWorker_Installers.WorkerReportsProgress = true;
 			this.myWorker_Installers.WorkerSupportsCancellation = true;
-			 flag = this.myWorker_Installers.IsBusy;
-			if (!flag)
+			if (!this.myWorker_Installers.IsBusy)
 			{
 				this.myWorker_Installers.RunWorkerAsync();
 			}
 			this.myWorker_ActiveX.WorkerReportsProgress = true;
 			this.myWorker_ActiveX.WorkerSupportsCancellation = true;
-			 flag = this.myWorker_ActiveX.IsBusy;
-			if (!flag)
+			if (!this.myWorker_ActiveX.IsBusy)
 			{
 				this.myWorker_ActiveX.RunWorkerAsync();
 			}
 			this.myWorker_MRUs.WorkerReportsProgress = true;
 			this.myWorker_MRUs.WorkerSupportsCancellation = true;
-			 flag = this.myWorker_MRUs.IsBusy;
-			if (!flag)
+			if (!this.myWorker_MRUs.IsBusy)
 			{
 				this.myWorker_MRUs.RunWorkerAsync();
 			}
 			this.myWorker_Startup.WorkerReportsProgress = true;
 			this.myWorker_Startup.WorkerSupportsCancellation = true;
-			 flag = this.myWorker_Startup.IsBusy;
-			if (!flag)
+			if (!this.myWorker_Startup.IsBusy)
 			{
 				this.myWorker_Startup.RunWorkerAsync();
 			}
@@ -121,8 +108,7 @@ namespace LorvoVex
 			// skipped.
 			this.myWorker_ActiveX.WorkerReportsProgress = true;
 			this.myWorker_ActiveX.WorkerSupportsCancellation = true;
-			flag = this.myWorker_ActiveX.IsBusy;
-			if (!flag)
+			if (!this.myWorker_ActiveX.IsBusy)
 			{
 				this.myWorker_ActiveX.RunWorkerAsync();
 			}
@@ -181,8 +167,7 @@ namespace LorvoVex
 		/// </summary>
 		private void timer_scan_status_Tick(object sender, EventArgs e)
 		{
-			bool flag = this.progressBar1.Value == 100;
-			if (flag)
+			if (this.progressBar1.Value == 100)
 			{
 				// The bar goes back to 0 so this block runs only once per scan, even though the
 				// timer keeps ticking.
@@ -191,8 +176,7 @@ namespace LorvoVex
 				// Adds the seven per-category count labels. int.Parse throws if any label holds
 				// text that is not a number.
 				int num = int.Parse(this.label27.Text) + int.Parse(this.label53.Text) + int.Parse(this.label50.Text) + int.Parse(this.label46.Text) + int.Parse(this.label30.Text) + int.Parse(this.label48.Text) + int.Parse(this.label49.Text);
-				 flag = (num == 0);
-				if (flag)
+				if (num == 0)
 				{
 					this.panel_Scanning.Visible = true;
 					this.panel_Problemfound.Visible = true;
@@ -220,15 +204,12 @@ namespace LorvoVex
 			DateTime now = DateTime.Now;
 			 // The completion handler sets datee to now plus 7 days. So this scan runs at most
 			 // once a week, and otherwise ends with a count of 0.
-			 bool flag = now > d2;
-			if (flag)
+			if (now > d2)
 			{
 				string[] subKeyNames = Registry.ClassesRoot.GetSubKeyNames();
-				string[] array = subKeyNames;
-				foreach (string text in array)
+				foreach (string text in subKeyNames)
 				{
-					flag = this.myWorker_ActiveX.CancellationPending;
-					if (flag)
+					if (this.myWorker_ActiveX.CancellationPending)
 					{
 						e.Cancel = true;
 						Properties.Settings.Default.ActiveX = 0;
@@ -236,8 +217,7 @@ namespace LorvoVex
 						break;
 					}
 					// Names beginning with "." are file extensions, which myWorker_FileXt handles.
-					flag = (text.Substring(0, 1) != ".");
-					if (flag)
+					if (text.Substring(0, 1) != ".")
 					{
 						try
 						{
@@ -247,28 +227,24 @@ namespace LorvoVex
 							RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(name);
 							object value = registryKey.GetValue(null);
 							registryKey.Close();
-							flag = (value != null);
-							if (flag)
+							if (value != null)
 							{
-								bool flag2 = false;
+								bool classFound = false;
 								RegistryKey registryKey2 = Registry.ClassesRoot.OpenSubKey("CLSID");
 								string[] subKeyNames2 = registryKey2.GetSubKeyNames();
 								registryKey2.Close();
-								string[] array2 = subKeyNames2;
-								foreach (string text2 in array2)
+								foreach (string text2 in subKeyNames2)
 								{
 									// Key names are matched regardless of case, as the registry
 									// itself does.
-									flag = string.Equals(text2, value.ToString(), StringComparison.OrdinalIgnoreCase);
-									if (flag)
+									if (string.Equals(text2, value.ToString(), StringComparison.OrdinalIgnoreCase))
 									{
-										flag2 = true;
+										classFound = true;
 										break;
 									}
-									flag2 = false;
+									classFound = false;
 								}
-								flag = !flag2;
-								if (flag)
+								if (!classFound)
 								{
 									this.COM++;
 									Properties.Settings.Default.ActiveX = this.COM;
@@ -285,17 +261,14 @@ namespace LorvoVex
 									RegistryKey registryKey3 = Registry.ClassesRoot.OpenSubKey(name2);
 									object value2 = registryKey3.GetValue(null);
 									registryKey3.Close();
-									flag = (value2 != null);
-									if (flag)
+									if (value2 != null)
 									{
-										flag = !File.Exists(value2.ToString());
-										if (flag)
+										if (!File.Exists(value2.ToString()))
 										{
 											// Only paths containing "C:" are counted. Missing
 											// files on other drives, or paths written with
 											// environment variables, are not reported.
-											flag = value2.ToString().Contains("C:");
-											if (flag)
+											if (value2.ToString().Contains("C:"))
 											{
 												this.COM++;
 												Properties.Settings.Default.ActiveX = this.COM;
@@ -325,31 +298,27 @@ namespace LorvoVex
 		private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			int percentage = e.ProgressPercentage;
-			bool flag = percentage == 0;
-			if (flag)
+			if (percentage == 0)
 			{
 				this.pictureBox_ActiveX.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (percentage < 10);
-				if (flag)
+				if (percentage < 10)
 				{
 					this.label48.ForeColor = Color.Red;
 					this.pictureBox_ActiveX.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (percentage <= 20);
-					if (flag)
+					if (percentage <= 20)
 					{
 						this.label48.ForeColor = Color.Red;
 						this.pictureBox_ActiveX.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (percentage <= 30);
-						if (flag)
+						if (percentage <= 30)
 						{
 							this.label48.ForeColor = Color.Red;
 							this.pictureBox_ActiveX.Image = Properties.Resources.level_high;
@@ -386,32 +355,28 @@ namespace LorvoVex
 			Properties.Settings.Default.datee = DateTime.Now.AddDays(7.0);
 			Properties.Settings.Default.Save();
 			int activeX = Properties.Settings.Default.ActiveX;
-			bool flag = activeX == 0;
-			if (flag)
+			if (activeX == 0)
 			{
 				this.label48.ForeColor = Color.Green;
 				this.pictureBox_ActiveX.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (activeX < 10);
-				if (flag)
+				if (activeX < 10)
 				{
 					this.label48.ForeColor = Color.Red;
 					this.pictureBox_ActiveX.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (activeX <= 20);
-					if (flag)
+					if (activeX <= 20)
 					{
 						this.label48.ForeColor = Color.Red;
 						this.pictureBox_ActiveX.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (activeX <= 30);
-						if (flag)
+						if (activeX <= 30)
 						{
 							this.label48.ForeColor = Color.Red;
 							this.pictureBox_ActiveX.Image = Properties.Resources.level_high;
@@ -441,22 +406,18 @@ namespace LorvoVex
 			// catches it, so it reaches RunWorkerCompleted as e.Error.
 			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName);
 			string[] valueNames = registryKey.GetValueNames();
-			string[] array = valueNames;
-			foreach (string text in array)
+			foreach (string text in valueNames)
 			{
-				bool flag = this.myWorker_DLLs.CancellationPending;
-				if (flag)
+				if (this.myWorker_DLLs.CancellationPending)
 				{
 					e.Cancel = true;
 					Properties.Settings.Default.Sharedlls = 0;
 					Properties.Settings.Default.Save();
 					break;
 				}
-				flag = File.Exists(text);
-				if (!flag)
+				if (!File.Exists(text))
 				{
-                    flag = text.Contains("C:\\");
-					if (flag)
+					if (text.Contains("C:\\"))
 					{
 						this.shareddlls++;
 						// The count is saved to settings on every hit because the completion
@@ -474,31 +435,27 @@ namespace LorvoVex
 		private void myWorker_DLLs_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			int percentage = e.ProgressPercentage;
-			bool flag = percentage == 0;
-			if (flag)
+			if (percentage == 0)
 			{
 				this.pictureBox_DLLS.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (percentage < 10);
-				if (flag)
+				if (percentage < 10)
 				{
 					this.label27.ForeColor = Color.Red;
 					this.pictureBox_DLLS.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (percentage <= 20);
-					if (flag)
+					if (percentage <= 20)
 					{
 						this.label27.ForeColor = Color.Red;
 						this.pictureBox_DLLS.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (percentage <= 30);
-						if (flag)
+						if (percentage <= 30)
 						{
 							this.label27.ForeColor = Color.Red;
 							this.pictureBox_DLLS.Image = Properties.Resources.level_high;
@@ -527,32 +484,28 @@ namespace LorvoVex
 				this.progressBar1.Value += 10;
 			}
 			int num = Properties.Settings.Default.Sharedlls;
-			bool flag = num == 0;
-			if (flag)
+			if (num == 0)
 			{
 				this.label27.ForeColor = Color.Green;
 				this.pictureBox_DLLS.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (num < 10);
-				if (flag)
+				if (num < 10)
 				{
 					this.label27.ForeColor = Color.Red;
 					this.pictureBox_DLLS.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (num <= 20);
-					if (flag)
+					if (num <= 20)
 					{
 						this.label27.ForeColor = Color.Red;
 						this.pictureBox_DLLS.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (num <= 30);
-						if (flag)
+						if (num <= 30)
 						{
 							this.label27.ForeColor = Color.Red;
 							this.pictureBox_DLLS.Image = Properties.Resources.level_high;
@@ -582,11 +535,9 @@ namespace LorvoVex
 				string keyName = "SYSTEM\\CurrentControlSet\\services";
 				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(keyName);
 				string[] subKeyNames = registryKey.GetSubKeyNames();
-				string[] array = subKeyNames;
-				foreach (string text in array)
+				foreach (string text in subKeyNames)
 				{
-					bool flag = this.myWorker_AppPath.CancellationPending;
-					if (flag)
+					if (this.myWorker_AppPath.CancellationPending)
 					{
 						e.Cancel = true;
 						Properties.Settings.Default.DVC = 0;
@@ -596,8 +547,7 @@ namespace LorvoVex
 					string name = "SYSTEM\\CurrentControlSet\\services\\" + text.ToString();
 					RegistryKey registryKey2 = Registry.LocalMachine.OpenSubKey(name);
 					object value = registryKey2.GetValue("ImagePath");
-					flag = (value != null);
-					if (flag)
+					if (value != null)
 					{
 						// This takes the first quoted substring. For example, "\"C:\Svc\a.exe\" -k
 						// x" gives C:\Svc\a.exe.
@@ -610,8 +560,7 @@ namespace LorvoVex
 							// quoted paths are ever checked.
 							Match match = matchCollection[0];
 							string text2 = match.ToString().Replace("\"", string.Empty);
-							flag = !File.Exists(text2);
-							if (flag)
+							if (!File.Exists(text2))
 							{
 								this.DVC++;
 								AppPaths.WriteErrorLog(name);
@@ -635,31 +584,27 @@ namespace LorvoVex
 		private void myWorker_AppPath_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			int percentage = e.ProgressPercentage;
-			bool flag = percentage == 0;
-			if (flag)
+			if (percentage == 0)
 			{
 				this.pictureBox_App.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (percentage < 10);
-				if (flag)
+				if (percentage < 10)
 				{
 					this.label50.ForeColor = Color.Red;
 					this.pictureBox_App.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (percentage <= 20);
-					if (flag)
+					if (percentage <= 20)
 					{
 						this.label50.ForeColor = Color.Red;
 						this.pictureBox_App.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (percentage <= 30);
-						if (flag)
+						if (percentage <= 30)
 						{
 							this.label50.ForeColor = Color.Red;
 							this.pictureBox_App.Image = Properties.Resources.level_high;
@@ -688,32 +633,28 @@ namespace LorvoVex
 				this.progressBar1.Value += 10;
 			}
 			int num = Properties.Settings.Default.DVC;
-			bool flag = num == 0;
-			if (flag)
+			if (num == 0)
 			{
 				this.label50.ForeColor = Color.Green;
 				this.pictureBox_App.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (num < 10);
-				if (flag)
+				if (num < 10)
 				{
 					this.label50.ForeColor = Color.Red;
 					this.pictureBox_App.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (num <= 20);
-					if (flag)
+					if (num <= 20)
 					{
 						this.label50.ForeColor = Color.Red;
 						this.pictureBox_App.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (num <=30);
-						if (flag)
+						if (num <=30)
 						{
 							this.label50.ForeColor = Color.Red;
 							this.pictureBox_App.Image = Properties.Resources.level_high;
@@ -740,23 +681,19 @@ namespace LorvoVex
 			Properties.Settings.Default.FileExt = 0;
 			Properties.Settings.Default.Save();
 			string[] subKeyNames = Registry.ClassesRoot.GetSubKeyNames();
-			string[] array = subKeyNames;
-			foreach (string text in array)
+			foreach (string text in subKeyNames)
 			{
-				bool flag = this.myWorker_FileXt.CancellationPending;
-				if (flag)
+				if (this.myWorker_FileXt.CancellationPending)
 				{
 					e.Cancel = true;
 					Properties.Settings.Default.FileExt = 0;
 					Properties.Settings.Default.Save();
 					break;
 				}
-				flag = (text.Substring(0, 1) == ".");
-				if (flag)
+				if (text.Substring(0, 1) == ".")
 				{
 					string classesRootKeyDefaultValue = GetClassesRootKeyDefaultValue(text);
-					flag = (classesRootKeyDefaultValue != null);
-					if (flag)
+					if (classesRootKeyDefaultValue != null)
 					{
 						// Path.Combine joins with backslashes, which matches registry path syntax.
 						// For example, "txtfile" becomes "txtfile\shell\open\command".
@@ -767,8 +704,7 @@ namespace LorvoVex
 							"open",
 							"command"
 						}));
-						flag = (classesRootKeyDefaultValue2 != null);
-						if (flag)
+						if (classesRootKeyDefaultValue2 != null)
 						{
 							string input = classesRootKeyDefaultValue2;
 							Regex re = new Regex("\".*?\"");
@@ -777,11 +713,9 @@ namespace LorvoVex
 								MatchCollection matchCollection = re.Matches(input);
 								Match match = matchCollection[0];
 								string text2 = match.ToString().Replace("\"", string.Empty);
-								flag = !File.Exists(text2);
-								if (flag)
+								if (!File.Exists(text2))
 								{
-									flag = text2.Contains("C:");
-									if (flag)
+									if (text2.Contains("C:"))
 									{
 										this.extentionfiles++;
 										Properties.Settings.Default.FileExt = this.extentionfiles;
@@ -795,18 +729,16 @@ namespace LorvoVex
 										RegistryKey registryKey = Registry.ClassesRoot.OpenSubKey(text ?? "", true);
 										try
 										{
-											flag = (registryKey != null);
-											if (flag)
+											if (registryKey != null)
 											{
 												FileExt.WriteErrorLog(text);
 											}
 										}
 										finally
 										{
-											flag = (registryKey == null);
-											if (!flag)
+											if (registryKey != null)
 											{
-												((IDisposable)registryKey).Dispose();
+												registryKey.Dispose();
 											}
 										}
 										// The class key is logged as well as the extension, so one
@@ -814,18 +746,16 @@ namespace LorvoVex
 										registryKey = Registry.ClassesRoot.OpenSubKey(classesRootKeyDefaultValue ?? "", true);
 										try
 										{
-											flag = (registryKey != null);
-											if (flag)
+											if (registryKey != null)
 											{
 												FileExt.WriteErrorLog(classesRootKeyDefaultValue);
 											}
 										}
 										finally
 										{
-											flag = (registryKey == null);
-											if (!flag)
+											if (registryKey != null)
 											{
-												((IDisposable)registryKey).Dispose();
+												registryKey.Dispose();
 											}
 										}
 									}
@@ -843,31 +773,27 @@ namespace LorvoVex
 		private void myWorker_FileXt_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			int percentage = e.ProgressPercentage;
-			bool flag = percentage == 0;
-			if (flag)
+			if (percentage == 0)
 			{
 				this.pictureBox_FileExt.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (percentage < 10);
-				if (flag)
+				if (percentage < 10)
 				{
 					this.label46.ForeColor = Color.Red;
 					this.pictureBox_FileExt.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (percentage <= 20);
-					if (flag)
+					if (percentage <= 20)
 					{
 						this.label46.ForeColor = Color.Red;
 						this.pictureBox_FileExt.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (percentage <= 30);
-						if (flag)
+						if (percentage <= 30)
 						{
 							this.label46.ForeColor = Color.Red;
 							this.pictureBox_FileExt.Image = Properties.Resources.level_high;
@@ -896,32 +822,28 @@ namespace LorvoVex
                 this.progressBar1.Value += 20;
             }
 			int num = Properties.Settings.Default.FileExt;
-			bool flag = num == 0;
-			if (flag)
+			if (num == 0)
 			{
 				this.pictureBox_FileExt.Image = Properties.Resources.level_no_issues;
 				this.label46.ForeColor = Color.Green;
 			}
 			else
 			{
-				flag = (num < 10);
-				if (flag)
+				if (num < 10)
 				{
 					this.label46.ForeColor = Color.Red;
 					this.pictureBox_FileExt.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (num <= 20);
-					if (flag)
+					if (num <= 20)
 					{
 						this.label46.ForeColor = Color.Red;
 						this.pictureBox_FileExt.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (num <= 30);
-						if (flag)
+						if (num <= 30)
 						{
 							this.label46.ForeColor = Color.Red;
 							this.pictureBox_FileExt.Image = Properties.Resources.level_high;
@@ -950,11 +872,9 @@ namespace LorvoVex
 			string text = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
 			RegistryKey registryKey = localMachine.OpenSubKey(text);
 			string[] subKeyNames = registryKey.GetSubKeyNames();
-			string[] array = subKeyNames;
-			foreach (string text2 in array)
+			foreach (string text2 in subKeyNames)
 			{
-				bool flag = this.myWorker_Installers.CancellationPending;
-				if (flag)
+				if (this.myWorker_Installers.CancellationPending)
 				{
 					e.Cancel = true;
 					Properties.Settings.Default.Installer = 0;
@@ -974,8 +894,7 @@ namespace LorvoVex
 					MatchCollection matchCollection = re.Matches(input);
 					Match match = matchCollection[0];
 					text4 = match.ToString().Replace("\"", string.Empty);
-					flag = !File.Exists(text4);
-					if (flag)
+					if (!File.Exists(text4))
 					{
 						this.ApplicationsPath++;
 						Properties.Settings.Default.Installer = this.ApplicationsPath;
@@ -998,31 +917,27 @@ namespace LorvoVex
 		private void myWorker_Installers_ProgressChanged(object sender, ProgressChangedEventArgs e)
 		{
 			int percentage = e.ProgressPercentage;
-			bool flag = percentage == 0;
-			if (flag)
+			if (percentage == 0)
 			{
 				this.pictureBox_Installer.Image = Properties.Resources.level_no_issues;
 			}
 			else
 			{
-				flag = (percentage < 10);
-				if (flag)
+				if (percentage < 10)
 				{
 					this.label30.ForeColor = Color.Red;
 					this.pictureBox_Installer.Image = Properties.Resources.level_low;
 				}
 				else
 				{
-					flag = (percentage <= 20);
-					if (flag)
+					if (percentage <= 20)
 					{
 						this.label30.ForeColor = Color.Red;
 						this.pictureBox_Installer.Image = Properties.Resources.level_medium;
 					}
 					else
 					{
-						flag = (percentage <= 30);
-						if (flag)
+						if (percentage <= 30)
 						{
 							this.label30.ForeColor = Color.Red;
 							this.pictureBox_Installer.Image = Properties.Resources.level_high;

@@ -127,11 +127,9 @@ namespace LorvoVex
 					string statu ="";
 					bool en=true;
 					Image col307 = null;
-					bool flage ;
 					// An entry counts as disabled when its command contains ".exe_". The marker is
 					// turned back into ".exe" below before the path is used.
-					flage= filename.Contains(".exe_");
-					if (flage) {
+					if (filename.Contains(".exe_")) {
                         statu = "Disabled";
 						en = false;
 						col307 = LorvoVex.Properties.Resources.icon_disabled_item_startup;
@@ -197,25 +195,21 @@ namespace LorvoVex
 						
 						foreach (Process currprog in Processes){
 							string currName = currprog.ProcessName;
-							flage = currName == innamefor;
-							if (flage) {
+							if (currName == innamefor) {
 								val3 = 1;
 								// Reading TotalProcessorTime can throw for a process this one may
 								// not query. The catch then marks the whole entry unknown.
 								double vvv = currprog.TotalProcessorTime.TotalMilliseconds;
 								int vv = (int)Math.Ceiling(vvv);
-								flage = vv > 1000;
-								if (flage) {
+								if (vv > 1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 								}
 								else {
-									flage = vv > 300 && vv <= 1000;
-									if (flage) {
+									if (vv > 300 && vv <= 1000) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 									}
 									else {
-										flage = vv <= 300;
-										if (flage) {
+										if (vv <= 300) {
 											iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 										}
 										else {
@@ -227,8 +221,7 @@ namespace LorvoVex
 						}
 						// val3 records whether any process matched; with no match the impact is
 						// unknown.
-						flage = val3 == 0;
-						if (flage) {
+						if (val3 == 0) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 						}
 						else {
@@ -262,7 +255,6 @@ namespace LorvoVex
 					// DisplayName contains the first word of the value name. If no entry matches,
 					// newicon stays null and the row has no icon.
 					try {
-						bool flage;
 						string pusher = "";
 						string[] stringAr = itemname.Split(new char[0]);
 						string name = stringAr[0].ToString();		
@@ -276,8 +268,7 @@ namespace LorvoVex
 								try {
 									Object val1 = subkey.GetValue("Publisher");
 									Object val2 = subkey.GetValue("DisplayName");
-									flage = val2.ToString().Contains(name);
-									if (flage) {
+									if (val2.ToString().Contains(name)) {
 										pusher = val1.ToString();
 										newicon = System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
 									}
@@ -297,23 +288,19 @@ namespace LorvoVex
 							
 							foreach (Process currprog in Processes){
 								string currName = currprog.ProcessName;
-								flage = currName == innamefor;
-								if (flage) {
+								if (currName == innamefor) {
 								val3 = 1;
 								double vvv = currprog.TotalProcessorTime.TotalMilliseconds;
 								int vv = (int)Math.Ceiling(vvv);
-								flage = vv > 1000;
-								if (flage) {
+								if (vv > 1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 								}
 								else {
-									flage = vv > 300 && vv <= 1000;
-									if (flage) {
+									if (vv > 300 && vv <= 1000) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 									}
 									else {
-										flage = vv <= 300;
-										if (flage) {
+										if (vv <= 300) {
 											iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 										}
 										else {
@@ -323,8 +310,7 @@ namespace LorvoVex
 								}
 							}
 							}
-							flage = val3 == 0;
-							if (flage) {
+							if (val3 == 0) {
 								iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 							}
 							else {
@@ -334,22 +320,18 @@ namespace LorvoVex
 						catch (Exception) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 						}
-						flage = false;
 						// The command is read again here because the main block's locals are out
 						// of scope in the catch.
 						string statu = rkstartup.GetValue(itemname).ToString();
 						string en = "";
 						Image col307 = null;
-						flage= statu.Contains(".exe_");
-						if (flage) {
+						if (statu.Contains(".exe_")) {
                             en = "Disabled";
-							flage = false;
 							col307 = LorvoVex.Properties.Resources.icon_disabled_item_startup;
 
 						}
 						else {
 							en = "Enabled";
-							flage = true;
 							col307 = LorvoVex.Properties.Resources.icon_enabled_item_startup;
 
 						}
@@ -384,9 +366,7 @@ namespace LorvoVex
 					string filename2 = rkstartup2.GetValue(itemname2).ToString();
 					string statu2 ="";
 					Image col307 = null;
-					bool flage ;
-                    flage = filename2.Contains(".exe_");
-					if (flage) {
+					if (filename2.Contains(".exe_")) {
                         statu2 = "Disabled";						
 						col307 = LorvoVex.Properties.Resources.icon_disabled_item_startup;
 					}
@@ -434,23 +414,19 @@ namespace LorvoVex
 						
 						foreach (Process currprog in Processes){
 							string currName = currprog.ProcessName;
-							flage = currName == innamefor;
-							if (flage) {
+							if (currName == innamefor) {
 							val3 = 1;
 							  double vvv = currprog.TotalProcessorTime.TotalMilliseconds;
 							  int vv = (int)Math.Ceiling(vvv);
-							  flage = vv >1000;
-							  if (flage) {
+							  if (vv >1000) {
 								iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 							  }
 							else {
-								flage = vv > 300 && vv <= 1000;
-								if (flage) {
+								if (vv > 300 && vv <= 1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 								}
 								else {
-									flage = vv <= 300;
-									if (flage) {
+									if (vv <= 300) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 									}
 									else {
@@ -460,8 +436,7 @@ namespace LorvoVex
 						}
 							}
 						}
-						flage = val3 == 0;
-						if (flage) {
+						if (val3 == 0) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 						}
 						else {
@@ -484,7 +459,6 @@ namespace LorvoVex
 				}
 				catch (Exception) {
 				try {
-					bool flage;
 					string[] stringAr = itemname2.Split(new char[0]);
 						string name = stringAr[0].ToString();
 						Icon newicon = null;
@@ -498,8 +472,7 @@ namespace LorvoVex
 								try {
 									Object val1 = subkey.GetValue("Publisher");
 									Object val2 = subkey.GetValue("DisplayName");
-									flage = val2.ToString().Contains(name);
-									if (flage) {
+									if (val2.ToString().Contains(name)) {
 										pusher = val1.ToString();
 										newicon = System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
 									}
@@ -520,23 +493,19 @@ namespace LorvoVex
 							
 							foreach (Process currprog in Processes){
 								string currName = currprog.ProcessName;
-								flage = currName == innamefor;
-								if (flage) {
+								if (currName == innamefor) {
 								val3 = 1;
 								double vvv = currprog.TotalProcessorTime.TotalMilliseconds;
 								int vv = (int)Math.Ceiling (vvv);
-								flage = vv >1000;
-								if (flage) {
+								if (vv >1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 								}
 							else {
-								flage = vv > 300 && vv <= 1000;
-								if (flage) {
+								if (vv > 300 && vv <= 1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 								}
 								else {
-									flage = vv <= 300;
-									if (flage) {
+									if (vv <= 300) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 									}
 									else {
@@ -546,8 +515,7 @@ namespace LorvoVex
 						}
 							}
 							}
-							flage = val3 == 0;
-							if (flage) {
+							if (val3 == 0) {
 								iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 							}
 							else {
@@ -557,20 +525,16 @@ namespace LorvoVex
 						catch (Exception) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 						}
-						flage = false;
 						string statu2 = rkstartup2.GetValue(itemname2).ToString();
 						string en = "";
 						Image col307 = null;
-						flage= statu2.Contains(".exe_");
-						if (flage) {
+						if (statu2.Contains(".exe_")) {
                             en = "Disabled";
-							flage = false;
 							col307 = LorvoVex.Properties.Resources.icon_disabled_item_startup;
 
 						}
 						else {
 							en = "Enabled";
-							flage = true;
 							col307 = LorvoVex.Properties.Resources.icon_enabled_item_startup;
 
 						}
@@ -610,9 +574,7 @@ namespace LorvoVex
 					string filename3 = rkstartup3.GetValue(itemname3).ToString();
 					string statu3 ="";
 					Image col307 = null;
-					bool flage ;
-                    flage = filename3.Contains(".exe_");
-					if (flage) {
+					if (filename3.Contains(".exe_")) {
                         statu3 = "Disabled";
 						
 						col307 = LorvoVex.Properties.Resources.icon_disabled_item_startup;
@@ -663,23 +625,19 @@ namespace LorvoVex
 						
 						foreach (Process currprog in Processes){
 							string currName = currprog.ProcessName;
-							flage = currName == innamefor;
-							if (flage) {
+							if (currName == innamefor) {
 							val3 = 1;
 						double vvv = currprog.TotalProcessorTime.TotalMilliseconds;
 						int vv = (int)Math.Ceiling(vvv);
-						flage = vv >1000;
-						if (flage) {
+						if (vv >1000) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 						}
 						else {
-							flage = vv > 300 && vv <= 1000;
-							if (flage) {
+							if (vv > 300 && vv <= 1000) {
 								iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 							}
 							else {
-								flage = vv <= 300;
-								if (flage) {
+								if (vv <= 300) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 								}
                                 else 
@@ -688,8 +646,7 @@ namespace LorvoVex
 						}
 						}
 						}
-						flage = val3 == 0;
-						if (flage) {
+						if (val3 == 0) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 						}
 						else {
@@ -712,7 +669,6 @@ namespace LorvoVex
 				}
 				catch (Exception) {
 					try {
-					bool flage;
 					string[] stringAr = itemname3.Split(new char[0]);
 						string name = stringAr[0].ToString();
 						Icon newicon = null;
@@ -725,8 +681,7 @@ namespace LorvoVex
 								try {
 									Object val1 = subkey.GetValue("Publisher");
 									Object val2 = subkey.GetValue("DisplayName");
-									flage = val2.ToString().Contains(name);
-									if (flage) {
+									if (val2.ToString().Contains(name)) {
 										pusher = val1.ToString();
 										newicon = System.Drawing.Icon.ExtractAssociatedIcon(subkey.GetValue("DisplayIcon").ToString());
 									}
@@ -747,23 +702,19 @@ namespace LorvoVex
 							
 							foreach (Process currprog in Processes){
 								string currName = currprog.ProcessName;
-								flage = currName == innamefor;
-								if (flage) {
+								if (currName == innamefor) {
 								val3 = 1;
 								double vvv = currprog.TotalProcessorTime.TotalMilliseconds;
 								int vv = (int)Math.Ceiling (vvv);
-								flage = vv >1000;
-								if (flage) {
+								if (vv >1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_high;
 								}
 							else {
-								flage = vv > 300 && vv <= 1000;
-								if (flage) {
+								if (vv > 300 && vv <= 1000) {
 									iimpact = LorvoVex.Properties.Resources.bar_impact_medium;
 								}
 								else {
-									flage = vv <= 300;
-									if (flage) {
+									if (vv <= 300) {
 										iimpact = LorvoVex.Properties.Resources.bar_impact_low;
 									}
 									else {
@@ -773,8 +724,7 @@ namespace LorvoVex
 						}
 							}
 							}
-							flage = val3 == 0;
-							if (flage) {
+							if (val3 == 0) {
 								iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 							}
 							else {
@@ -784,20 +734,16 @@ namespace LorvoVex
 						catch (Exception) {
 							iimpact = LorvoVex.Properties.Resources.bar_impact_unkown;
 						}
-						flage = false;
 						string statu3 = rkstartup3.GetValue(itemname3).ToString();
 						string en = "";
 						Image col307 = null;
-						flage= statu3.Contains(".exe_");
-						if (flage) {
+						if (statu3.Contains(".exe_")) {
                             en = "Disabled";
-							flage = false;
 							col307 = LorvoVex.Properties.Resources.icon_disabled_item_startup;
 
 						}
 						else {
 							en = "Enabled";
-							flage = true;
 							col307 = LorvoVex.Properties.Resources.icon_enabled_item_startup;
 
 						}

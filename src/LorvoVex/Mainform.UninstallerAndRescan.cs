@@ -533,10 +533,9 @@ namespace LorvoVex
                 string text = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
                 RegistryKey registryKey = localMachine.OpenSubKey(text);
                 string[] subKeyNames = registryKey.GetSubKeyNames();
-                string[] array = subKeyNames;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < subKeyNames.Length; i++)
                 {
-                    string rkeyName = array[i];
+                    string rkeyName = subKeyNames[i];
                     RegistryKey rkey = registryKey.OpenSubKey(rkeyName);
                     string text2 = (string)rkey.GetValue("DisplayName");
                     // Matching is an exact, case-sensitive DisplayName match against the selected
@@ -561,10 +560,9 @@ namespace LorvoVex
                 string text = "Software\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
                 RegistryKey registryKey = currentUser.OpenSubKey(text);
                 string[] subKeyNames = registryKey.GetSubKeyNames();
-                string[] array = subKeyNames;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < subKeyNames.Length; i++)
                 {
-                    string rkeyName = array[i];
+                    string rkeyName = subKeyNames[i];
                     RegistryKey rkey = registryKey.OpenSubKey(rkeyName);
                     string text2 = (string)rkey.GetValue("DisplayName");
                     if (text2 == label65.Text)
@@ -585,10 +583,9 @@ namespace LorvoVex
                 string text = "Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
                 RegistryKey registryKey = localMachine.OpenSubKey(text);
                 string[] subKeyNames = registryKey.GetSubKeyNames();
-                string[] array = subKeyNames;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < subKeyNames.Length; i++)
                 {
-                    string rkeyName = array[i];
+                    string rkeyName = subKeyNames[i];
                     RegistryKey rkey = registryKey.OpenSubKey(rkeyName);
                     string text2 = (string)rkey.GetValue("DisplayName");
                     if (text2 == label65.Text)
@@ -609,10 +606,9 @@ namespace LorvoVex
                 string text = "Software\\Wow6432Node\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
                 RegistryKey registryKey = currentUser.OpenSubKey(text);
                 string[] subKeyNames = registryKey.GetSubKeyNames();
-                string[] array = subKeyNames;
-                for (int i = 0; i < array.Length; i++)
+                for (int i = 0; i < subKeyNames.Length; i++)
                 {
-                    string rkeyName = array[i];
+                    string rkeyName = subKeyNames[i];
                     RegistryKey rkey = registryKey.OpenSubKey(rkeyName);
                     string text2 = (string)rkey.GetValue("DisplayName");
                     if (text2 == label65.Text)

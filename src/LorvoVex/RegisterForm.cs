@@ -463,7 +463,7 @@ namespace LorvoVex
             Image shown = this.picture_RAM_pointer.Image;
             this.picture_RAM_pointer.Image = (Bitmap)bitmap.Clone();
             Image image = this.picture_RAM_pointer.Image;
-            this.picture_RAM_pointer.Image = RotatePictureBox.Utilities.RotateImage(bitmap, (float)this.RAMpercent);
+            this.picture_RAM_pointer.Image = RotatePictureBox.Utilities.RotateImage(bitmap, this.RAMpercent);
             if (image != null)
             {
                 image.Dispose();
@@ -481,7 +481,7 @@ namespace LorvoVex
             Image shown = this.picture_CPU_pointer.Image;
             this.picture_CPU_pointer.Image = (Bitmap)bitmap.Clone();
             Image image = this.picture_CPU_pointer.Image;
-            this.picture_CPU_pointer.Image = RotatePictureBox.Utilities.RotateImage(bitmap, (float)this.cpupercent);
+            this.picture_CPU_pointer.Image = RotatePictureBox.Utilities.RotateImage(bitmap, this.cpupercent);
             if (image != null)
             {
                 image.Dispose();
@@ -698,7 +698,7 @@ namespace LorvoVex
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            double d = Math.Round((double)this.theCPUCounter.NextValue(), 0);
+            double d = Math.Round(this.theCPUCounter.NextValue(), 0);
             this.cpupercent = int.Parse(d.ToString());
             LorvoVex.Properties.Settings.Default.CPUcount = this.cpupercent;
             LorvoVex.Properties.Settings.Default.Save();

@@ -234,7 +234,7 @@ namespace LorvoVex
             // rotated bitmap replaces it, so the box never displays a disposed image.
             Image oldImage = picture_RAM_pointer.Image;
 
-            picture_RAM_pointer.Image = RotatePictureBox.Utilities.RotateImage(resiz, (float)RAMpercent);
+            picture_RAM_pointer.Image = RotatePictureBox.Utilities.RotateImage(resiz, RAMpercent);
 
             if (oldImage != null)
             {
@@ -261,7 +261,7 @@ namespace LorvoVex
             picture_CPU_pointer.Image = (Bitmap)resiz.Clone();
             Image oldImage = picture_CPU_pointer.Image;
 
-            picture_CPU_pointer.Image = RotatePictureBox.Utilities.RotateImage(resiz, (float)cpupercent);
+            picture_CPU_pointer.Image = RotatePictureBox.Utilities.RotateImage(resiz, cpupercent);
 
             if (oldImage != null)
             {
