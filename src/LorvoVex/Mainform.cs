@@ -195,10 +195,10 @@ namespace LorvoVex
 			this.label25.Text = Settings.Default.Scantime.ToString();
 			// The same seven-setting sum drives the overview count, the gauge in rotate() and
 			// label1_Click. These must stay in step when a category is added.
-			int num = Settings.Default.Sharedlls + Settings.Default.Startup + Settings.Default.DVC + Settings.Default.FileExt + Settings.Default.Installer + Settings.Default.ActiveX + Settings.Default.MRUs;
+			int problems = Settings.Default.Sharedlls + Settings.Default.Startup + Settings.Default.DVC + Settings.Default.FileExt + Settings.Default.Installer + Settings.Default.ActiveX + Settings.Default.MRUs;
 			// With no stored problems, the problems-found overview panel is hidden and the
 			// scanning, problem and no-problem panels are shown.
-			if (num == 0)
+			if (problems == 0)
 			{
 				this.panel_Overview_Problemsfound.Visible = false;
 				this.panel_Scanning.Visible = true;
@@ -207,7 +207,7 @@ namespace LorvoVex
 			}
 			else
 			{
-				this.label60.Text = num.ToString() + " Problems Found";
+				this.label60.Text = problems.ToString() + " Problems Found";
 				this.panel_Overview_Problemsfound.Visible = true;
 			}
 			if (Settings.Default.Autoscan)
@@ -244,17 +244,17 @@ namespace LorvoVex
 		}
 
 		/// <summary>
-		/// The 1024-byte buffer holds up to 512 UTF-16 characters, and num passes its size by
-		/// reference. The buffer is freed in finally even if the call throws.
+		/// The 1024-byte buffer holds up to 512 UTF-16 characters, and bufferSize passes its size
+		/// by reference. The buffer is freed in finally even if the call throws.
 		/// </summary>
 		private static string ReadFriendlyName(Guid schemeGuid)
 		{
-			uint num = 1024u;
-			IntPtr intPtr = Marshal.AllocHGlobal((int)num);
+			uint bufferSize = 1024u;
+			IntPtr intPtr = Marshal.AllocHGlobal((int)bufferSize);
 			string result;
 			try
 			{
-				Mainform.PowerReadFriendlyName(IntPtr.Zero, ref schemeGuid, IntPtr.Zero, IntPtr.Zero, intPtr, ref num);
+				Mainform.PowerReadFriendlyName(IntPtr.Zero, ref schemeGuid, IntPtr.Zero, IntPtr.Zero, intPtr, ref bufferSize);
 				result = Marshal.PtrToStringUni(intPtr);
 			}
 			finally
@@ -276,38 +276,37 @@ namespace LorvoVex
 			if (value.ToString() != today)
 			{
 				// MaxWaitMinutes defaults to "5" and is parsed with the current culture.
-				double num = double.Parse(Mainform.ReadSetting("MaxWaitMinutes", "5"));
+				double maxWaitMinutes = double.Parse(Mainform.ReadSetting("MaxWaitMinutes", "5"));
 				checked
 				{
 					// Waits MaxWaitMinutes before starting. For example, 5 gives 60000 * 5 =
 					// 300000 ms. Convert.ToInt32 throws OverflowException once the product exceeds
 					// int.MaxValue, which is about 35791 minutes.
-					Thread.Sleep(Convert.ToInt32(60000.0 * num));
-					string text = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-					text = Path.Combine(text, "NavWin");
-					if (!Directory.Exists(text))
+					Thread.Sleep(Convert.ToInt32(60000.0 * maxWaitMinutes));
+					string resultsPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+					resultsPath = Path.Combine(resultsPath, "NavWin");
+					if (!Directory.Exists(resultsPath))
 					{
-						Directory.CreateDirectory(text);
+						Directory.CreateDirectory(resultsPath);
 					}
-					text = Path.Combine(text, "Defrag");
-					if (!Directory.Exists(text))
+					resultsPath = Path.Combine(resultsPath, "Defrag");
+					if (!Directory.Exists(resultsPath))
 					{
-						Directory.CreateDirectory(text);
+						Directory.CreateDirectory(resultsPath);
 					}
-					text = Path.Combine(text, "navwin_defrag_output.txt");
-					text = Mainform.ReadSetting("ResultsPath", text);
+					resultsPath = Path.Combine(resultsPath, "navwin_defrag_output.txt");
+					resultsPath = Mainform.ReadSetting("ResultsPath", resultsPath);
 					// DefragDrives is split on single spaces. "c: d:" gives two runs: the first
 					// overwrites the results file and the second appends to it.
-					string text2 = Mainform.ReadSetting("DefragDrives", "c:");
-					string[] array = text2.Split(' ');
+					string defragDrives = Mainform.ReadSetting("DefragDrives", "c:");
+					string[] drives = defragDrives.Split(' ');
 					bool appendOutput = false;
-					string[] array2 = array;
-					for (int i = 0; i < array2.Length; i++)
+					for (int i = 0; i < drives.Length; i++)
 					{
-						string drive = array2[i];
-						if (array.Length > 0)
+						string drive = drives[i];
+						if (drives.Length > 0)
 						{
-							Mainform.Defrag(drive, text, appendOutput);
+							Mainform.Defrag(drive, resultsPath, appendOutput);
 							appendOutput = true;
 						}
 					}
@@ -315,9 +314,9 @@ namespace LorvoVex
 					// has finished. If any step throws, the date stays unchanged and the next call
 					// runs again.
 					Registry.SetValue(Mainform.REG_PATH, "LastRunDate", today);
-					Registry.SetValue(Mainform.REG_PATH, "MaxWaitMinutes", num.ToString());
-					Registry.SetValue(Mainform.REG_PATH, "ResultsPath", text);
-					Registry.SetValue(Mainform.REG_PATH, "DefragDrives", text2);
+					Registry.SetValue(Mainform.REG_PATH, "MaxWaitMinutes", maxWaitMinutes.ToString());
+					Registry.SetValue(Mainform.REG_PATH, "ResultsPath", resultsPath);
+					Registry.SetValue(Mainform.REG_PATH, "DefragDrives", defragDrives);
 				}
 			}
 		}
@@ -408,7 +407,7 @@ namespace LorvoVex
 				xmlWriter.WriteStartDocument();
 				xmlWriter.WriteComment("This file is generated by the program.");
 				xmlWriter.WriteStartElement("ProgramVersion");
-				this.WriteProgramVersion(xmlWriter, string.Concat(version));
+				this.WriteProgramVersion(xmlWriter, version.ToString());
 				xmlWriter.WriteEndElement();
 				xmlWriter.WriteEndDocument();
 				xmlWriter.Flush();
@@ -491,7 +490,7 @@ namespace LorvoVex
 		/// </summary>
 		public void ShowDisks()
 		{
-			int num = 0;
+			int slot = 0;
 			checked
 			{
 				DriveInfo[] drives = DriveInfo.GetDrives();
@@ -500,55 +499,55 @@ namespace LorvoVex
 					DriveInfo driveInfo = drives[i];
 					try
 					{
-						double num2 = (double)driveInfo.TotalFreeSpace;
-						double num3 = (double)driveInfo.TotalSize;
+						double freeSpace = driveInfo.TotalFreeSpace;
+						double totalSize = driveInfo.TotalSize;
 						// Percent used is scaled to a bar at most 573 pixels wide. For example,
 						// 200 GB free of 500 GB gives 60% used, 0.6 * 573 = 343.8, and the bar is
 						// 343 pixels.
-						double num4 = 100.0 - num2 / num3 * 100.0;
-						double num5 = num4 / 100.0 * 573.0;
-						int num6 = Convert.ToInt32(Math.Floor(num5));
-						num++;
-						if (num == 1)
+						double percentUsed = 100.0 - freeSpace / totalSize * 100.0;
+						double barWidth = percentUsed / 100.0 * 573.0;
+						int barPixels = Convert.ToInt32(Math.Floor(barWidth));
+						slot++;
+						if (slot == 1)
 						{
 							this.disk1.Text = driveInfo.Name;
-							this.Disklevel1.Width = num6;
+							this.Disklevel1.Width = barPixels;
 							// GB here means 10^9 bytes, rounded down. For example, 499,999,999,999
 							// bytes shows as 499 GB.
-							Mainform.level1 = Math.Floor(num2 / 1000000000.0) + " GB free of " + Math.Floor(num3 / 1000000000.0) + " GB";
+							Mainform.level1 = Math.Floor(freeSpace / 1000000000.0) + " GB free of " + Math.Floor(totalSize / 1000000000.0) + " GB";
 						}
 						else
 						{
-							if (num == 2)
+							if (slot == 2)
 							{
 								this.disk2.Text = driveInfo.Name;
-								this.disklevel2.Width = num6;
+								this.disklevel2.Width = barPixels;
 								this.disk2.Visible = true;
 								this.disklevel2.Visible = true;
 								this.diskbar2.Visible = true;
-								Mainform.level2 = Math.Floor(num2 / 1000000000.0) + " GB free of " + Math.Floor(num3 / 1000000000.0) + " GB";
+								Mainform.level2 = Math.Floor(freeSpace / 1000000000.0) + " GB free of " + Math.Floor(totalSize / 1000000000.0) + " GB";
 							}
 							else
 							{
-								if (num == 3)
+								if (slot == 3)
 								{
 									this.disk3.Text = driveInfo.Name;
-									this.disklevel3.Width = num6;
+									this.disklevel3.Width = barPixels;
 									this.disk3.Visible = true;
 									this.disklevel3.Visible = true;
 									this.diskbar3.Visible = true;
-									Mainform.level3 = Math.Floor(num2 / 1000000000.0) + " GB free of " + Math.Floor(num3 / 1000000000.0) + " GB";
+									Mainform.level3 = Math.Floor(freeSpace / 1000000000.0) + " GB free of " + Math.Floor(totalSize / 1000000000.0) + " GB";
 								}
 								else
 								{
-									if (num == 4)
+									if (slot == 4)
 									{
 										this.disk4.Text = driveInfo.Name;
-										this.disklevel4.Width = num6;
+										this.disklevel4.Width = barPixels;
 										this.disk4.Visible = true;
 										this.disklevel4.Visible = true;
 										this.diskbar4.Visible = true;
-										Mainform.level4 = Math.Floor(num2 / 1000000000.0) + " GB free of " + Math.Floor(num3 / 1000000000.0) + " GB";
+										Mainform.level4 = Math.Floor(freeSpace / 1000000000.0) + " GB free of " + Math.Floor(totalSize / 1000000000.0) + " GB";
 									}
 									else
 									{
@@ -616,12 +615,12 @@ namespace LorvoVex
 			this.point_Unistaller.Visible = false;
 			this.point_tools.Visible = false;
 			this.point_live.Visible = false;
-			int num = Settings.Default.Sharedlls + Settings.Default.Startup + Settings.Default.DVC + Settings.Default.FileExt + Settings.Default.Installer + Settings.Default.ActiveX + Settings.Default.MRUs;
+			int problems = Settings.Default.Sharedlls + Settings.Default.Startup + Settings.Default.DVC + Settings.Default.FileExt + Settings.Default.Installer + Settings.Default.ActiveX + Settings.Default.MRUs;
 			checked
 			{
-				if (num > 0)
+				if (problems > 0)
 				{
-					this.label60.Text = num.ToString() + " Problems Found";
+					this.label60.Text = problems.ToString() + " Problems Found";
 					this.panel_Overview_Problemsfound.Visible = true;
 				}
 				else
@@ -858,64 +857,64 @@ namespace LorvoVex
 			checked
 			{
 				// Inside checked, an int overflow in this sum throws instead of wrapping.
-				int num = Settings.Default.Sharedlls + Settings.Default.Startup + Settings.Default.DVC + Settings.Default.FileExt + Settings.Default.Installer + Settings.Default.ActiveX + Settings.Default.MRUs;
-				if (num == 0)
+				int problems = Settings.Default.Sharedlls + Settings.Default.Startup + Settings.Default.DVC + Settings.Default.FileExt + Settings.Default.Installer + Settings.Default.ActiveX + Settings.Default.MRUs;
+				if (problems == 0)
 				{
 					this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, -20f);
 					this.pictureBox_state.Image = Resources.ani_no_problem_status;
 				}
 				else
 				{
-					if (num <= 10)
+					if (problems <= 10)
 					{
 						this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 16f);
 						this.pictureBox_state.Image = Resources.ani_few_problems_status;
 					}
 					else
 					{
-						if (num <= 20)
+						if (problems <= 20)
 						{
 							this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 20f);
 							this.pictureBox_state.Image = Resources.ani_few_problems_status;
 						}
 						else
 						{
-							if (num <= 30)
+							if (problems <= 30)
 							{
 								this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 40f);
 								this.pictureBox_state.Image = Resources.ani_few_problems_status;
 							}
 							else
 							{
-								if (num <= 40)
+								if (problems <= 40)
 								{
 									this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 60f);
 									this.pictureBox_state.Image = Resources.ani_few_problems_status;
 								}
 								else
 								{
-									if (num <= 50)
+									if (problems <= 50)
 									{
 										this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 80f);
 										this.pictureBox_state.Image = Resources.ani_average_problems_status;
 									}
 									else
 									{
-										if (num <= 60)
+										if (problems <= 60)
 										{
 											this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 100f);
 											this.pictureBox_state.Image = Resources.ani_average_problems_status;
 										}
 										else
 										{
-											if (num <= 70)
+											if (problems <= 70)
 											{
 												this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 120f);
 												this.pictureBox_state.Image = Resources.ani_excessive_problems_status;
 											}
 											else
 											{
-												if (num <= 80)
+												if (problems <= 80)
 												{
 													this.Scan_gauge_pointer.BackgroundImage = Utilities.RotateImage(bitmap, 140f);
 													this.pictureBox_state.Image = Resources.ani_excessive_problems_status;
